@@ -8,58 +8,6 @@ namespace MifareTool
 {
     public partial class frmInput : Form
     {
-        private ReaderFunctions readerFunctions_;
-        private MifareClassic mifareClassic_;
-        private ComboBox cmbFormatVersion;
-        private ComboBox cmbKartenTyp;
-        private ComboBox cmbKennungsbyte;
-        private MaskedTextBox txtKartennummer;
-        private ComboBox cmbSideCode;
-        private ComboBox cmbProjekt_Firma;
-        private ComboBox cmbBenutzergruppe_Abteilung;
-        private ComboBox cmbPreisliste;
-        private MaskedTextBox txtKostenstelle;
-        private DateTimePicker dtpValidFrom;
-        private Label lblValidFrom;
-        private Label lblValidTo;
-        private DateTimePicker dtpValidTo;
-        private MaskedTextBox txtKartenlimit;
-        private ComboBox cmbPG1_Subventionstyp;
-        private ComboBox cmbPG2_Subventionstyp;
-        private ComboBox cmbPG3_Subventionstyp;
-        private ComboBox cmbPG4_Subventionstyp;
-        private ComboBox cmbPG5_Subventionstyp;
-        private MaskedTextBox txtPG1_RefreshWert;
-        private MaskedTextBox txtPG2_RefreshWert;
-        private MaskedTextBox txtPG3_RefreshWert;
-        private MaskedTextBox txtPG4_RefreshWert;
-        private MaskedTextBox txtPG5_RefreshWert;
-        private MaskedTextBox txtCredit1;
-        private MaskedTextBox txtPG1_FreiwertAnzahl;
-        private MaskedTextBox txtPG2_FreiwertAnzahl;
-        private MaskedTextBox txtPG3_FreiwertAnzahl;
-        private MaskedTextBox txtPG4_FreiwertAnzahl;
-        private MaskedTextBox txtPG5_FreiwertAnzahl;
-        private MaskedTextBox txtPG5_Pfandzahl;
-        private MaskedTextBox txtPG4_Pfandzahl;
-        private MaskedTextBox txtPG3_Pfandzahl;
-        private MaskedTextBox txtPG2_Pfandzahl;
-        private MaskedTextBox txtPG1_Pfandzahl;
-        private Label lblPG5_Refresh_Reset;
-        private Label lblPG4_Refresh_Reset;
-        private Label lblPG3_Refresh_Reset;
-        private Label lblPG2_Refresh_Reset;
-        private Label lblPG1_Refresh_Reset;
-        private DateTimePicker dtpPG1_Refresh_Reset;
-        private DateTimePicker dtpPG2_Refresh_Reset;
-        private DateTimePicker dtpPG3_Refresh_Reset;
-        private DateTimePicker dtpPG4_Refresh_Reset;
-        private DateTimePicker dtpPG5_Refresh_Reset;
-        private RadioButton optEdit;
-        private RadioButton optCopy;
-
-        private List<ReaderName> ListReaderNames = null;
-        string strReaderName = "";
 
         bool SaveValues()
         {

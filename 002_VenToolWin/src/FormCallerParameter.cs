@@ -1,5 +1,4 @@
 using ClosedXML.Excel;
-using GlobalLib;
 using Npgsql;
 using SerialDLL;
 using System.Data;

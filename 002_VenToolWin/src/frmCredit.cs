@@ -6,13 +6,10 @@ using System.Windows.Forms;
 
 using System.Linq; //https://code.visualstudio.com/docs/csharp/debugger-settings --> to suppress debug error: "Unable to find the requested .Net runtime"
 
-using VenTool;
 using Newtonsoft.Json;
 using System.Net.Http.Headers;
 using System.Net.Http;
 using System.Reflection;
-using VenToolWin.VenDBUsers;
-using VenToolWin.Database;
 
 namespace VenToolWin
 {

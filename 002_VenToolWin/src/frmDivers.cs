@@ -6,8 +6,6 @@ using System.Linq;
 using Newtonsoft.Json;
 using System.Reflection;
 using System.Drawing;
-using TableTranslator;
-using Lib;
 
 namespace VenToolWin
 {

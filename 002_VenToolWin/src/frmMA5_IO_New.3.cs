@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using VenTool_VB;
 
 namespace VenToolWin
 {

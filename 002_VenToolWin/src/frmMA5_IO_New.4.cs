@@ -4,9 +4,7 @@ using System.Linq;
 using Npgsql;
 using System.Reflection;
 using System.Windows.Forms;
-using AutocompleteMenuNS;
 using SerialDLL;
-using VenToolWin.Class;
 using VenToolWin.Forms;
 using NpgsqlTypes;
 using System.IO;
@@ -16,7 +14,6 @@ using System.Net.Mime;
 using System.Net.NetworkInformation;
 using System.Runtime.CompilerServices;
 using Microsoft.Win32;
-using ventoolwin.Class;
 
 namespace VenToolWin
 {

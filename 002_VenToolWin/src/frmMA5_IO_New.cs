@@ -11,7 +11,6 @@ namespace VenToolWin
 
     public partial class frmMA5_IO_New : Form
     {
-        delegate bool delCheckForChanges();
         private delCheckForChanges objCheckForChanges;
 
         private DataTableCS dtc = new DataTableCS();
@@ -196,7 +195,6 @@ namespace VenToolWin
         private List<Globals.ComboBox_JSON> ListComboBoxes_JSON_Actual_in_Form = new List<Globals.ComboBox_JSON>();
         private List<Globals.DataGridView_JSON> ListDataGridViews_JSON_Actual_in_Form = new List<Globals.DataGridView_JSON>();
 
-        private System.ComponentModel.IContainer components = null;
 
         public frmMA5_IO_New(ref FormCallerParameter p_FCP)
         {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 #region VenMonitor namespace
-using VenToolWin.VenMonitor;
 #endregion
 
 namespace VenToolWin

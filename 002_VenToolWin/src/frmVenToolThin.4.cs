@@ -1,5 +1,3 @@
-using DataGridViewAutoFilter;
-using Elevator;
 using MifareTool;
 using Newtonsoft.Json.Linq;
 using SerialDLL;

@@ -13,7 +13,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
-using VenToolWin.Gen_Classes;
 using static System.Net.Mime.MediaTypeNames;
 
 
@@ -21,61 +20,6 @@ namespace VenToolWin
 {
     public partial class frmVenToolThin : Form
     {
-        private RS232 rS232 = null;
-
-        /// <summary>
-        /// ComPort is passed to the token form.
-        /// </summary>
-        public string ComPort;
-
-        public DataTable dt_Tubes_Org;
-        public DataTable dt_Notes_Org;
-
-        /// <summary>
-        /// FCP is the parameter object shared with every detail form.
-        /// </summary>
-        private FormCallerParameter FCP;
-
-        #region controls of interest
-
-        private System.Windows.Forms.DataGridView dg;
-        private System.Windows.Forms.DataGridView dg_c;
-        private ComboBox cmbPorts;
-        private Button cmdReadEvaDirect;
-        private System.Windows.Forms.ToolTip toolTip1;
-        private Button cmdWriteEVA;
-        private System.Windows.Forms.ToolStripMenuItem tsmiBerechtigung;
-
-        #region Button
-
-
-        private Button cmdMA5_IO;
-        private Button cmdModem;
-        private Button cmdToken;
-        private Button cmdTubeConfig;
-        private Button cmdTubes;
-        private Button cmdDivers;
-        private Button cmdKarte;
-        private Button cmdTubesNotes;
-        private Button cmdCredit;
-        private Button cmdAutomat;
-
-        #endregion
-
-        #endregion
-
-
-        //holds return value from serial port device via async read 
-        private State CommandResultStatus;
-
-        WebReq WR;
-        public string serial_number, id; //VenCube ID needed for online communication 
-        
-        private DataTable dt_EVA = new DataTable("EVA_50");
-        private DataTable dt_EVA50_Org = new DataTable("EVA_50");
-        private DataTable dt_CHG = new DataTable("EVA_50");
-        private DataTableCS dtc;
-        private ClassVenCube objVenCube;
 
         /// <summary>
         /// This method opens the relevant Detail Forms
@@ -438,7 +382,6 @@ namespace VenToolWin
         }
         #endregion mouse down forms
 
-        Wait wait;
 
 
         private void frmVenToolThin_Load(object sender, EventArgs e)

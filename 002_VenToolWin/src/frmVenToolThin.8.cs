@@ -12,15 +12,12 @@ using System.IO.Ports;
 using SerialDLL;
 using Npgsql;
 using System.Timers;
-using VenToolWin.WebService;
 using System.Net.Http;
 using System.IO;
 using System.Security.Cryptography;
 using System.Reflection;
 using Renci.SshNet;
 using MifareTool;
-using MifareTool.Classes;
-using static VenToolWin.Forms.SQLDB_Classes;
 
 namespace VenToolWin
 {

@@ -9,7 +9,6 @@ using Newtonsoft.Json;
 using System.Runtime;
 using SerialDLL;
 using System.Drawing;
-using VenToolWin.DataTables;
 using System.Net.Http;
 using System.Net.Http.Headers;
 

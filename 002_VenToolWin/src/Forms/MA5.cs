@@ -1,4 +1,3 @@
-using MLK;
 
 using System.Data.OleDb;
 using System.Windows.Forms;

@@ -5,7 +5,7 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Globals;
+using static VenToolWin.Globals;
 using SerialDLL;
 using Newtonsoft.Json;
 using System.IO;
@@ -63,11 +63,11 @@ namespace VenToolWin.Forms
                 SerialDLL.RS232.OnClientByteListReady += new RS232.OnByteListReady(this.On_RS232_ByteListReady);
                 SerialDLL.RS232.OnClientError += new RS232.OnError(this.On_RS232_Error);
 
-                if (Globals.Globals.GetLicense() == "") Close();
+                if (Globals.GetLicense() == "") Close();
 
-                Globals.Globals.HandlePermissions(this, toolTip1, true);
+                Globals.HandlePermissions(this, toolTip1, true);
 
-                Globals.Globals.HandleTranslations(this, toolTip1);
+                Globals.HandleTranslations(this, toolTip1);
 
                 this.rS232 = p_rS232;
                 this.ComPort = p_ComPort;
@@ -78,7 +78,7 @@ namespace VenToolWin.Forms
             catch (Exception ex)
             {
                 Logger.WriteToErrorLog(ex.Message.ToString(), 74, ".ctor", @"C:\PRO\zalmero\src\repos\ventoolwin\VenToolWin\Forms\frmEVA_Editor.cs");
-                Globals.Globals.GetErrorMessageBox(ex, "frmEVA_Editor", "frmEVA_Editor", "");
+                Globals.GetErrorMessageBox(ex, "frmEVA_Editor", "frmEVA_Editor", "");
             }
 
 
@@ -107,7 +107,7 @@ namespace VenToolWin.Forms
                 FillComboBoxes();
 
 
-                Globals.Globals.FillComboBoxesWithTranslation(this);
+                Globals.FillComboBoxesWithTranslation(this);
 
 
                 bIsLoading = false;
@@ -115,7 +115,7 @@ namespace VenToolWin.Forms
             catch (Exception ex)
             {
                 Logger.WriteToErrorLog(ex.Message.ToString(), 101, "frmEVA_Editor_Load", @"C:\PRO\zalmero\src\repos\ventoolwin\VenToolWin\Forms\frmEVA_Editor.cs");
-                Globals.Globals.GetErrorMessageBox(ex, "frmEVA_Editor", "frmEVA_Editor_Load", "");
+                Globals.GetErrorMessageBox(ex, "frmEVA_Editor", "frmEVA_Editor_Load", "");
             }
         }
 
@@ -142,7 +142,7 @@ namespace VenToolWin.Forms
             {
 
                 Logger.WriteToErrorLog(ex.Message.ToString(), 118, "Load_EVA_Lists_Collection", @"C:\PRO\zalmero\src\repos\ventoolwin\VenToolWin\Forms\frmEVA_Editor.cs");
-                Globals.Globals.GetErrorMessageBox(ex, "frmEVA_Editor", "Load_EVA_Lists_Collection", "");
+                Globals.GetErrorMessageBox(ex, "frmEVA_Editor", "Load_EVA_Lists_Collection", "");
             }
         }
 
@@ -154,9 +154,9 @@ namespace VenToolWin.Forms
                 SetCMB_Datasource(cmbEVA_List, EVA_Lists);
 
 
-                Globals.Globals.HandleComboBoxTranslationsCaller(this, ListComboBoxes_JSON_Actual_in_Form);
+                Globals.HandleComboBoxTranslationsCaller(this, ListComboBoxes_JSON_Actual_in_Form);
 
-                Globals.Globals.WriteFileForComboBoxTranslations(this, ListComboBoxes_JSON_Actual_in_Form);
+                Globals.WriteFileForComboBoxTranslations(this, ListComboBoxes_JSON_Actual_in_Form);
 
             }
 
@@ -164,7 +164,7 @@ namespace VenToolWin.Forms
             {
 
                 Logger.WriteToErrorLog(ex.Message.ToString(), 132, "FillComboBoxes", @"C:\PRO\zalmero\src\repos\ventoolwin\VenToolWin\Forms\frmEVA_Editor.cs");
-                Globals.Globals.GetErrorMessageBox(ex, "frmEVA_Editor", "FillComboBoxes", "");
+                Globals.GetErrorMessageBox(ex, "frmEVA_Editor", "FillComboBoxes", "");
             }
         }
 
@@ -183,7 +183,7 @@ namespace VenToolWin.Forms
             {
 
                 Logger.WriteToErrorLog(ex.Message.ToString(), 152, "SetCMB_Datasource", @"C:\PRO\zalmero\src\repos\ventoolwin\VenToolWin\Forms\frmEVA_Editor.cs");
-                Globals.Globals.GetErrorMessageBox(ex, "frmEVA_Editor", "SetCMB_Datasource", "");
+                Globals.GetErrorMessageBox(ex, "frmEVA_Editor", "SetCMB_Datasource", "");
             }
         }
 
@@ -206,7 +206,7 @@ namespace VenToolWin.Forms
             {
 
                 Logger.WriteToErrorLog(ex.Message.ToString(), 177, "getEVA_Command", @"C:\PRO\zalmero\src\repos\ventoolwin\VenToolWin\Forms\frmEVA_Editor.cs");
-                Globals.Globals.GetErrorMessageBox(ex, "frmEVA_Editor", "getEVA_Command", "");
+                Globals.GetErrorMessageBox(ex, "frmEVA_Editor", "getEVA_Command", "");
             }
             return result;
         }
@@ -239,7 +239,7 @@ namespace VenToolWin.Forms
             {
 
                 Logger.WriteToErrorLog(ex.Message.ToString(), 203, "CalculateChecksum", @"C:\PRO\zalmero\src\repos\ventoolwin\VenToolWin\Forms\frmEVA_Editor.cs");
-                Globals.Globals.GetErrorMessageBox(ex, "frmEVA_Editor", "CalculateChecksum", "");
+                Globals.GetErrorMessageBox(ex, "frmEVA_Editor", "CalculateChecksum", "");
             }
             return result;
         }
@@ -248,7 +248,7 @@ namespace VenToolWin.Forms
         {
             try
             {
-                Globals.Globals.SetWaitCursor(true);
+                Globals.SetWaitCursor(true);
 
                 if (rS232.port.IsOpen)
                 {
@@ -300,14 +300,14 @@ namespace VenToolWin.Forms
                     MessageBox.Show("Es wurde kein Port ausgewählt.", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
-                Globals.Globals.SetWaitCursor(false);
+                Globals.SetWaitCursor(false);
 
             }
             catch (Exception ex)
             {
 
                 Logger.WriteToErrorLog(ex.Message.ToString(), 252, "ReadEVA", @"C:\PRO\zalmero\src\repos\ventoolwin\VenToolWin\Forms\frmEVA_Editor.cs");
-                Globals.Globals.GetErrorMessageBox(ex, "frmEVA_Editor", "ReadEVA_99", "");
+                Globals.GetErrorMessageBox(ex, "frmEVA_Editor", "ReadEVA_99", "");
             }
         }
 
@@ -329,7 +329,7 @@ namespace VenToolWin.Forms
             {
 
                 Logger.WriteToErrorLog(ex.Message.ToString(), 269, "cmbEVA_List_SelectedIndexChanged", @"C:\PRO\zalmero\src\repos\ventoolwin\VenToolWin\Forms\frmEVA_Editor.cs");
-                Globals.Globals.GetErrorMessageBox(ex, "frmEVA_Editor", "cmbEVA_List_SelectedIndexChanged", "");
+                Globals.GetErrorMessageBox(ex, "frmEVA_Editor", "cmbEVA_List_SelectedIndexChanged", "");
             }
         }
 
@@ -386,7 +386,7 @@ namespace VenToolWin.Forms
             {
 
                 Logger.WriteToErrorLog(ex.Message.ToString(), 332, "cmdFSaveFile_Click", @"C:\PRO\zalmero\src\repos\ventoolwin\VenToolWin\Forms\frmEVA_Editor.cs");
-                Globals.Globals.GetErrorMessageBox(ex, "frmEVA_Editor", "cmdFSaveFile_Click", "");
+                Globals.GetErrorMessageBox(ex, "frmEVA_Editor", "cmdFSaveFile_Click", "");
             }
         }
 
@@ -396,7 +396,7 @@ namespace VenToolWin.Forms
         /// </summary>
         private string[] SaveFile(string[] p_ContentString, string p_Filter, string p_FileName)
         {
-            Globals.Globals.SetWaitCursor(true);
+            Globals.SetWaitCursor(true);
             SaveFileDialog sfd = new SaveFileDialog
             {
                 Title = ComPort,
@@ -410,7 +410,7 @@ namespace VenToolWin.Forms
 
             if (sfd.ShowDialog() == DialogResult.OK)
             {
-                Globals.Globals.SetWaitCursor(true);
+                Globals.SetWaitCursor(true);
 
                 try
                 {
@@ -420,7 +420,7 @@ namespace VenToolWin.Forms
                 }
                 catch (Exception ex)
                 {
-                    Globals.Globals.SetWaitCursor(false);
+                    Globals.SetWaitCursor(false);
                     MessageBox.Show("Error: Could not read file from disk. Original error: " + ex.Message);
                 }
             }
@@ -471,7 +471,7 @@ namespace VenToolWin.Forms
             {
 
                 Logger.WriteToErrorLog(ex.Message.ToString(), 410, "SetHeaderText", @"C:\PRO\zalmero\src\repos\ventoolwin\VenToolWin\Forms\frmEVA_Editor.cs");
-                Globals.Globals.GetErrorMessageBox(ex, "frmVenToolThin", "SetHeaderText", "");
+                Globals.GetErrorMessageBox(ex, "frmVenToolThin", "SetHeaderText", "");
             }
         }
 
@@ -481,7 +481,7 @@ namespace VenToolWin.Forms
         private void dgvEVA_List_DataSourceChanged(object sender, EventArgs e)
         {
             SetHeaderText((DataGridView)sender);
-            Globals.Globals.DoDataGridViewTranslations(this, (DataGridView)sender, ListDataGridViews_JSON_Actual_in_Form);
+            Globals.DoDataGridViewTranslations(this, (DataGridView)sender, ListDataGridViews_JSON_Actual_in_Form);
         }
 
     }

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Net.Http;
 using System.Windows.Forms;
-using VenToolWin.Classes;
 using VenToolWin.Forms;
 
 namespace VenToolWin.Forms
