@@ -228,9 +228,6 @@ namespace MifareTool
             try
             {
                 e.Cancel = Globals.ValidateTextBoxRange(txtCredit1.Text, 0, 655, false);
-                // This second check overwrites the result of the first, so e.Cancel follows the
-                // card limit field, not the credit field.
-                e.Cancel = Globals.ValidateTextBoxRange(txtKartenlimit.Text, 0, 655, false);
             }
             catch (Exception ex)
             {

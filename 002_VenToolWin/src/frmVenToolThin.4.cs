@@ -475,7 +475,7 @@ namespace VenToolWin
         /// </summary>
         private void TxtMA5_FTLB_01_TextChanged(object sender, EventArgs e)
         {
-            if (iniVal.MaxKredit != null)
+            if (iniVal.MA5_FTLB_01 != null)
             {
                 setComboTextAndCheckBoxValue(txtMA5_FTLB_01.Text.ToString(), iniVal.MA5_FTLB_01.ToString(), 3, "MA5", "FTLB", null);
             }

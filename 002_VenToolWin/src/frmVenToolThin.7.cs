@@ -564,7 +564,7 @@ namespace VenToolWin
 
         #region MA5_GW95_04
         private void chkMA5_GW95_04_CheckedChanged(object sender, EventArgs e) {
-            if (iniVal.Tastatur != null) {
+            if (iniVal.MA5_GW95_04 != null) {
                 // Convert.ToInt32 on a bool gives 1 for checked and 0 for unchecked, and that
                 // digit is what gets stored.
                 setComboTextAndCheckBoxValue(Convert.ToInt32(chkMA5_GW95_04.Checked).ToString(), iniVal.MA5_GW95_04.ToString(), 6, "MA5", "GW95");

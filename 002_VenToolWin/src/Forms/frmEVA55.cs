@@ -1085,15 +1085,17 @@ namespace VenToolWin.Forms
 
 
 
-        private void WriteEVA_XX_Online(string strContent, string p_evanum)
+        private void WriteEVA_XX_Online(string strContent, string p_evanum, ClassVenCube p_vc = null)
         {
+            // Bei der Massenaktualisierung wird an den übergebenen VenCube gesendet, sonst an den aktuellen.
+            ClassVenCube vc = p_vc ?? objVenCube;
             Globals.SetWaitCursor(true);
             // NotSend starts true and only a No answer sets it false; while it is true, the file
             // is sent.
             bool NotSend = true;
             try
             {
-                WR.GetPendingEvaXXJobs(objVenCube.id, p_evanum, "");
+                WR.GetPendingEvaXXJobs(vc.id, p_evanum, "");
                 if (WR.List_PendingEvaXXJobs.Count > 0)
                 {
                     string msg = "There is already a pending request for reading out an EVA" + p_evanum + " File in Zenvoza Platform." + Environment.NewLine;
@@ -1111,9 +1113,9 @@ namespace VenToolWin.Forms
                 if(NotSend)
                 { 
                     WR.Get_ValidUntil();
-                    WR.Send_EVA_XX_File(objVenCube.id, strContent);
+                    WR.Send_EVA_XX_File(vc.id, strContent);
                     // The read job is created only after the file has been sent.
-                    WR.CreateJobID_For_Read_EVA_XX(objVenCube.id, p_evanum);
+                    WR.CreateJobID_For_Read_EVA_XX(vc.id, p_evanum);
                 }
             }
             catch (Exception ex)
@@ -1257,7 +1259,7 @@ namespace VenToolWin.Forms
                             {
                                 content += s + Environment.NewLine;
                             }
-                            WriteEVA_XX_Online(content, "55");
+                            WriteEVA_XX_Online(content, "55", p_vc);
                             ReadEva55_DirectOnline();
                     }
                 }
@@ -1419,7 +1421,7 @@ namespace VenToolWin.Forms
                                 content += s + Environment.NewLine;
                             }
 
-                            WriteEVA_XX_Online(content, "55");
+                            WriteEVA_XX_Online(content, "55", p_vc);
                             ReadEva55_DirectOnline();
                             ExistsPendingJob();
 

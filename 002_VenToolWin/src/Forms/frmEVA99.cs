@@ -21,7 +21,7 @@ namespace VenToolWin.Forms
         /// <summary>
         /// Request frame that ReadEVA_99 passes unchanged to ReadFromDevice to read this list.
         /// </summary>
-        public byte[] Command_EVA99 = new byte[] { 0x02, 0x02, 0x00, 0x00, 0x00, 0x20, 0x99, 0x00, 0x85, 0x03 };
+        public byte[] Command_EVA99 = new byte[] { 0x02, 0x02, 0x00, 0x00, 0x00, 0x20, 0x63, 0x00, 0x85, 0x03 };
         public string ComPort;
         State CommandResultStatus = State.unchecked_;
         public List<byte> ListByteDataReceived = new List<byte>();
@@ -266,6 +266,7 @@ namespace VenToolWin.Forms
                 Globals.HandleTranslations(this, toolTip1);
 
                 dt_EVA99 = p_dtEVA99;
+                this.dt_EVA99_Org = p_dtEVA99.Copy();
                 dg_EVA99.DataSource = p_dtEVA99;
                 dtc.m_dg = dg_EVA99;
                 dtc.m_dt_EVA99 = dt_EVA99;

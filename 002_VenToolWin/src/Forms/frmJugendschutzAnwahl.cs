@@ -1298,15 +1298,17 @@ namespace VenToolWin.Forms
         }
 
         /* */
-        private void WriteEVA_XX_Online(string strContent, string p_evanum)
+        private void WriteEVA_XX_Online(string strContent, string p_evanum, ClassVenCube p_vc = null)
         {
+            // Bei der Massenaktualisierung wird an den übergebenen VenCube gesendet, sonst an den aktuellen.
+            ClassVenCube vc = p_vc ?? objVenCube;
             Globals.SetWaitCursor(true);
             bool val = true;
 
             try
             {
                 // Checks only jobs of this EVA number. The third argument is left empty here.
-                WR.GetPendingEvaXXJobs(objVenCube.id, p_evanum, "");
+                WR.GetPendingEvaXXJobs(vc.id, p_evanum, "");
                 if (WR.List_PendingEvaXXJobs.Count > 0)
                 {
                     string msg = $"There is already a pending request for reading out an EVA{p_evanum} File in Zenvoza Platform." + Environment.NewLine;
@@ -1325,9 +1327,9 @@ namespace VenToolWin.Forms
                     WR.Get_ValidUntil();
                     // The file is uploaded first, then a job is created to read the EVA file back.
                     // The job refers to what was just sent.
-                    WR.Send_EVA_XX_File(objVenCube.id, strContent);
+                    WR.Send_EVA_XX_File(vc.id, strContent);
 
-                    WR.CreateJobID_For_Read_EVA_XX(objVenCube.id, p_evanum);
+                    WR.CreateJobID_For_Read_EVA_XX(vc.id, p_evanum);
                 }
             }
             catch (Exception ex)
@@ -1542,7 +1544,7 @@ namespace VenToolWin.Forms
 
                         // The PC1 lines are queued as EVA55. The EVA50 is then reread, so the grid
                         // shows the file of the latest job.
-                        WriteEVA_XX_Online(strContent, "55");
+                        WriteEVA_XX_Online(strContent, "55", p_vc);
                         ReadEva50_DirectOnline();
 
                         // Filtern der gelesenen Daten / Zeilen nach PA1
@@ -1810,7 +1812,7 @@ namespace VenToolWin.Forms
                                 strContent = strContent + strcon + Environment.NewLine;       // <CR><LF>
                             }
                             // The full list is queued as EVA55, then the EVA50 is reread.
-                            WriteEVA_XX_Online(strContent, "55");
+                            WriteEVA_XX_Online(strContent, "55", p_vc);
                             ReadEva50_DirectOnline();
 
                             // The label is updated right after queuing, so it counts the new job.

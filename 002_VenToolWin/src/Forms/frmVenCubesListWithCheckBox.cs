@@ -422,8 +422,8 @@ namespace VenToolWin.Forms
             {
                 if (dg_VenCubes.DataSource != null && dg_VenCubes.SelectedRows.Count > 0)
                 {
-                    objVenCube.serial_number = dg_VenCubes.SelectedRows[0].Cells[1].Value.ToString();
-                    objVenCube.id = dg_VenCubes.SelectedRows[0].Cells[2].Value.ToString();
+                    objVenCube.serial_number = dg_VenCubes.SelectedRows[0].Cells[2].Value.ToString();
+                    objVenCube.id = dg_VenCubes.SelectedRows[0].Cells[3].Value.ToString();
 
                 }
             }
