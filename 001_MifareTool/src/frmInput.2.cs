@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO.Ports;
-using MifareTool.ReadMifare;
 using System.Drawing.Printing;
 using System.Net.Http;
 using System.Net.Http.Headers;

@@ -110,6 +110,7 @@ namespace MifareTool
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.tsmiVerwaltung = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiBerechtigung = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiLizenz = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiEditComboBoxEntries = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiComboBoxLabelRelations = new System.Windows.Forms.ToolStripMenuItem();
             this.lblTime = new System.Windows.Forms.Label();
@@ -1056,6 +1057,7 @@ namespace MifareTool
             // 
             this.tsmiVerwaltung.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmiBerechtigung,
+            this.tsmiLizenz,
             this.tsmiEditComboBoxEntries,
             this.tsmiComboBoxLabelRelations});
             this.tsmiVerwaltung.Name = "tsmiVerwaltung";
@@ -1068,6 +1070,13 @@ namespace MifareTool
             this.tsmiBerechtigung.Size = new System.Drawing.Size(222, 22);
             this.tsmiBerechtigung.Text = "Berechtigungen";
             this.tsmiBerechtigung.Click += new System.EventHandler(this.tsmiBerechtigung_Click);
+            // 
+            // tsmiLizenz
+            // 
+            this.tsmiLizenz.Name = "tsmiLizenz";
+            this.tsmiLizenz.Size = new System.Drawing.Size(222, 22);
+            this.tsmiLizenz.Text = "Lizenz";
+            this.tsmiLizenz.Click += new System.EventHandler(this.tsmiLizenz_Click);
             // 
             // tsmiEditComboBoxEntries
             // 

@@ -64,8 +64,8 @@ namespace MifareTool
 
         /// <summary>
         /// Shared connection mode lets more than one process or form open the same database file.
-        /// The file sits next to the executable, not at Globals.MifareDatabasePath, which the
-        /// methods below check instead.
+        /// The file sits next to the executable; Globals.MifareDatabasePath, which the methods
+        /// below check, names the same file.
         /// </summary>
         LiteDatabase db = new LiteDatabase($@"Filename={Application.StartupPath}\Mifare.db;Connection=Shared;");
         /// <summary>
@@ -167,6 +167,7 @@ namespace MifareTool
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem tsmiVerwaltung;
         private System.Windows.Forms.ToolStripMenuItem tsmiBerechtigung;
+        private System.Windows.Forms.ToolStripMenuItem tsmiLizenz;
         private System.Windows.Forms.RadioButton optEdit;
         private System.Windows.Forms.RadioButton optCopy;
         private System.Windows.Forms.Label lblTime;

@@ -168,6 +168,42 @@ namespace VenToolWin
         }
         #endregion
 
+        #region Jugendschutz
+        /// <summary>
+        /// Öffnet die Jugendschutz-Anwahl mit der EVA 50 Tabelle des Hauptfensters,
+        /// online mit VenCube und WebReq, sonst mit FCP, RS232 und Port (wie die Preislisten).
+        /// </summary>
+        private void tsmiJugendschutz_Click(object sender, EventArgs e) {
+            if (!SecurityCheck(this, "tsmiJugendschutz")) return;
+
+            try {
+                if (Globals.isOnlineMode) {
+                    Globals.SetWaitCursor(true);
+                    Forms.frmJugendschutzAnwahl frm = new Forms.frmJugendschutzAnwahl(dt_EVA, objVenCube, WR);
+                    frm.ShowDialog();
+                    Globals.SetWaitCursor(false);
+                }
+                else if (Globals.isEditorMode || (cmbPorts.SelectedItem != null && dt_EVA != null && dt_EVA.Rows.Count > 0)) {
+                    if (!Globals.isEditorMode && (rS232.port == null || !rS232.port.IsOpen)) {
+                        rS232.OpenPort(cmbPorts.GetItemText(cmbPorts.SelectedItem).ToString());
+                    }
+                    Globals.SetWaitCursor(true);
+                    SetFormCallerParameter();
+                    Forms.frmJugendschutzAnwahl frm = new Forms.frmJugendschutzAnwahl(ref FCP, dt_EVA, rS232, ComPort);
+                    frm.ShowDialog();
+                    Globals.SetWaitCursor(false);
+                }
+                else {
+                    MessageBox.Show("Bitte den VenCube auslesen bevor die Jugendschutz-Anwahl aufgerufen wird.", "VenCube auslesen erforderlich", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+            }
+            catch (Exception ex) {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, nameof(frmVenToolThin), nameof(tsmiJugendschutz_Click));
+            }
+        }
+        #endregion
+
         #region EVA99
         /// <summary>
         /// Returns the split lines, or null if the caption check fails or an exception occurs. The

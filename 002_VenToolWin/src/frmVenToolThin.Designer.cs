@@ -174,6 +174,7 @@ namespace VenToolWin
             this.tsmiClose = new ToolStripMenuItem();
             this.tsmiVerwaltung = new ToolStripMenuItem();
             this.tsmiBerechtigung = new ToolStripMenuItem();
+            this.tsmiLizenz = new ToolStripMenuItem();
             this.tsmiTools = new ToolStripMenuItem();
             this.tsmiFirmware = new ToolStripMenuItem();
             this.tsmiEVA99 = new ToolStripMenuItem();
@@ -182,6 +183,7 @@ namespace VenToolWin
             this.tsmiReadTransactions = new ToolStripMenuItem();
             this.tsmiEVA_Editor = new ToolStripMenuItem();
             this.tsmiMifare = new ToolStripMenuItem();
+            this.tsmiJugendschutz = new ToolStripMenuItem();
             this.toolTip1 = new ToolTip(this.components);
             this.groupBox12 = new GroupBox();
             this.lblVenCubeFirmware = new Label();
@@ -2120,7 +2122,8 @@ namespace VenToolWin
             // tsmiVerwaltung
             //
             this.tsmiVerwaltung.DropDownItems.AddRange(new ToolStripItem[] {
-            this.tsmiBerechtigung});
+            this.tsmiBerechtigung,
+            this.tsmiLizenz});
             this.tsmiVerwaltung.Name = "tsmiVerwaltung";
             this.tsmiVerwaltung.Size = new Size(78, 20);
             this.tsmiVerwaltung.Text = "Verwaltung";
@@ -2132,6 +2135,13 @@ namespace VenToolWin
             this.tsmiBerechtigung.Text = "Berechtigungen";
             this.tsmiBerechtigung.Click += new System.EventHandler(this.tsmiBerechtigung_Click);
             //
+            // tsmiLizenz
+            //
+            this.tsmiLizenz.Name = "tsmiLizenz";
+            this.tsmiLizenz.Size = new Size(158, 22);
+            this.tsmiLizenz.Text = "Lizenz";
+            this.tsmiLizenz.Click += new System.EventHandler(this.tsmiLizenz_Click);
+            //
             // tsmiTools
             //
             this.tsmiTools.DropDownItems.AddRange(new ToolStripItem[] {
@@ -2140,7 +2150,8 @@ namespace VenToolWin
             this.tsmiOnline,
             this.tsmiReadTransactions,
             this.tsmiEVA_Editor,
-            this.tsmiMifare});
+            this.tsmiMifare,
+            this.tsmiJugendschutz});
             this.tsmiTools.Name = "tsmiTools";
             this.tsmiTools.Size = new Size(46, 20);
             this.tsmiTools.Text = "Tools";
@@ -2198,6 +2209,13 @@ namespace VenToolWin
             this.tsmiMifare.Size = new Size(195, 22);
             this.tsmiMifare.Text = "Ventool pro";
             this.tsmiMifare.Click += new System.EventHandler(this.tsmiMifare_Click);
+            //
+            // tsmiJugendschutz
+            //
+            this.tsmiJugendschutz.Name = "tsmiJugendschutz";
+            this.tsmiJugendschutz.Size = new Size(195, 22);
+            this.tsmiJugendschutz.Text = "Jugendschutz Anwahl";
+            this.tsmiJugendschutz.Click += new System.EventHandler(this.tsmiJugendschutz_Click);
             //
             // groupBox12
             //

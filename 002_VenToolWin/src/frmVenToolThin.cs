@@ -82,6 +82,7 @@ namespace VenToolWin
         private MenuStrip menuStrip1;
         private ToolStripMenuItem tsmiVerwaltung;
         private ToolStripMenuItem tsmiBerechtigung;
+        private ToolStripMenuItem tsmiLizenz;
         private Label lblVenCubeSoftware;
         private Label lblVenCubeNumber;
         private Label label26;
@@ -186,6 +187,7 @@ namespace VenToolWin
         private Label lbl_MA5_FTLB_04;
         private ToolStripMenuItem tsmiEVA_Editor;
         private ToolStripMenuItem tsmiMifare;
+        private ToolStripMenuItem tsmiJugendschutz;
         private Label lbl_CashSalesCredit;
         private CheckBox chkCashSalesCredit;
         private GroupBox grpMA5_CGW;
