@@ -1131,7 +1131,7 @@ namespace VenToolWin
         /// Parses lines into m_dt_EVA, keeping either only MA5*PLCD rows or all other rows. When a
         /// grid is passed, it is bound to the result.
         /// </summary>
-        public void DefineDataTable(string[] rowContent, ref DataTable dt, bool p_Only_MA5_PLCD, DataGridView dg)
+        public void DefineDataTable(string[] rowContent, ref DataTable dt, bool p_Only_MA5_PLCD = false, DataGridView dg = null)
         {
             try
             {

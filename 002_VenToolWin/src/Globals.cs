@@ -1704,7 +1704,7 @@ namespace VenToolWin
 
         #region Verschlüsselung
 
-        public static string Decrypt(string cipherString, bool useHashing)
+        public static string Decrypt(string cipherString, bool useHashing = false)
         {
             byte[] keyArray;
             byte[] toEncryptArray = Convert.FromBase64String(cipherString);
@@ -1738,7 +1738,7 @@ namespace VenToolWin
             return Encoding.UTF8.GetString(resultArray);
         }
 
-        public static string Encrypt(string toEncrypt, bool useHashing)
+        public static string Encrypt(string toEncrypt, bool useHashing = false)
         {
             byte[] keyArray;
             byte[] toEncryptArray = Encoding.UTF8.GetBytes(toEncrypt);

@@ -38,5 +38,6 @@ namespace VenToolWin
 
             }
         }
+        public static void WriteToErrorLog(string msg, string caller, [CallerLineNumber] int lineNumber = 0, [CallerFilePath] string sourceFilePath = "") => WriteToErrorLog(msg, lineNumber, caller, sourceFilePath);
     }
 }

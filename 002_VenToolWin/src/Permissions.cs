@@ -871,6 +871,77 @@ namespace VenToolWin
         Logger.WriteToErrorLog(e.Message.ToString());
         Globals.GetErrorMessageBox(e, MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, "");      }
     }
+    #region "Software Version"
+    /// <summary>
+    /// Setzt die Berechtigungen je nach Software Version des angeschlossenen VenCubes (Globals.SoftWareVersion, z.B. "81.05").
+    /// Die Version wird über Globals.Apps (Name_Firmware "81.xx") einer Anwendung zugeordnet, deren Spalte in der
+    /// Permission-Datei steht (Vending Standard, Vensells CL, Venshop, Vensells Aufwerter).
+    /// Steht dort False, wird das Steuerelement gesperrt. Bei True bleibt es wie ExecutePermissions (Level) es gesetzt hat,
+    /// d.h. ein durch den Level gesperrtes Steuerelement bleibt gesperrt.
+    /// Ist noch keine Version bekannt oder passt sie zu keiner Anwendung, bleibt alles wie es ist.
+    /// </summary>
+    /// <param name="frm"></param>
+    public static void ExecutePermissionsForSoftwareVersion(Form frm)
+    {
+      try
+      {
+        Globals.App app = GetAppForSoftwareVersion();
+        if (app == null) return;
+
+        string filter = "Form LIKE '" + frm.Name.ToString().ToUpper() + "'";
+        DataRow[] dataRows = Globals.dtPerm.Select(filter);
+        List<object> listControlObjects = new List<object>();
+        listControlObjects = getComponentObjects(frm, listControlObjects);
+
+        foreach (DataRow dataRow in dataRows)
+        {
+          // Wie in ExecutePermissions: 0/False ist gesperrt, 1/True freigegeben.
+          string valuePermission = dataRow[app.Name_Application].ToString();
+          if (valuePermission != "0" && valuePermission != "False") continue;
+
+          foreach (object obj in listControlObjects)
+          {
+            // ToolStripItems sind keine Controls, deshalb werden sie extra geprüft.
+            if (obj is Control ctrl && dataRow["Name"].ToString() == ctrl.Name.ToString())
+            {
+              ctrl.Enabled = false;
+            }
+            else if (obj is ToolStripItem tsi && dataRow["Name"].ToString() == tsi.Name.ToString())
+            {
+              tsi.Enabled = false;
+            }
+          }
+        }
+      }
+      catch (Exception e)
+      {
+        Logger.WriteToErrorLog(e.Message.ToString());
+        Globals.GetErrorMessageBox(e, MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, "");
+      }
+    }
+    /// <summary>
+    /// Sucht die Anwendung zur Software Version des VenCubes: "81.05" passt zu Name_Firmware "81.xx".
+    /// Gibt null zurück, wenn noch keine Version gelesen wurde oder keine Anwendung passt.
+    /// </summary>
+    /// <returns></returns>
+    private static Globals.App GetAppForSoftwareVersion()
+    {
+      string strSoftWareVersion = "";
+      try
+      {
+        strSoftWareVersion = Globals.SoftWareVersion.Trim();
+      }
+      catch (NullReferenceException)
+      {
+        // Vor dem ersten Lesen des CB1-Satzes ist die Version noch nicht gesetzt.
+        return null;
+      }
+      if (strSoftWareVersion == "") return null;
+
+      string strMainVersion = strSoftWareVersion.Split('.')[0];
+      return Globals.Apps.Find(x => x.Name_Firmware.Split('.')[0] == strMainVersion);
+    }
+    #endregion "Software Version"
     /// <summary>
     /// Extraht die ganzen Werte des aktuelles Formular und deren Containers
     /// </summary>

@@ -1,0 +1,67 @@
+namespace VenToolWin
+{
+    partial class Wait
+    {
+        /// <summary>
+        /// Erforderliche Designervariable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Verwendete Ressourcen bereinigen.
+        /// </summary>
+        /// <param name="disposing">True, wenn verwaltete Ressourcen gelöscht werden sollen; andernfalls False.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Vom Windows Form-Designer generierter Code
+
+        /// <summary>
+        /// Erforderliche Methode für die Designerunterstützung.
+        /// Der Inhalt der Methode darf nicht mit dem Code-Editor geändert werden.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.lblWait = new System.Windows.Forms.Label();
+            this.SuspendLayout();
+            // 
+            // lblWait
+            // 
+            this.lblWait.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblWait.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblWait.Location = new System.Drawing.Point(0, 0);
+            this.lblWait.Name = "lblWait";
+            this.lblWait.Size = new System.Drawing.Size(360, 100);
+            this.lblWait.TabIndex = 0;
+            this.lblWait.Text = "Das Programm wird gestartet." + System.Environment.NewLine + "Bitte warten ...";
+            this.lblWait.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // Wait
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.SystemColors.Window;
+            this.ClientSize = new System.Drawing.Size(360, 100);
+            this.ControlBox = false;
+            this.Controls.Add(this.lblWait);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.Name = "Wait";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Bitte warten";
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label lblWait;
+    }
+}
