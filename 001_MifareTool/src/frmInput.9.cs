@@ -1,0 +1,733 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Acs.Readers;
+using Newtonsoft.Json;
+using PCSC_Card_Polling;
+
+namespace MifareTool
+{
+    public partial class frmInput : Form
+    {
+        /// <summary>
+        /// Kartendatum: zwei Bytes auf der Karte = Anzahl Tage seit diesem Tag. Der Tag selbst ist
+        /// zugleich das "leere" Datum der DateTimePicker (btnValidFrom_Click usw.) und steht auf der
+        /// Karte als 0000, also auch auf einer leeren Karte.
+        /// </summary>
+        private static readonly DateTime dtCardDateBase = new DateTime(2000, 1, 1);
+
+        #region Form laden
+
+        private void frmInput_Load(object sender, EventArgs e)
+        {
+            Globals.SetWaitCursor(this, true);
+            try
+            {
+                //Handle License
+                if (Globals.GetLicense_MifareTool() == "")
+                {
+                    this.Close();
+                }
+                else
+                {
+                    LoadForm(sender);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, "frmInput", "frmInput_Load", "");
+            }
+            bIsLoading = false;
+            Globals.SetWaitCursor(this, false);
+        }
+
+        /// <summary>
+        /// Der Teil von frmInput_Load nach der Lizenzprüfung: Berechtigungen, ComboBoxen und
+        /// Datenbank, Kartenleser und Karte.
+        /// </summary>
+        private void LoadForm(object sender)
+        {
+            // Handle menu items and force labels for permission and operator
+            Globals.HandlePermissions(this, toolTip1, true);
+
+            // Während des Ladens keine Beschriftungen und Farben ändern
+            bIsLoading = true;
+
+            // ComboBoxen: gibt es die Datenbank schon, kommen die Einträge aus ihr (auch die in
+            // frmEditComboBoxItems ergänzten), sonst die eingebauten Vorgaben, die dabei in die
+            // Datenbank geschrieben werden.
+            FillComboBoxes(File.Exists(Globals.MifareDatabasePath));
+            FillDataBase();
+            LoadTableFormatVersion();
+            SetInitialLabelText();
+
+            #region Kartenleser
+            intStatus = -1;
+            Globals.bValidCard = false;
+            lblSerialNumber.Text = "Serial Number:";
+
+            readers = _pcscReader.listReaders().ToList();
+            ListReaderNames = new List<ReaderName>();
+            for (int i = 0; i < readers.Count; i++)
+            {
+                ListReaderNames.Add(new ReaderName() { Name = readers[i], Value = i });
+            }
+            cmbReaderNames.DataSource = null;
+            SetCMB_Datasource(cmbReaderNames, ListReaderNames);
+
+            if (ListReaderNames.Count == 0)
+            {
+                MessageBox.Show("Es wurde kein Kartenleser gefunden.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            else
+            {
+                // Gearbeitet wird mit dem ersten Leser (siehe SaveValues)
+                cmbReaderNames.SelectedIndex = 0;
+                strReaderName = ListReaderNames[0].Name;
+
+                readerFunctions_ = new ReaderFunctions(_pcscReader);
+                mifareClassic_ = new MifareClassic(_pcscReader);
+                readerFunctions_.connect(strReaderName);
+
+                // 6 = Karte liegt auf und ist bereit
+                intStatus = _pcscReader.getStatus();
+
+                if (intStatus == 6)
+                {
+                    // Seriennummer (UID) = Bytes 0-3 des Herstellerblocks 0 in Sektor 0
+                    if (AuthenticateSectorOfBlock(3))
+                    {
+                        byte[] binData_Block00 = mifareClassic_.readBinary(byte.Parse("0"), 16);
+                        lblSerialNumber.Text = "Serial Number: " + ByteArrayToHexString(binData_Block00.Take(4).ToArray());
+                        Globals.bValidCard = true;
+                    }
+                }
+            }
+            #endregion
+
+            bIsLoading = false;
+
+            // Beim Öffnen der Form wird die Karte gleich gelesen. Die Aufrufe aus dem Code
+            // (sender null) lesen sie danach selbst mit LoadData.
+            if (sender != null && intStatus == 6)
+            {
+                LoadData();
+            }
+        }
+
+        #endregion
+
+        #region Karte lesen
+
+        /// <summary>
+        /// Liest die Karte in die Controls und merkt sich die gelesenen Werte in iniVal.
+        /// </summary>
+        private void LoadData()
+        {
+            Stopwatch stopwatch = Stopwatch.StartNew();
+            Globals.SetWaitCursor(this, true);
+            try
+            {
+                bIsLoading = true;
+
+                strReaderName = ListReaderNames[0].Name;
+                readerFunctions_.connect(strReaderName);
+
+                iniVal.Clear();
+                SetComboBoxValues();
+                SetTextBoxValues();
+
+                // Alle Werte entsprechen jetzt der Karte: Beschriftungen schwarz, relationale
+                // Beschriftungen zu den gelesenen ComboBox-Werten setzen
+                bIsLoading = false;
+                RefreshLabels();
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, "frmInput", "LoadData", "");
+            }
+            bIsLoading = false;
+            stopwatch.Stop();
+            lblTimeLoad.Text = lblTimeLoad_Text + " " + stopwatch.Elapsed.TotalSeconds.ToString("0.000") + " s";
+            Globals.SetWaitCursor(this, false);
+        }
+
+        /// <summary>
+        /// ComboBoxen aus den Blöcken 4 und 5 (Umkehrung von SaveValues).
+        /// </summary>
+        private void SetComboBoxValues()
+        {
+            bool bWasLoading = bIsLoading;
+            bIsLoading = true;
+            try
+            {
+                if (!AuthenticateSectorOfBlock(7))
+                {
+                    MessageBox.Show("Sektor 1 der Karte kann nicht authentifiziert werden.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+
+                // block 4
+                string strBlock04 = ReadBlockAsString(4);
+                int iFormatVersion = Convert.ToInt32(strBlock04.Substring(0, 2), 16);
+                int iKartentyp = Convert.ToInt32(strBlock04.Substring(2, 2), 16);
+                string strKennungsbyte = strBlock04.Substring(4, 2);
+                int iSideCode = Convert.ToInt32(strBlock04.Substring(14, 4), 16);
+                int iProjekt_Firma = Convert.ToInt32(strBlock04.Substring(18, 2), 16);
+                int iBenutzergruppe = Convert.ToInt32(strBlock04.Substring(20, 2), 16);
+                int iPreisliste = Convert.ToInt32(strBlock04.Substring(22, 2), 16);
+
+                SelectComboBoxItem<FormatVersion>(cmbFormatVersion, x => x.Value == iFormatVersion);
+                SelectComboBoxItem<Kartentyp>(cmbKartenTyp, x => x.Value == iKartentyp);
+                // SaveValues schreibt den Namen ab dem dritten Zeichen ("0x42" -> 42)
+                SelectComboBoxItem<Kennungsbyte>(cmbKennungsbyte, x => x.Name != null && x.Name.Length > 2 && x.Name.Substring(2).ToUpper() == strKennungsbyte);
+                SelectComboBoxItem<SideCode>(cmbSideCode, x => x.Code == iSideCode);
+                SelectComboBoxItem<Projekt_Firma>(cmbProjekt_Firma, x => x.Code == iProjekt_Firma);
+                SelectComboBoxItem<Beutzergruppe_Abteilung>(cmbBenutzergruppe_Abteilung, x => x.Code == iBenutzergruppe);
+                SelectComboBoxItem<Preisliste>(cmbPreisliste, x => x.Code == iPreisliste);
+
+                // block 5: Subventionstyp Produktgruppe 1-5 in den Bytes 6-10
+                string strBlock05 = ReadBlockAsString(5);
+                ComboBox[] cmbSubventionstyp = { cmbPG1_Subventionstyp, cmbPG2_Subventionstyp, cmbPG3_Subventionstyp, cmbPG4_Subventionstyp, cmbPG5_Subventionstyp };
+                for (int i = 0; i < cmbSubventionstyp.Length; i++)
+                {
+                    int iSubventionstyp = Convert.ToInt32(strBlock05.Substring(12 + i * 2, 2), 16);
+                    SelectComboBoxItem<Subventionstyp>(cmbSubventionstyp[i], x => x.Code == iSubventionstyp);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, "frmInput", "SetComboBoxValues", "");
+            }
+            finally
+            {
+                bIsLoading = bWasLoading;
+            }
+        }
+
+        /// <summary>
+        /// Textfelder und Datumsfelder aus den Blöcken 4-6 und 8-10 (Umkehrung von SaveValues).
+        /// </summary>
+        private void SetTextBoxValues()
+        {
+            bool bWasLoading = bIsLoading;
+            bIsLoading = true;
+            try
+            {
+                if (!AuthenticateSectorOfBlock(7))
+                {
+                    MessageBox.Show("Sektor 1 der Karte kann nicht authentifiziert werden.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+
+                // block 4: Kartennummer Bytes 3-6, Kostenstelle Byte 12
+                string strBlock04 = ReadBlockAsString(4);
+                SetTextBoxValue(txtKartennummer, Convert.ToUInt32(strBlock04.Substring(6, 8), 16).ToString());
+                SetTextBoxValue(txtKostenstelle, Convert.ToInt32(strBlock04.Substring(24, 2), 16).ToString());
+
+                // block 5: Gültig von/bis Bytes 0-3, Kartenlimit in Cent Bytes 4-5
+                string strBlock05 = ReadBlockAsString(5);
+                SetDateTimePickerValue(dtpValidFrom, strBlock05.Substring(0, 4));
+                SetDateTimePickerValue(dtpValidTo, strBlock05.Substring(4, 4));
+                SetTextBoxValue(txtKartenlimit, (Convert.ToInt32(strBlock05.Substring(8, 4), 16) / 100.0).ToString("0.00"));
+
+                // block 6: Refresh Wert Produktgruppe 1-5, je 2 Bytes
+                string strBlock06 = ReadBlockAsString(6);
+                MaskedTextBox[] txtRefreshWert = { txtPG1_RefreshWert, txtPG2_RefreshWert, txtPG3_RefreshWert, txtPG4_RefreshWert, txtPG5_RefreshWert };
+                for (int i = 0; i < txtRefreshWert.Length; i++)
+                {
+                    SetTextBoxValue(txtRefreshWert[i], Convert.ToInt32(strBlock06.Substring(i * 4, 4), 16).ToString());
+                }
+
+                // Sektor 2 (Trailer Block 11)
+                if (!AuthenticateSectorOfBlock(11))
+                {
+                    MessageBox.Show("Sektor 2 der Karte kann nicht authentifiziert werden.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+
+                // block 8: Kredit in Cent als Value Block, der Wert steht little-endian in den Bytes 0-3
+                string strBlock08 = ReadBlockAsString(8);
+                byte[] bytCredit = HexStringToByteArray(strBlock08.Substring(0, 8));
+                System.Array.Reverse(bytCredit);
+                int iCredit = Convert.ToInt32(ByteArrayToHexString(bytCredit), 16);
+                SetTextBoxValue(txtCredit1, (iCredit / 100.0).ToString("0.00"));
+
+                // block 9: Freiwert/-Anzahl Produktgruppe 1-5 je 2 Bytes, Pfandzahl 1-5 je 1 Byte ab Byte 10
+                string strBlock09 = ReadBlockAsString(9);
+                MaskedTextBox[] txtFreiwertAnzahl = { txtPG1_FreiwertAnzahl, txtPG2_FreiwertAnzahl, txtPG3_FreiwertAnzahl, txtPG4_FreiwertAnzahl, txtPG5_FreiwertAnzahl };
+                MaskedTextBox[] txtPfandzahl = { txtPG1_Pfandzahl, txtPG2_Pfandzahl, txtPG3_Pfandzahl, txtPG4_Pfandzahl, txtPG5_Pfandzahl };
+                for (int i = 0; i < txtFreiwertAnzahl.Length; i++)
+                {
+                    SetTextBoxValue(txtFreiwertAnzahl[i], Convert.ToInt32(strBlock09.Substring(i * 4, 4), 16).ToString());
+                    SetTextBoxValue(txtPfandzahl[i], Convert.ToInt32(strBlock09.Substring(20 + i * 2, 2), 16).ToString());
+                }
+
+                // block 10: Datum letzter Refresh/Reset Produktgruppe 1-5, je 2 Bytes
+                string strBlock10 = ReadBlockAsString(10);
+                DateTimePicker[] dtpRefresh_Reset = { dtpPG1_Refresh_Reset, dtpPG2_Refresh_Reset, dtpPG3_Refresh_Reset, dtpPG4_Refresh_Reset, dtpPG5_Refresh_Reset };
+                for (int i = 0; i < dtpRefresh_Reset.Length; i++)
+                {
+                    SetDateTimePickerValue(dtpRefresh_Reset[i], strBlock10.Substring(i * 4, 4));
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, "frmInput", "SetTextBoxValues", "");
+            }
+            finally
+            {
+                bIsLoading = bWasLoading;
+            }
+        }
+
+        /// <summary>
+        /// Liest einen Block als Hex-Text mit 32 Zeichen (wie in SaveValues).
+        /// </summary>
+        private string ReadBlockAsString(byte block)
+        {
+            byte[] binData = mifareClassic_.readBinary(block, 16);
+            string strValue = Acs.Helper.byteAsString(binData, false);
+            return strValue.Substring(0, 32);
+        }
+
+        /// <summary>
+        /// Wählt den Eintrag, auf den match passt (keiner: Index -1), und merkt sich den Wert so,
+        /// wie SaveNeededForComboBox ihn vergleicht.
+        /// </summary>
+        private void SelectComboBoxItem<T>(ComboBox cmb, Func<T, bool> match)
+        {
+            int index = -1;
+            for (int i = 0; i < cmb.Items.Count; i++)
+            {
+                if (cmb.Items[i] is T item && match(item))
+                {
+                    index = i;
+                    break;
+                }
+            }
+            cmb.SelectedIndex = index;
+
+            string strValue = cmb.SelectedValue != null ? cmb.SelectedValue.ToString() : cmb.SelectedIndex.ToString();
+            iniVal.RemoveAll(x => x.Control_Name == cmb.Name);
+            iniVal.Add(new InitialValues() { Control_Name = cmb.Name, Value = strValue });
+        }
+
+        private void SetTextBoxValue(MaskedTextBox txt, string strValue)
+        {
+            txt.Text = strValue;
+            iniVal.RemoveAll(x => x.Control_Name == txt.Name);
+            iniVal.Add(new InitialValues() { Control_Name = txt.Name, Value = txt.Text });
+        }
+
+        /// <summary>
+        /// Setzt das Datum aus den zwei Kartenbytes und merkt es sich in iniVal.
+        /// </summary>
+        private void SetDateTimePickerValue(DateTimePicker dtp, string strHex)
+        {
+            ShowDate(dtp, GetDateTimeFromCardDate(strHex));
+            iniVal.RemoveAll(x => x.Control_Name == dtp.Name);
+            iniVal.Add(new InitialValues() { Control_Name = dtp.Name, Value = dtp.Value.ToString() });
+        }
+
+        /// <summary>
+        /// Setzt das Datum; das leere Datum 2000-01-01 wird wie bei btnValidFrom_Click leer angezeigt.
+        /// </summary>
+        private void ShowDate(DateTimePicker dtp, DateTime dtValue)
+        {
+            dtp.Value = dtValue;
+            if (dtValue == dtCardDateBase)
+            {
+                dtp.Format = DateTimePickerFormat.Custom;
+                dtp.CustomFormat = " ";
+            }
+            else
+            {
+                dtp.Format = DateTimePickerFormat.Short;
+            }
+        }
+
+        /// <summary>
+        /// Färbt die Beschriftungen nach dem Vergleich mit iniVal (Control_TextChanged) und setzt die
+        /// relationalen Beschriftungen der ComboBoxen (ComboBox_SelectedIndexChanged).
+        /// </summary>
+        private void RefreshLabels()
+        {
+            foreach (Control c in Controls)
+            {
+                if (c == cmbReaderNames) continue;
+
+                if (c.GetType() == typeof(ComboBox) || c.GetType() == typeof(MaskedTextBox) || c.GetType() == typeof(DateTimePicker))
+                {
+                    Control_TextChanged(c, EventArgs.Empty);
+                }
+                if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).SelectedValue != null)
+                {
+                    ComboBox_SelectedIndexChanged(c, EventArgs.Empty);
+                }
+            }
+        }
+
+        #endregion
+
+        #region Authentifizierung
+
+        /// <summary>
+        /// Authentifiziert den Sektor des Blocks mit Schlüssel A: keyType 1 = Key_1, 0 = Transportschlüssel Key_F.
+        /// </summary>
+        private bool AuthenticateMifare(byte block, int keyType)
+        {
+            bool bResult = false;
+            try
+            {
+                string strKey = (keyType == 1) ? Key_1 : Key_F;
+                mifareClassic_.loadAuthKey(0x00, HexStringToByteArray(strKey));
+                bResult = mifareClassic_.authenticate(block, KeyType.KeyA, 0x00);
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, "frmInput", "AuthenticateMifare", "");
+            }
+            return bResult;
+        }
+
+        /// <summary>
+        /// Nach einer fehlgeschlagenen Authentifizierung: die Verbindung zur Karte neu aufbauen und
+        /// den Sektor mit dem anderen Schlüssel (keyType) authentifizieren.
+        /// </summary>
+        private bool HandleAuthenticateResult_New(byte block, int keyType)
+        {
+            bool bResult = false;
+            try
+            {
+                readerFunctions_.connect(strReaderName);
+                bResult = AuthenticateMifare(block, keyType);
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, "frmInput", "HandleAuthenticateResult_New", "");
+            }
+            return bResult;
+        }
+
+        /// <summary>
+        /// Erst Key_1, dann der Transportschlüssel (wie in SaveValues).
+        /// </summary>
+        private bool AuthenticateSectorOfBlock(byte block)
+        {
+            bool bAuthentication = AuthenticateMifare(block, 1);
+            if (!bAuthentication)
+            {
+                bAuthentication = HandleAuthenticateResult_New(block, 0);
+            }
+            return bAuthentication;
+        }
+
+        /// <summary>
+        /// Die 16 Sektoren einer MIFARE Classic 1K; Slot ist der Sektor-Trailer (3, 7, ..., 63).
+        /// </summary>
+        private List<Sector> GetSectors()
+        {
+            List<Sector> lstSector = new List<Sector>();
+            for (int i = 0; i < 16; i++)
+            {
+                lstSector.Add(new Sector { Name = "Sector " + i.ToString(), Code = i, Value = i, Slot = i * 4 + 3 });
+            }
+            return lstSector;
+        }
+
+        #endregion
+
+        #region Umwandlungen
+
+        /// <summary>
+        /// Datum für die Karte: Anzahl Tage seit 2000-01-01 als Hex (der Aufrufer füllt auf 4 Stellen
+        /// = 2 Bytes auf). Das leere Datum 2000-01-01 ergibt 0.
+        /// </summary>
+        private string GetCalenderDateForCard(DateTime dtDate)
+        {
+            int iDays = (dtDate.Date - dtCardDateBase).Days;
+            return iDays.ToString("X2");
+        }
+
+        /// <summary>
+        /// Umkehrung von GetCalenderDateForCard.
+        /// </summary>
+        private DateTime GetDateTimeFromCardDate(string strHex)
+        {
+            return dtCardDateBase.AddDays(Convert.ToInt32(strHex, 16));
+        }
+
+        /// <summary>
+        /// "000004D2" -> 00 00 04 D2 (zwei Hex-Ziffern je Byte).
+        /// </summary>
+        private byte[] HexStringToByteArray(string strHex)
+        {
+            byte[] bytes = new byte[strHex.Length / 2];
+            for (int i = 0; i < bytes.Length; i++)
+            {
+                bytes[i] = Convert.ToByte(strHex.Substring(i * 2, 2), 16);
+            }
+            return bytes;
+        }
+
+        /// <summary>
+        /// 00 00 04 D2 -> "000004D2".
+        /// </summary>
+        private string ByteArrayToHexString(byte[] bytes)
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (byte b in bytes)
+            {
+                sb.Append(b.ToString("X2"));
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// 08 -> "00001000" (acht Binärziffern je Byte).
+        /// </summary>
+        private string ByteArrayToBinaryString(byte[] bytes)
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (byte b in bytes)
+            {
+                sb.Append(Convert.ToString(b, 2).PadLeft(8, '0'));
+            }
+            return sb.ToString();
+        }
+
+        private void SetCMB_Datasource(ComboBox cmb, object dataSource)
+        {
+            Globals.SetCMB_Datasource(cmb, dataSource);
+        }
+
+        #endregion
+
+        #region Werteliste (Copy Mode, Konfigurationsdatei)
+
+        /// <summary>
+        /// Die Werte der Eingabe-Controls als Liste (ComboBox: Value des Eintrags, Datum: yyyy-MM-dd).
+        /// </summary>
+        private List<ControlsForFile> GetControlValues()
+        {
+            List<ControlsForFile> lstValues = new List<ControlsForFile>();
+            foreach (Control c in Controls)
+            {
+                // Die Kartennummer gehört zur einzelnen Karte, nicht zur Vorlage
+                if (c == cmbReaderNames || c == txtKartennummer || c == txtKartennummerInitial) continue;
+
+                if (c.GetType() == typeof(ComboBox))
+                {
+                    ComboBox cmb = (ComboBox)c;
+                    lstValues.Add(new ControlsForFile() { Name = cmb.Name, Type = cmb.GetType().ToString(), Value = cmb.SelectedValue != null ? cmb.SelectedValue.ToString() : "" });
+                }
+                if (c.GetType() == typeof(MaskedTextBox))
+                {
+                    lstValues.Add(new ControlsForFile() { Name = c.Name, Type = c.GetType().ToString(), Value = c.Text });
+                }
+                if (c.GetType() == typeof(DateTimePicker))
+                {
+                    DateTimePicker dtp = (DateTimePicker)c;
+                    lstValues.Add(new ControlsForFile() { Name = dtp.Name, Type = dtp.GetType().ToString(), Value = dtp.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) });
+                }
+            }
+            return lstValues;
+        }
+
+        /// <summary>
+        /// Füllt die Controls aus list_MyControlValues; im Copy Mode kommt die Kartennummer aus
+        /// Globals.intGlobal_Kartennummer.
+        /// </summary>
+        private void FillControlsByValueList()
+        {
+            bool bWasLoading = bIsLoading;
+            bIsLoading = true;
+            try
+            {
+                foreach (ControlsForFile controlValue in list_MyControlValues)
+                {
+                    Control[] controlsFind = Controls.Find(controlValue.Name, false);
+                    if (controlsFind.Count() != 1) continue;
+                    Control c = controlsFind[0];
+                    string strValue = controlValue.Value ?? "";
+
+                    if (c.GetType() == typeof(ComboBox))
+                    {
+                        ComboBox cmb = (ComboBox)c;
+                        if (strValue == "")
+                        {
+                            cmb.SelectedIndex = -1;
+                        }
+                        else
+                        {
+                            cmb.SelectedValue = Convert.ToInt32(strValue);
+                        }
+                    }
+                    if (c.GetType() == typeof(MaskedTextBox))
+                    {
+                        c.Text = strValue;
+                    }
+                    if (c.GetType() == typeof(DateTimePicker))
+                    {
+                        ShowDate((DateTimePicker)c, DateTime.ParseExact(strValue, "yyyy-MM-dd", CultureInfo.InvariantCulture));
+                    }
+                }
+
+                if (optCopy.Checked)
+                {
+                    txtKartennummer.Text = Globals.intGlobal_Kartennummer.ToString();
+                }
+
+                bIsLoading = bWasLoading;
+                if (!bIsLoading)
+                {
+                    RefreshLabels();
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, "frmInput", "FillControlsByValueList", "");
+            }
+            bIsLoading = bWasLoading;
+        }
+
+        #endregion
+
+        #region Events
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            Stopwatch stopwatch = Stopwatch.StartNew();
+            try
+            {
+                if (SaveValues())
+                {
+                    if (optCopy.Checked)
+                    {
+                        // SaveValues zeigt die nächste Kartennummer an; sie gilt für die nächste Karte
+                        Globals.intGlobal_Kartennummer = Convert.ToUInt32(txtKartennummer.Text);
+                    }
+                    else
+                    {
+                        // Karte zurücklesen, damit Anzeige und iniVal der Karte entsprechen
+                        LoadData();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, "frmInput", "btnSave_Click", "");
+            }
+            stopwatch.Stop();
+            lblTime.Text = lblTime_Text + " " + stopwatch.Elapsed.TotalSeconds.ToString("0.000") + " s";
+            Globals.SetWaitCursor(this, false);
+        }
+
+        private void btnSaveConfigurationFile_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                SaveFileDialog saveFileDialog = new SaveFileDialog()
+                {
+                    Title = "Konfigurationsdatei speichern",
+                    Filter = "Konfigurationsdatei (*.json)|*.json|Alle Dateien (*.*)|*.*",
+                    DefaultExt = "json"
+                };
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
+                {
+                    list_MyControlValues = GetControlValues();
+                    string strJson = JsonConvert.SerializeObject(list_MyControlValues, Formatting.Indented);
+                    File.WriteAllText(saveFileDialog.FileName, strJson);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, "frmInput", "btnSaveConfigurationFile_Click", "");
+            }
+        }
+
+        private void btnLoadConfigurationFile_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                OpenFileDialog openFileDialog = new OpenFileDialog()
+                {
+                    Title = "Konfigurationsdatei laden",
+                    Filter = "Konfigurationsdatei (*.json)|*.json|Alle Dateien (*.*)|*.*"
+                };
+                if (openFileDialog.ShowDialog() == DialogResult.OK)
+                {
+                    string strJson = File.ReadAllText(openFileDialog.FileName);
+                    list_MyControlValues = JsonConvert.DeserializeObject<List<ControlsForFile>>(strJson) ?? new List<ControlsForFile>();
+                    FillControlsByValueList();
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, "frmInput", "btnLoadConfigurationFile_Click", "");
+            }
+        }
+
+        private void optEdit_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (optEdit.Checked)
+                {
+                    // Edit Mode: nur geänderte Felder werden geschrieben
+                    Globals.bSaveAll = false;
+
+                    // Wieder die aufliegende Karte anzeigen
+                    if (intStatus == 6)
+                    {
+                        LoadData();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, "frmInput", "optEdit_CheckedChanged", "");
+            }
+        }
+
+        private void optCopy_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (optCopy.Checked)
+                {
+                    // Copy Mode: die angezeigten Werte sind die Vorlage für jede weitere Karte, alle
+                    // Felder werden geschrieben, die Kartennummer kommt aus dem Startwert
+                    Globals.bSaveAll = true;
+
+                    list_MyControlValues = GetControlValues();
+                    FillControlsByValueList();
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, "frmInput", "optCopy_CheckedChanged", "");
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,141 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Acs.Readers;
+using Acs.Readers.Pcsc;
+using PCSC_Card_Polling;
+
+namespace MifareTool
+{
+    /// <summary>
+    /// Zeigt alle Blöcke der Karte, wie sie über den Kartenleser gelesen werden.
+    /// </summary>
+    public partial class frmMifareCard : Form
+    {
+        private PcscReader _pcscReader = new PcscReader();
+        private ReaderFunctions readerFunctions_;
+        private MifareClassic mifareClassic_;
+
+        // Dieselben Schlüssel wie in frmInput: erst Key_1, dann der Transportschlüssel
+        private string Key_1 = "111111111111";
+        private string Key_F = "FFFFFFFFFFFF";
+
+        public frmMifareCard()
+        {
+            try
+            {
+                InitializeComponent();
+
+                foreach (Control c in this.Controls)
+                {
+                    c.MouseDown += new MouseEventHandler(Form_MouseDown);
+                }
+
+                //Handle License
+                if (Globals.GetLicense_MifareTool() == "") Close();
+                Globals.HandlePermissions(this, toolTip1, true);
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, "frmMifareCard", "frmMifareCard", "");
+            }
+        }
+
+        private void frmMifareCard_Load(object sender, EventArgs e)
+        {
+            ReadCard();
+        }
+
+        private void btnRefresh_Click(object sender, EventArgs e)
+        {
+            ReadCard();
+        }
+
+        /// <summary>
+        /// Liest Sektor für Sektor alle 64 Blöcke; ein Sektor, der sich mit keinem der beiden
+        /// Schlüssel authentifizieren lässt, wird als nicht lesbar angezeigt.
+        /// </summary>
+        private void ReadCard()
+        {
+            Globals.SetWaitCursor(this, true);
+            try
+            {
+                dgvBlocks.Rows.Clear();
+                lblSerialNumber.Text = "Serial Number:";
+
+                string[] readerNames = _pcscReader.listReaders();
+                if (readerNames.Length == 0)
+                {
+                    MessageBox.Show("Es wurde kein Kartenleser gefunden.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+
+                readerFunctions_ = new ReaderFunctions(_pcscReader);
+                mifareClassic_ = new MifareClassic(_pcscReader);
+                readerFunctions_.connect(readerNames[0]);
+
+                for (int iSector = 0; iSector < 16; iSector++)
+                {
+                    byte bytTrailer = (byte)(iSector * 4 + 3);
+                    bool bAuthentication = Authenticate(bytTrailer, Key_1);
+                    if (!bAuthentication)
+                    {
+                        bAuthentication = Authenticate(bytTrailer, Key_F);
+                    }
+
+                    for (int iBlock = iSector * 4; iBlock <= bytTrailer; iBlock++)
+                    {
+                        string strData = "nicht lesbar (Sektor nicht authentifiziert)";
+                        if (bAuthentication)
+                        {
+                            byte[] binData = mifareClassic_.readBinary((byte)iBlock, 16);
+                            strData = Acs.Helper.byteAsString(binData, true);
+                            if (iBlock == 0)
+                            {
+                                lblSerialNumber.Text = "Serial Number: " + Acs.Helper.byteAsString(binData.Take(4).ToArray(), false);
+                            }
+                        }
+                        dgvBlocks.Rows.Add(iSector, iBlock, strData);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, "frmMifareCard", "ReadCard", "");
+            }
+            Globals.SetWaitCursor(this, false);
+        }
+
+        private bool Authenticate(byte bytBlock, string strKey)
+        {
+            mifareClassic_.loadAuthKey(0x00, Acs.Helper.getBytes(strKey));
+            return mifareClassic_.authenticate(bytBlock, KeyType.KeyA, 0x00);
+        }
+
+        private void Form_MouseDown(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                switch (e.Button)
+                {
+                    case MouseButtons.Right:
+                        if (Globals.License_Value == "5")
+                        {
+                            frmCtrlPermission myForm = new frmCtrlPermission((Control)sender, toolTip1);
+                            myForm.Location = new Point(Cursor.Position.X, Cursor.Position.Y);
+                            myForm.ShowDialog();
+                        }
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, "frmMifareCard", "Form_MouseDown", "");
+            }
+        }
+    }
+}
