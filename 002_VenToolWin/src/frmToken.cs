@@ -1,0 +1,535 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using SerialDLL;
+
+namespace VenToolWin
+{
+    /// <summary>
+    /// Token (Button "Token"). Ein Detailform, das die Token-Einstellungen zeigt und ändert:
+    /// - EVA 50 MA5*GW95 Spalte 6 "Token nach Rückgabe löschen" direkt in dt_EVA des Aufrufers (gesendet wird
+    ///   wie bei den anderen Detailforms im Hauptfenster);
+    /// - EVA 99 MA5*AUTH Spalten 3 und 4 "Update Token 1/2". Diese stehen nicht in dt_EVA (EVA 50), darum liest das
+    ///   Form die Liste 99 selbst aus dem VenCube und sendet den geänderten AUTH Satz selbst (deshalb bekommt es
+    ///   die serielle Schnittstelle und den Port). Ohne VenCube (Editor Mode, Online Mode, kein Port) sind diese
+    ///   Felder gesperrt.
+    /// </summary>
+    public partial class frmToken : Form
+    {
+        #region Variablen
+        /// <summary>
+        /// dt_EVA wird direkt geändert, dt_EVA_Org ist der Stand zum Vergleichen, dt_CHG erhält jedes GetChanges.
+        /// </summary>
+        public DataTable dt_EVA, dt_EVA_Org, dt_CHG;
+        public DataGridView dg_CHG;
+
+        private RS232 rS232;
+        public string ComPort;
+        private State CommandResultStatus = State.Undefined;
+        public List<byte> ListByteDataReceived = new List<byte>();
+
+        /// <summary>
+        /// Liest EVA 99 (wie Command_EVA99 in frmVenToolThin und frmEVA99).
+        /// </summary>
+        public byte[] Command_EVA99 = new byte[] { 0x02, 0x02, 0x00, 0x00, 0x00, 0x20, 0x63, 0x00, 0x85, 0x03 };
+
+        private DataTableCS dtc = new DataTableCS();
+        private DataTable dt_EVA99 = new DataTable();
+        private DataTable dt_EVA99_Org = new DataTable();
+
+        private InitialValues iniVal = new InitialValues();
+
+        /// <summary>
+        /// Anzahl der geänderten Felder. Über 0 wird beim Schließen nachgefragt.
+        /// </summary>
+        private int intChangesAtStart = 0;
+
+        private const string SQL_GW95 = "Column1 = 'MA5' AND Column2 = 'GW95'";
+        private const string SQL_AUTH = "Column1 = 'MA5' AND Column2 = 'AUTH'";
+        #endregion
+
+        #region Klassen
+        /// <summary>
+        /// Originalwerte der Felder dieses Forms. null heißt: Feld nicht geladen, die Change-Handler schreiben nichts.
+        /// </summary>
+        public class InitialValues
+        {
+            public string MA5_GW95_04 { get; set; }
+            public string MA5_AUTH_01 { get; set; }
+            public string MA5_AUTH_02 { get; set; }
+        }
+        #endregion
+
+        public frmToken(ref FormCallerParameter p_FCP, RS232 p_rS232, string p_ComPort)
+        {
+            InitializeComponent();
+            Globals.AddPermissionEventHandlers(this, menuStrip1, Form_MouseDown, tsmiMenu_MouseDown);
+
+            rS232 = p_rS232;
+            ComPort = p_ComPort;
+
+            // Statische Ereignisse von RS232: die Antwort steht nach jedem Befehl in ListByteDataReceived.
+            RS232.OnClientByteListReady += On_RS232_ByteListReady;
+            RS232.OnClientError += On_RS232_Error;
+
+            // Ohne Lizenz kann das Form nicht geöffnet werden.
+            if (Globals.GetLicense() == "")
+                Close();
+
+            // MenuItems und Controls abhängig von den Berechtigungen aktivieren oder deaktivieren.
+            Globals.HandlePermissions(this, toolTip1, true);
+
+            // Übersetzungen laden
+            Globals.HandleTranslations(this, toolTip1);
+
+            dt_EVA = p_FCP.p_dt_EVA;
+            dt_CHG = p_FCP.p_dt_CHG;
+            dg_CHG = p_FCP.p_dg_c;
+            dt_EVA_Org = p_FCP.p_dt_EVA_Org;
+
+            dtc.m_dt_EVA99 = dt_EVA99;
+
+            // Die Update Token stehen in EVA 99 und werden direkt aus dem VenCube gelesen.
+            ReadEVA_99();
+
+            // Controls werden abhängig von dt_EVA / dt_EVA99 mit Werten gefüllt.
+            InitializeControls(dt_EVA, dt_EVA99);
+
+            if (!Globals.isEditorMode)
+            {
+                // Controls abhängig von der Softwareversion des VenCube ein- oder ausblenden.
+                Permissions.ExecutePermissionsForSoftwareVersion(this);
+            }
+            else
+            {
+                // Im Editor Mode wird der Änderungszähler nicht angezeigt.
+                lblChanges.Visible = false;
+            }
+        }
+
+        #region RS232
+        private void On_RS232_ByteListReady(List<byte> pReceivedByteList, State pStatus)
+        {
+            this.ListByteDataReceived = pReceivedByteList;
+            this.CommandResultStatus = pStatus;
+        }
+
+        private void On_RS232_Error(Exception ex)
+        {
+            MessageBox.Show(ex.Message.ToString());
+        }
+
+        /// <summary>
+        /// true, wenn mit dem VenCube gesprochen werden kann. Ein noch geschlossener Port wird mit ComPort geöffnet.
+        /// Im Editor Mode und im Online Mode gibt es keine serielle Verbindung.
+        /// </summary>
+        private bool IsVenCubeConnected()
+        {
+            if (Globals.isEditorMode || Globals.isOnlineMode || rS232 == null) return false;
+
+            if ((rS232.port == null || !rS232.port.IsOpen) && !String.IsNullOrEmpty(ComPort))
+            {
+                rS232.OpenPort(ComPort);
+            }
+
+            return rS232.port != null && rS232.port.IsOpen;
+        }
+
+        /// <summary>
+        /// Liest EVA 99 aus dem VenCube nach dt_EVA99; dt_EVA99_Org ist danach eine Kopie davon.
+        /// </summary>
+        private void ReadEVA_99()
+        {
+            try
+            {
+                if (!IsVenCubeConnected()) return;
+
+                Globals.SetWaitCursor(true);
+
+                rS232.ReadFromDevice(Command_EVA99, 999999);
+
+                if (CommandResultStatus != State.OK)
+                    MessageBox.Show("CommandResultStatus  = " + CommandResultStatus.ToString());
+
+                List<byte> listLoadBytes = new List<byte>();
+                // Antworten bis 6 Bytes enthalten keine Daten.
+                if (this.ListByteDataReceived.Count() > 6)
+                {
+                    listLoadBytes.AddRange(rS232.FitArrayToRelevantInformation(this.ListByteDataReceived));
+                }
+
+                string strTemp = System.Text.Encoding.UTF8.GetString(listLoadBytes.ToArray(), 0, listLoadBytes.Count);
+                string[] strLines = strTemp.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+
+                dtc.DefineDataTableEVA99(strLines, ref dt_EVA99);
+                dt_EVA99_Org = dt_EVA99.Copy();
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, nameof(frmToken), nameof(ReadEVA_99), "");
+            }
+            Globals.SetWaitCursor(false);
+        }
+
+        /// <summary>
+        /// true, wenn der AUTH Satz in dt_EVA99 vom ausgelesenen Stand abweicht.
+        /// </summary>
+        private bool AuthChanged()
+        {
+            DataRow[] drAct = dt_EVA99.Select(SQL_AUTH);
+            DataRow[] drOrg = dt_EVA99_Org.Columns.Count > 0 ? dt_EVA99_Org.Select(SQL_AUTH) : new DataRow[0];
+            if (drAct.Count() == 0 || drOrg.Count() == 0) return false;
+
+            return GetRowString(drAct[0]) != GetRowString(drOrg[0]);
+        }
+
+        /// <summary>
+        /// Ein Satz als EVA Zeile: Felder mit '*' verbunden, leere Felder am Ende abgeschnitten (wie WriteChanges).
+        /// </summary>
+        private string GetRowString(DataRow p_dr)
+        {
+            string strLine = "";
+            foreach (DataColumn dc in p_dr.Table.Columns)
+            {
+                if (dc.ColumnName.ToUpper() != "ROW_ID")
+                {
+                    strLine += p_dr[dc].ToString() + "*";
+                }
+            }
+            return strLine.TrimEnd('*');
+        }
+
+        /// <summary>
+        /// Sendet den geänderten AUTH Satz (EVA 99) an den VenCube.
+        /// </summary>
+        private void WriteToken()
+        {
+            try
+            {
+                if (!AuthChanged()) return;
+
+                if (!IsVenCubeConnected())
+                {
+                    MessageBox.Show("Es wurde kein Port ausgewählt.", "Info", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+
+                Globals.SetWaitCursor(true);
+
+                string strData = GetRowString(dt_EVA99.Select(SQL_AUTH)[0]) + "\r\n";
+
+                List<byte> c = rS232.GetWriteToVC_Command(JobType.Write_EVA, strData);
+                rS232.WriteToDevice(c.ToArray(), 1);
+
+                if (CommandResultStatus != State.OK)
+                    MessageBox.Show("CommandResultStatus  = " + CommandResultStatus.ToString());
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, nameof(frmToken), nameof(WriteToken), "");
+            }
+            Globals.SetWaitCursor(false);
+        }
+        #endregion
+
+        #region Controls füllen
+        /// <summary>
+        /// p_dt ist dt_EVA oder (beim Verwerfen) dt_EVA_Org, p_dt99 ist dt_EVA99 oder dt_EVA99_Org.
+        /// </summary>
+        private void InitializeControls(DataTable p_dt, DataTable p_dt99)
+        {
+            try
+            {
+                string strVal = "";
+
+                #region MA5/GW95[4]
+                DataRow[] drResults = p_dt.Select(SQL_GW95);
+                EnableDisableControlAndLabel(drResults.Count(), lbl_MA5_GW95_04, chkMA5_GW95_04);
+                // Spalte 6 des GW95 Satzes kann fehlen; dann bleibt das Feld gesperrt.
+                if (drResults.Count() > 0 && drResults[0].ItemArray.Length > 6 && drResults[0].ItemArray[6] != DBNull.Value)
+                {
+                    strVal = drResults[0].ItemArray[6].ToString();
+                    if (strVal.Trim() != "") chkMA5_GW95_04.Checked = Convert.ToBoolean(Convert.ToInt16(strVal));
+                    else chkMA5_GW95_04.Checked = false;
+                    // iniVal erst nach dem Setzen des Controls, damit beim ersten Laden nichts geschrieben wird.
+                    iniVal.MA5_GW95_04 = getIniVal_Org(dt_EVA_Org, 6, SQL_GW95);
+                    Globals.SetForeColor(iniVal.MA5_GW95_04, strVal, lbl_MA5_GW95_04, lblChanges, ref intChangesAtStart);
+                }
+                else
+                {
+                    chkMA5_GW95_04.Checked = false;
+                    chkMA5_GW95_04.Enabled = false;
+                    lbl_MA5_GW95_04.Enabled = false;
+                }
+                #endregion MA5/GW95[4]
+
+                #region MA5/AUTH
+                drResults = p_dt99.Columns.Count > 0 ? p_dt99.Select(SQL_AUTH) : new DataRow[0];
+                EnableDisableControlAndLabel(drResults.Count(), lblMA5_AUTH_01, txtMA5_AUTH_01);
+                EnableDisableControlAndLabel(drResults.Count(), lblMA5_AUTH_02, txtMA5_AUTH_02);
+                if (drResults.Count() > 0)
+                {
+                    strVal = drResults[0].ItemArray[3].ToString();
+                    txtMA5_AUTH_01.Text = strVal;
+                    iniVal.MA5_AUTH_01 = getIniVal_Org(dt_EVA99_Org, 3, SQL_AUTH);
+                    Globals.SetForeColor(iniVal.MA5_AUTH_01, strVal, lblMA5_AUTH_01, lblChanges, ref intChangesAtStart);
+
+                    strVal = drResults[0].ItemArray.Length > 4 ? drResults[0].ItemArray[4].ToString() : "";
+                    txtMA5_AUTH_02.Text = strVal;
+                    iniVal.MA5_AUTH_02 = getIniVal_Org(dt_EVA99_Org, 4, SQL_AUTH);
+                    Globals.SetForeColor(iniVal.MA5_AUTH_02, strVal, lblMA5_AUTH_02, lblChanges, ref intChangesAtStart);
+                }
+                else
+                {
+                    txtMA5_AUTH_01.Text = "";
+                    txtMA5_AUTH_02.Text = "";
+                }
+                #endregion MA5/AUTH
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, nameof(frmToken), nameof(InitializeControls), "");
+            }
+            lblChanges.Text = "Änderungen: " + intChangesAtStart.ToString();
+        }
+
+        /// <summary>
+        /// Ohne Datensatz werden Label und Control gesperrt.
+        /// </summary>
+        private void EnableDisableControlAndLabel(int p_NumberOfRows, Label p_Label, Control p_Control)
+        {
+            if (p_NumberOfRows == 0)
+            {
+                p_Label.Enabled = false;
+                p_Control.Enabled = false;
+            }
+            else
+            {
+                p_Label.Enabled = true;
+                p_Control.Enabled = true;
+            }
+        }
+
+        /// <summary>
+        /// Wert aus der Originaltabelle; fehlt dort der Satz oder die Spalte, gilt "" als Originalwert.
+        /// </summary>
+        private string getIniVal_Org(DataTable p_dt_Org, int p_Index, string p_strSQL)
+        {
+            if (p_dt_Org == null || p_dt_Org.Columns.Count <= p_Index) return "";
+
+            DataRow[] foundRows = p_dt_Org.Select(p_strSQL);
+            if (foundRows.Count() == 0) return "";
+
+            return foundRows[0].ItemArray[p_Index].ToString();
+        }
+        #endregion
+
+        #region Change-Handler
+        private void chkMA5_GW95_04_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (iniVal.MA5_GW95_04 != null)
+                {
+                    string strValue = Convert.ToInt32(chkMA5_GW95_04.Checked).ToString();
+                    Globals.setComboTextAndCheckBoxValue(dt_EVA, dt_CHG, dg_CHG, strValue, iniVal.MA5_GW95_04, 6, "MA5", "GW95");
+                    Globals.SetForeColor(iniVal.MA5_GW95_04, strValue, lbl_MA5_GW95_04, lblChanges, ref intChangesAtStart);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, nameof(frmToken), nameof(chkMA5_GW95_04_CheckedChanged), "");
+            }
+        }
+
+        private void txtMA5_AUTH_01_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (iniVal.MA5_AUTH_01 != null)
+                {
+                    setValueEVA99(txtMA5_AUTH_01.Text, 3);
+                    Globals.SetForeColor(iniVal.MA5_AUTH_01, txtMA5_AUTH_01.Text, lblMA5_AUTH_01, lblChanges, ref intChangesAtStart);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, nameof(frmToken), nameof(txtMA5_AUTH_01_TextChanged), "");
+            }
+        }
+
+        private void txtMA5_AUTH_02_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (iniVal.MA5_AUTH_02 != null)
+                {
+                    setValueEVA99(txtMA5_AUTH_02.Text, 4);
+                    Globals.SetForeColor(iniVal.MA5_AUTH_02, txtMA5_AUTH_02.Text, lblMA5_AUTH_02, lblChanges, ref intChangesAtStart);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, nameof(frmToken), nameof(txtMA5_AUTH_02_TextChanged), "");
+            }
+        }
+
+        /// <summary>
+        /// Schreibt einen Wert in den AUTH Satz von dt_EVA99 (nur im Speicher; gesendet wird mit "Übernehmen").
+        /// </summary>
+        private void setValueEVA99(string p_value, int p_index)
+        {
+            DataRow[] foundRows = dt_EVA99.Select(SQL_AUTH);
+            if (foundRows.Count() > 0 && dt_EVA99.Columns.Count > p_index)
+            {
+                foundRows[0][p_index] = p_value;
+            }
+        }
+        #endregion
+
+        #region Buttons
+        /// <summary>
+        /// Lädt die Controls aus den Originaltabellen neu. Die Change-Handler schreiben dabei die Originalwerte
+        /// zurück, danach steht der Zähler auf 0.
+        /// </summary>
+        private void cmdDiscard_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                InitializeControls(dt_EVA_Org, dt_EVA99_Org);
+                intChangesAtStart = 0;
+                lblChanges.Text = "Änderungen: " + intChangesAtStart.ToString();
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, nameof(frmToken), nameof(cmdDiscard_Click), "");
+            }
+        }
+
+        /// <summary>
+        /// Übernehmen: geänderte Update Token werden an den VenCube gesendet, die EVA 50 Änderung bleibt in dt_EVA.
+        /// </summary>
+        private void cmdClose_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                WriteToken();
+                Close();
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, nameof(frmToken), nameof(cmdClose_Click), "");
+            }
+        }
+
+        /// <summary>
+        /// Über einen Button wird ohne Nachfrage geschlossen. Sonst wird bei Änderungen gefragt: Ja übernimmt sie
+        /// (Update Token werden gesendet), Nein verwirft sie, Abbrechen lässt das Form offen.
+        /// </summary>
+        private void frmToken_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            try
+            {
+                if ((sender as Form).ActiveControl is Button)
+                {
+
+                }
+                else
+                {
+                    if (intChangesAtStart > 0)
+                    {
+                        DialogResult res = MessageBox.Show("Möchten Sie die Daten übernehmen?", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                        if (res == DialogResult.Yes)
+                        {
+                            WriteToken();
+                            e.Cancel = false;
+                        }
+                        else if (res == DialogResult.No)
+                        {
+                            cmdDiscard_Click(this, null);
+                        }
+                        else if (res == DialogResult.Cancel)
+                        {
+                            e.Cancel = true;
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, nameof(frmToken), nameof(frmToken_FormClosing), "");
+            }
+        }
+
+        /// <summary>
+        /// Ein geschlossenes Form soll keine Antworten des VenCube mehr erhalten.
+        /// </summary>
+        private void frmToken_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            RS232.OnClientByteListReady -= On_RS232_ByteListReady;
+            RS232.OnClientError -= On_RS232_Error;
+        }
+        #endregion
+
+        #region MouseDown
+        // Für frmCtrlPermission notwendig
+        private void Form_MouseDown(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                switch (e.Button)
+                {
+                    case MouseButtons.Right:
+                        if (Globals.License_Value == "5")
+                        {
+                            frmCtrlPermission f = new frmCtrlPermission((Control)sender, toolTip1);
+                            f.Location = new Point(Cursor.Position.X, Cursor.Position.Y);
+                            f.ShowDialog();
+                        }
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, nameof(frmToken), nameof(Form_MouseDown), "");
+            }
+        }
+
+        private void tsmiMenu_MouseDown(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                switch (e.Button)
+                {
+                    case MouseButtons.Right:
+                        if (Globals.License_Value == "5")
+                        {
+                            frmCtrlPermission f = new frmCtrlPermission(this, (ToolStripMenuItem)sender, toolTip1);
+                            f.Location = new Point(Cursor.Position.X, Cursor.Position.Y);
+                            f.ShowDialog();
+                        }
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog(ex.Message.ToString());
+                Globals.GetErrorMessageBox(ex, nameof(frmToken), nameof(tsmiMenu_MouseDown), "");
+            }
+        }
+        #endregion
+    }
+}
