@@ -272,74 +272,13 @@ namespace MifareTool
         }
 
         /// <summary>
-        /// Wie VenToolWin.Globals.ValidateTextBoxRange, aber mit Grenzen bis uint.MaxValue
-        /// (Kartennummer: 4 Bytes auf der Karte).
+        /// Prüft den Wert wie VenToolWin.Globals.ValidateTextBoxRange, mit Grenzen bis uint.MaxValue
+        /// (Kartennummer: 4 Bytes auf der Karte). Gibt true zurück, wenn der Wert ungültig ist (e.Cancel).
         /// Parameter IsInteger has to be false if a decimal value is validated!!!
-        /// Gibt true zurück, wenn der Wert ungültig ist (e.Cancel).
         /// </summary>
-        /// <param name="value"></param>
-        /// <param name="minValue"></param>
-        /// <param name="maxValue"></param>
-        /// <param name="IsInteger"></param>
-        /// <returns></returns>
         public static bool ValidateTextBoxRange(String value, long minValue, long maxValue, bool IsInteger = true)
         {
-            try
-            {
-                if (IsInteger)
-                {
-                    if (Int64.TryParse(value, out long lngValue))
-                    {
-                        if (lngValue > maxValue || lngValue < minValue)
-                        {
-                            MessageBox.Show("Der Wert muss im Bereich von " + minValue + " - " + maxValue + " liegen."
-                                               , ""
-                                               , MessageBoxButtons.OK
-                                               , MessageBoxIcon.Information);
-                            return true;
-                        }
-                        else
-                        {
-                            return false;
-                        }
-                    }
-                    else
-                    {
-                        MessageBox.Show("Der Wert " + value + " kann nicht in Integer umgewandelt werden."
-                                        , ""
-                                        , MessageBoxButtons.OK
-                                        , MessageBoxIcon.Information);
-                        return true;
-                    }
-                }
-                else
-                {
-                    if (decimal.TryParse(value, out decimal decValue))
-                    {
-                        if (decValue > (decimal)maxValue || decValue < (decimal)minValue)
-                        {
-                            MessageBox.Show("Der Wert muss im Bereich von " + minValue + " - " + maxValue + " liegen."
-                                                               , ""
-                                                               , MessageBoxButtons.OK
-                                                               , MessageBoxIcon.Information);
-                            return true;
-                        }
-                        else
-                        {
-                            return false;
-                        }
-                    }
-                    else
-                    {
-                        MessageBox.Show("Der Wert " + value + " kann nicht in Dezimal umgewandelt werden."
-                                        , ""
-                                        , MessageBoxButtons.OK
-                                        , MessageBoxIcon.Information);
-                        return true;
-                    }
-                }
-            }
-            catch (Exception ex) { Logger.WriteToErrorLog(ex.Message.ToString()); GetErrorMessageBox(ex, "Globals", "ValidateTextBoxRange"); return true; }
+            return VenToolWin.Globals.ValidateTextBoxRange(value, minValue, maxValue, IsInteger);
         }
         #endregion
     }

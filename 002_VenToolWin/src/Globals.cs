@@ -1642,13 +1642,13 @@ namespace VenToolWin
         /// <param name="maxValue"></param>
         /// <param name="IsInteger"></param>
         /// <returns></returns>
-        public static bool ValidateTextBoxRange(String value, int minValue, int maxValue, bool IsInteger = true)
+        public static bool ValidateTextBoxRange(String value, long minValue, long maxValue, bool IsInteger = true)
         {
             try
             {
                 if (IsInteger)
                 {
-                    if (Int32.TryParse(value, out int intValue))
+                    if (Int64.TryParse(value, out long intValue))
                     {
                         if (intValue > maxValue || intValue < minValue)
                         {
