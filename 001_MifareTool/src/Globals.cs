@@ -98,13 +98,7 @@ namespace MifareTool
                     License_Value = license.Level.ToString().Trim();
                     return sLicense;
                 }
-                else
-                {
-                    MessageBox.Show("Das Lizenz File für das Mifare Tool ist nicht vorhanden." + Environment.NewLine +
-                        "Bitte legen sie das Lizenz File " + FileNameLicense_MifareTool_JSON + " in das Programmverzeichnis.",
-                        "Lizenz File Fehler", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return "";
-                }
+                // Ohne Lizenzdatei bleibt das Mifare Tool ohne Meldung geschlossen (siehe tsmiMifare_Click).
             }
             catch (Exception ex)
             {
