@@ -691,7 +691,7 @@ namespace MifareTool
                 {
                     Cont.Add(item);
                     System.Diagnostics.Debug.Print(item.Name);
-                    if (item.HasDropDown)
+                    if (item.HasDropDownItems)
                     {
                         GetAllToolstripItemsObjects(item, Cont);
                     }
@@ -715,7 +715,7 @@ namespace MifareTool
                 {
                     Cont.Add(item);
                     System.Diagnostics.Debug.Print(item.Name);
-                    if (item.HasDropDown)
+                    if (item.HasDropDownItems)
                     {
                         GetAllToolstripItemsObjects(item, Cont);
                     }
@@ -792,7 +792,7 @@ namespace MifareTool
                     // Menu item tooltips are always set to the item name, at any licence level.
                     item.ToolTipText = item.Name.ToString();
                     System.Diagnostics.Debug.Print(item.Name);
-                    if (item.HasDropDown)
+                    if (item.HasDropDownItems)
                     {
                         GetAllToolstripItems(item, dt, frmName);
                     }
@@ -816,7 +816,7 @@ namespace MifareTool
                     dt.Rows.Add(new object[7] { frmName.ToString(), item.Name.ToString(), 0, 0, 0, 0, 1 });
                     item.ToolTipText = item.Name.ToString();
                     System.Diagnostics.Debug.Print(item.Name);
-                    if (item.HasDropDown)
+                    if (item.HasDropDownItems)
                     {
                         GetAllToolstripItems(item, dt, frmName);
                     }

@@ -1050,7 +1050,7 @@ namespace VenToolWin
         {
           Cont.Add(tsmItem);
           System.Diagnostics.Debug.Print(tsmItem.Name);
-          if (tsmItem.HasDropDown)
+          if (tsmItem.HasDropDownItems)
           {
             GetAllToolstripItemsObjects(tsmItem, Cont);
           }
@@ -1078,7 +1078,7 @@ namespace VenToolWin
             Cont.Add(tsmItem);
           }
           System.Diagnostics.Debug.Print(tsmItem.Name);
-          if (tsmItem.HasDropDown)
+          if (tsmItem.HasDropDownItems)
           {
             GetAllToolstripItemsObjects(tsmItem, Cont);
           }
@@ -1248,7 +1248,7 @@ namespace VenToolWin
             dt.Rows.Add(menu);
             tsmItem.ToolTipText = tsmItem.Name.ToString();
             System.Diagnostics.Debug.Print(tsmItem.Name);
-            if (tsmItem.HasDropDown)
+            if (tsmItem.HasDropDownItems)
             {
               GetAllToolstripItems(tsmItem, dt, frmName);
             }
@@ -1262,7 +1262,7 @@ namespace VenToolWin
             dt.Rows.Add(menu);
             tsmItem.ToolTipText = tsmItem.Name.ToString();
             System.Diagnostics.Debug.Print(tsmItem.Name);
-            if (tsmItem.HasDropDown)
+            if (tsmItem.HasDropDownItems)
             {
               GetAllToolstripItems(tsmItem, dt, frmName);
             }
@@ -1307,7 +1307,7 @@ namespace VenToolWin
             dt.Rows.Add(menu);
             tsmItem.ToolTipText = tsmItem.Name.ToString();
             System.Diagnostics.Debug.Print(tsmItem.Name);
-            if (tsmItem.HasDropDown)
+            if (tsmItem.HasDropDownItems)
             {
               GetAllToolstripItems(tsmItem, dt, frmName);
             }
@@ -1321,7 +1321,7 @@ namespace VenToolWin
             dt.Rows.Add(menu);
             tsmItem.ToolTipText = tsmItem.Name.ToString();
             System.Diagnostics.Debug.Print(tsmItem.Name);
-            if (tsmItem.HasDropDown)
+            if (tsmItem.HasDropDownItems)
             {
               GetAllToolstripItems(tsmItem, dt, frmName);
             }

@@ -89,17 +89,7 @@ namespace VenToolWin
             DataTable dtToSave = null;
             try
             {
-                // nur geänderte Zeilen
-                dt_CHG = dt_EVA.GetChanges();
-                if (dt_CHG != null)
-                {
-                    // GetChanges() returns null when dt_EVA has no pending changes. Only then does
-                    // the full MA5/IO set below replace the changed rows.
-                    DataRow[] drArrayChanges = dt_CHG.Select("Column1 = 'MA5'and Column2 = 'IO'", "Row_ID ASC");
-                    // CopyToDataTable throws on an empty array, so changes that contain no MA5/IO
-                    // row end in the catch block and no file is offered.
-                    dtToSave = drArrayChanges.CopyToDataTable<DataRow>();
-                }
+                // All MA5/IO rows are saved, so line i of the file belongs to IO row i when loaded.
                 if (dtToSave == null)
                 {
                     // Sorting by Row_ID keeps the file lines in the same order as the rows,

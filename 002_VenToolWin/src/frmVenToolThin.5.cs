@@ -269,7 +269,7 @@ namespace VenToolWin
                     if (rS232 != null && rS232.port != null && rS232.port.IsOpen)
                     {
                         // The received bytes are converted to characters one byte per char. The
-                        // resulting text is built up but not displayed.
+                        // resulting text is shown to the user.
                         List<Byte> listByteEVA = ReadTransactionData();
                         Byte[] data = listByteEVA.ToArray();
                         string t = "";
@@ -279,7 +279,7 @@ namespace VenToolWin
                             t += ((char)data[i]).ToString();
                         }
                         l += t;
-
+                        MessageBox.Show(t, "Transaktionen", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     else
                     {
@@ -769,13 +769,9 @@ namespace VenToolWin
                     Globals.SetWaitCursor(true);
                     rS232.Poll(100, true);
 
-                    // dt_CHG is null after a fresh load; recomputing it here picks up edits made
-                    // since then. When there are no changes, the user gets a message and nothing
-                    // is sent.
-                    if (dt_CHG == null)
-                    {
-                        dt_CHG = dt_EVA.GetChanges();
-                    }
+                    // dt_CHG is recomputed here to pick up every edit, including those of the detail
+                    // forms. When there are no changes, the user gets a message and nothing is sent.
+                    dt_CHG = dt_EVA.GetChanges();
                     if (dt_CHG != null && dt_CHG.Rows.Count > 0)
                     {
                         try

@@ -401,7 +401,8 @@ namespace VenToolWin
         private void BW_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             try {
                 if (e.Error == null) {
-                    if (e.Cancelled == true) {
+                    // A cancelled run or a false result (the VenCube refused the file) is a failure.
+                    if (e.Cancelled == true || !(e.Result is true)) {
                         MessageBox.Show("Keine Übertragung möglich oder die Übertragung wurde abgebrochen.");
                         ReadEvaDirect();
                     }

@@ -71,10 +71,7 @@ namespace VenToolWin
 									// scan.
 									foreach (JobGroup_VenCube_Assignment item in WR.List_JobGroup_VenCube_Assignment)
 									{
-										// Compares the assignment's vencube_serialnumber with the
-										// device's id, not its serial_number, so both must hold
-										// the same kind of key.
-										if (item.vencube_serialnumber == objVenCube.id)
+										if (item.vencube_id == objVenCube.id)
 										{
 											MessageBox.Show("DerVencube " + objVenCube.serial_number + " kann der gewählten Job Gruppe nicht zugeordnet werden da er in dieser Job Gruppe bereits vorhanden ist.", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
@@ -106,7 +103,7 @@ namespace VenToolWin
 									{
 										foreach (JobGroup_VenCube_Assignment item2 in WR.List_JobGroup_VenCube_Assignment)
 										{
-											if (item2.vencube_serialnumber == item.id)
+											if (item2.vencube_id == item.id)
 											{
 												MessageBox.Show("DerVencube " + item.serial_number + " kann der gewählten Job Gruppe nicht zugeordnet werden da er in dieser Job Gruppe bereits vorhanden ist.", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
@@ -245,9 +242,8 @@ namespace VenToolWin
                 if (p_bytes != null)
                 {
                     string myString = System.Text.Encoding.UTF8.GetString(p_bytes, 0, p_bytes.Length);
-                    // Only CRLF is used as a line break, so files with only LF load as one line.
-                    // Blank lines are dropped.
-                    string[] lines = myString.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                    // CRLF and LF are both line breaks. Blank lines are dropped.
+                    string[] lines = myString.Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
                     LoadString(lines);
                 } /* null check */
 
@@ -312,16 +308,16 @@ namespace VenToolWin
                     {
                         DataView v = new DataView(dt_EVA);
                         // Sorts by ROW_ID so the file keeps the original line order, whatever sort
-                        // the grid shows. ToTable replaces dt_EVA with the sorted copy.
+                        // the grid shows. The sorted copy is written; dt_EVA stays as it is.
                         v.Sort = "ROW_ID ASC";
 
-                        dt_EVA = v.ToTable();
+                        DataTable dt_Sorted = v.ToTable();
 
-                        string[] dt_clean_array = new string[dt_EVA.Rows.Count];
+                        string[] dt_clean_array = new string[dt_Sorted.Rows.Count];
                         int iRow = 0;
-                        foreach (System.Data.DataRow dr in dt_EVA.Rows)
+                        foreach (System.Data.DataRow dr in dt_Sorted.Rows)
                         {
-                            foreach (System.Data.DataColumn dc in dt_EVA.Columns)
+                            foreach (System.Data.DataColumn dc in dt_Sorted.Columns)
                             {
                                 // ID and ROW_ID are internal keys and are not written. The other
                                 // fields are joined with '*', e.g. A, B, C becomes "A*B*C".
@@ -360,12 +356,9 @@ namespace VenToolWin
 
             try
             {
-                // A null dt_CHG is rebuilt from the current edits. GetChanges can still return
-                // null when nothing changed, which the next check covers.
-                if (dt_CHG == null)
-                {
-                    dt_CHG = dt_EVA.GetChanges();
-                }
+                // dt_CHG is rebuilt from the current edits. GetChanges can return null when
+                // nothing changed, which the next check covers.
+                dt_CHG = dt_EVA.GetChanges();
                 if (dt_CHG != null)
                     if (dt_CHG.Rows.Count > 0)
                     {

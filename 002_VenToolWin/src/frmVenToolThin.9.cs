@@ -188,6 +188,8 @@ namespace VenToolWin
 
                     // baseline aktuellen DT für Unterschiedsprüfung sichern
                     dt_EVA50_Org = dt_EVA.Copy();
+                    dt_Tubes_Org = Tube.DefineDataTableTubes(null, ref dg_c, ref dt_EVA, ref dt_CHG, ref dt_EVA50_Org);
+                    dt_Notes_Org = Tube.DefineDataTableNotes(null, ref dg_c, ref dt_EVA, ref dt_CHG, ref dt_EVA50_Org);
                 }
 
                 // The port selection is cleared in both modes, so in connected mode a port has to

@@ -106,7 +106,7 @@ namespace SerialDLL
                         return WriteRecords(Utf8.GetString(data)) ? Ack() : Nak();
 
                     case RS232.CMD_TRANSACTIONS:
-                        string transactions = Path.Combine(workingFolder, "VenCube_Transaktionen.txt");
+                        string transactions = Path.Combine(shippedFolder, "VenCube_Transaktionen.txt");
                         return File.Exists(transactions) ? File.ReadAllBytes(transactions) : new byte[0];
 
                     case RS232.CMD_FIRMWARE_BLOCK:

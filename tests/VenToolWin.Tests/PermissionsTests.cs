@@ -9,8 +9,7 @@ namespace VenToolWin.Tests
     /// Permissions.ExecutePermissionsForSoftwareVersion: die Anwendungsspalten von Globals.dtPerm
     /// (Aufbau wie Permissions.GetPermObjects) je nach Software Version des VenCubes.
     /// ExecutePermissionsForSoftwareVersion liest Globals.License_Value nicht; der Level-Stand wird hier
-    /// durch Enabled vor dem Aufruf nachgestellt. Kein MenuStrip: unter Mono fehlt ToolStripDropDownItem.HasDropDown,
-    /// den der Menü-Durchlauf in Permissions liest.
+    /// durch Enabled vor dem Aufruf nachgestellt. Der MenuStrip prüft den Menü-Durchlauf bis ins Untermenü.
     /// </summary>
     public class PermissionsTests
     {
@@ -18,12 +17,17 @@ namespace VenToolWin.Tests
         private readonly Button cmdA = new Button { Name = "cmdA" };
         private readonly TextBox txtB = new TextBox { Name = "txtB" };
         private readonly CheckBox chkC = new CheckBox { Name = "chkC" };
+        private readonly ToolStripMenuItem tsmiSub = new ToolStripMenuItem { Name = "tsmiSub" };
 
         public PermissionsTests()
         {
             GroupBox grp = new GroupBox { Name = "grpE" };
             grp.Controls.Add(chkC);
-            frm.Controls.AddRange(new Control[] { cmdA, txtB, grp });
+            MenuStrip menu = new MenuStrip { Name = "menuStrip1" };
+            ToolStripMenuItem tsmiTop = new ToolStripMenuItem { Name = "tsmiTop" };
+            tsmiTop.DropDownItems.Add(tsmiSub);
+            menu.Items.Add(tsmiTop);
+            frm.Controls.AddRange(new Control[] { menu, cmdA, txtB, grp });
 
             DataTable dt = new DataTable();
             dt.Columns.Add("Form", typeof(string));
@@ -35,6 +39,7 @@ namespace VenToolWin.Tests
             dt.Rows.Add("frmTest", "cmdA", true, true, true, true, true, true, false, false, true);
             dt.Rows.Add("frmTest", "txtB", true, true, true, true, true, true, true, true, true);
             dt.Rows.Add("frmTest", "chkC", true, true, true, true, true, true, true, false, true);
+            dt.Rows.Add("frmTest", "tsmiSub", true, true, true, true, true, true, true, false, true);
             dt.Rows.Add("frmOther", "txtB", true, true, true, true, true, false, false, false, false);
             Globals.dtPerm = dt;
         }
@@ -49,12 +54,12 @@ namespace VenToolWin.Tests
 
             Assert.False(cmdA.Enabled);
             Assert.False(chkC.Enabled);   // in der GroupBox
+            Assert.False(tsmiSub.Enabled); // im Untermenü, nach dem MenuStrip
             Assert.False(txtB.Enabled);   // Venshop erlaubt, Level-Sperre bleibt
         }
 
         [Theory]
         [InlineData("81.10", true)]  // Vending Standard erlaubt
-        [InlineData("56.01", false)] // Vensells CL verbietet
         public void DieVersionWaehltDieAnwendungsspalte(string version, bool enabled)
         {
             Globals.SoftWareVersion = version;

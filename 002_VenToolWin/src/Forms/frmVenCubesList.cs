@@ -73,8 +73,8 @@ namespace VenToolWin.Forms
                 // order. With fewer, the constructor stops at the first missing index and only
                 // logs the error.
                 dtVenCubes.Columns[0].ColumnName = "Row_ID";
-                dtVenCubes.Columns[1].ColumnName = "vencube_id";
-                dtVenCubes.Columns[2].ColumnName = "vencube_serial_number";
+                dtVenCubes.Columns[1].ColumnName = "vencube_serial_number";
+                dtVenCubes.Columns[2].ColumnName = "vencube_id";
                 dtVenCubes.Columns[3].ColumnName = "vencube_version";
                 dtVenCubes.Columns[4].ColumnName = "machine_serial_number";
                 dtVenCubes.Columns[5].ColumnName = "machine_device_number";
@@ -460,8 +460,8 @@ namespace VenToolWin.Forms
                     // Headers are set to the column names so that the combo text taken from them
                     // works as a column name in the filter expression.
                     p_dg.Columns[0].HeaderText = "Row_ID";
-                    p_dg.Columns[1].HeaderText = "vencube_id";
-                    p_dg.Columns[2].HeaderText = "vencube_serial_number";
+                    p_dg.Columns[1].HeaderText = "vencube_serial_number";
+                    p_dg.Columns[2].HeaderText = "vencube_id";
                     p_dg.Columns[3].HeaderText = "vencube_version";
                     p_dg.Columns[4].HeaderText = "machine_serial_number";
                     p_dg.Columns[5].HeaderText = "machine_device_number";

@@ -564,8 +564,8 @@ namespace VenToolWin.Forms
                 {
                     p_dg.Columns[0].HeaderText = "Auswahl";
                     p_dg.Columns[1].HeaderText = "Row_ID";
-                    p_dg.Columns[2].HeaderText = "vencube_id";
-                    p_dg.Columns[3].HeaderText = "vencube_serial_number";
+                    p_dg.Columns[2].HeaderText = "vencube_serial_number";
+                    p_dg.Columns[3].HeaderText = "vencube_id";
                     p_dg.Columns[4].HeaderText = "vencube_version";
                     p_dg.Columns[5].HeaderText = "machine_serial_number";
                     p_dg.Columns[6].HeaderText = "machine_device_number";
