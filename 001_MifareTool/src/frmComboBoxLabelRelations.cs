@@ -212,14 +212,6 @@ namespace MifareTool
                 {
                     if (cmbComboBoxes.SelectedValue != null)
                     {
-                        // Je ComboBox, Wert und Label nur ein Eintrag (wie SaveComboBoxLabelTestRelationsToDatabase)
-                        ComboBoxLabelRelations existing = col.FindOne(Query.And(Query.EQ("ComboBox_Name", cmbComboBoxes.Text), Query.EQ("Value", iValue), Query.EQ("Label_Name", cmbLabels.Text)));
-                        if (existing != null)
-                        {
-                            MessageBox.Show("Ein Eintrag mit value = " + iValue.ToString() + " für " + cmbLabels.Text + " existiert bereits", "Doppelter Eintrag", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            return;
-                        }
-
                         ComboBoxLabelRelations NewRecord = new ComboBoxLabelRelations()
                         {
                             ComboBox_Name = cmbComboBoxes.Text,

@@ -20,7 +20,6 @@ namespace MifareTool
             this.components = new System.ComponentModel.Container();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.lblSerialNumber = new System.Windows.Forms.Label();
-            this.btnRefresh = new System.Windows.Forms.Button();
             this.dgvBlocks = new System.Windows.Forms.DataGridView();
             this.colSector = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colBlock = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -36,16 +35,6 @@ namespace MifareTool
             this.lblSerialNumber.Size = new System.Drawing.Size(76, 13);
             this.lblSerialNumber.TabIndex = 0;
             this.lblSerialNumber.Text = "Serial Number:";
-            // 
-            // btnRefresh
-            // 
-            this.btnRefresh.Location = new System.Drawing.Point(472, 12);
-            this.btnRefresh.Name = "btnRefresh";
-            this.btnRefresh.Size = new System.Drawing.Size(100, 23);
-            this.btnRefresh.TabIndex = 1;
-            this.btnRefresh.Text = "Neu lesen";
-            this.btnRefresh.UseVisualStyleBackColor = true;
-            this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
             // 
             // dgvBlocks
             // 
@@ -94,7 +83,6 @@ namespace MifareTool
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(584, 561);
             this.Controls.Add(this.dgvBlocks);
-            this.Controls.Add(this.btnRefresh);
             this.Controls.Add(this.lblSerialNumber);
             this.Name = "frmMifareCard";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
@@ -110,7 +98,6 @@ namespace MifareTool
 
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.Label lblSerialNumber;
-        private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.DataGridView dgvBlocks;
         private System.Windows.Forms.DataGridViewTextBoxColumn colSector;
         private System.Windows.Forms.DataGridViewTextBoxColumn colBlock;

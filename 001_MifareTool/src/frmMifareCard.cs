@@ -48,11 +48,6 @@ namespace MifareTool
             ReadCard();
         }
 
-        private void btnRefresh_Click(object sender, EventArgs e)
-        {
-            ReadCard();
-        }
-
         /// <summary>
         /// Liest Sektor für Sektor alle 64 Blöcke; ein Sektor, der sich mit keinem der beiden
         /// Schlüssel authentifizieren lässt, wird als nicht lesbar angezeigt.

@@ -174,7 +174,6 @@ namespace VenToolWin
             this.Name = "frmToken";
             this.Text = "Token";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmToken_FormClosing);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmToken_FormClosed);
             this.grpHead.ResumeLayout(false);
             this.grpHead.PerformLayout();
             this.groupBox1.ResumeLayout(false);

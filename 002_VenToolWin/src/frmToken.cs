@@ -472,15 +472,6 @@ namespace VenToolWin
                 Globals.GetErrorMessageBox(ex, nameof(frmToken), nameof(frmToken_FormClosing), "");
             }
         }
-
-        /// <summary>
-        /// Ein geschlossenes Form soll keine Antworten des VenCube mehr erhalten.
-        /// </summary>
-        private void frmToken_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            RS232.OnClientByteListReady -= On_RS232_ByteListReady;
-            RS232.OnClientError -= On_RS232_Error;
-        }
         #endregion
 
         #region MouseDown

@@ -117,7 +117,6 @@ namespace VenToolWin
             this.dg_TubeConfig.RowHeadersVisible = false;
             this.dg_TubeConfig.Size = new System.Drawing.Size(422, 391);
             this.dg_TubeConfig.TabIndex = 3;
-            this.dg_TubeConfig.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dg_TubeConfig_CellValidating);
             this.dg_TubeConfig.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dg_TubeConfig_CellValueChanged);
             this.dg_TubeConfig.CurrentCellDirtyStateChanged += new System.EventHandler(this.dg_TubeConfig_CurrentCellDirtyStateChanged);
             this.dg_TubeConfig.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dg_TubeConfig_DataError);

@@ -228,23 +228,6 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Die Anzahl ist eine ganze Zahl ohne Vorzeichen (wie die Masken "99999999" der anderen Forms).
-        /// </summary>
-        private void dg_TubeConfig_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
-        {
-            if (bIsLoading || e.ColumnIndex != colAnzahl.Index) return;
-
-            string strValue = Convert.ToString(e.FormattedValue);
-            // Nur ein geänderter Wert wird geprüft.
-            if (strValue == Convert.ToString(dg_TubeConfig.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) return;
-            if (strValue == "" || !strValue.All(char.IsDigit))
-            {
-                MessageBox.Show("Bitte eine ganze Zahl eingeben.", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                e.Cancel = true;
-            }
-        }
-
-        /// <summary>
         /// Schreibt den geänderten Münztyp (Spalte 3) bzw. die Anzahl (Spalte 4) in den CA17 Satz der Tube.
         /// </summary>
         private void dg_TubeConfig_CellValueChanged(object sender, DataGridViewCellEventArgs e)

@@ -7,12 +7,11 @@ using Acs.Readers.Pcsc;
 namespace Acs.Readers
 {
     /// <summary>
-    /// Schlüsselart der Authentifizierung: Schlüssel A (Trailer-Bytes 0-5) oder B (Trailer-Bytes 10-15).
+    /// Schlüsselart der Authentifizierung: Schlüssel A (Trailer-Bytes 0-5).
     /// </summary>
     public enum KeyType : byte
     {
-        KeyA = 0x60,
-        KeyB = 0x61
+        KeyA = 0x60
     }
 
     public class MifareClassic

@@ -7,10 +7,6 @@ namespace Acs.Readers.Pcsc
 {
     public class PcscReader
     {
-        // Kartenzustände wie bei PC/SC: 2 Karte liegt auf (nicht verbunden), 6 Karte bereit (verbunden)
-        public const int SCARD_PRESENT = 2;
-        public const int SCARD_SPECIFIC = 6;
-
         private static readonly string[] readerNames = { "Virtual MIFARE Reader 0" };
 
         internal bool connected = false;
@@ -43,11 +39,11 @@ namespace Acs.Readers.Pcsc
         }
 
         /// <summary>
-        /// Zustand der Karte auf dem Leser (SCARD_PRESENT oder SCARD_SPECIFIC).
+        /// Zustand der Karte auf dem Leser wie bei PC/SC: 2 Karte liegt auf (nicht verbunden), 6 Karte bereit (verbunden).
         /// </summary>
         public int getStatus()
         {
-            return connected ? SCARD_SPECIFIC : SCARD_PRESENT;
+            return connected ? 6 : 2;
         }
 
         internal void CheckConnected()

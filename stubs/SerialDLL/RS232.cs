@@ -47,13 +47,11 @@ namespace SerialDLL
     /// </summary>
     public class VenCubePort
     {
-        public string PortName { get; }
         public bool IsOpen { get; internal set; }
         internal VenCube Device { get; }
 
         internal VenCubePort(string portName, VenCube device)
         {
-            PortName = portName;
             Device = device;
         }
     }
@@ -136,19 +134,14 @@ namespace SerialDLL
         #region Austausch
 
         /// <summary>
-        /// Fragt, ob der VenCube antwortet (mit dem Versionsbefehl). Mit send = false wird nichts
-        /// gesendet, nur auf Daten gewartet; der Stand-in sendet nie von sich aus, also kommt nichts.
-        /// timeout ist die Wartezeit; der Stand-in antwortet sofort.
+        /// Fragt, ob der VenCube antwortet (mit dem Versionsbefehl). Die Aufrufer geben immer send = true;
+        /// mit send = false geschieht nichts. timeout ist die Wartezeit; der Stand-in antwortet sofort.
         /// </summary>
         public void Poll(int timeout, bool send)
         {
             if (send)
             {
                 Exchange(BuildFrame(CMD_VERSION, new byte[0]).ToArray(), 0);
-            }
-            else if (CheckPort())
-            {
-                RaiseByteListReady(new List<byte>(), State.OK);
             }
         }
 

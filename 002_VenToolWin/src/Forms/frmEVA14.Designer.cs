@@ -174,7 +174,6 @@ namespace VenToolWin.Forms
             this.Name = "frmEVA14";
             this.Text = "Zeitgesteuerter Freiverkauf (EVA 14)";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmEVA14_FormClosing);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmEVA14_FormClosed);
             this.Load += new System.EventHandler(this.frmEVA14_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvEVA_14)).EndInit();
             this.groupBox1.ResumeLayout(false);

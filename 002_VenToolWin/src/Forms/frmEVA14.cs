@@ -373,11 +373,6 @@ namespace VenToolWin.Forms
                 t = Type.GetType(NAMESPACE_VALUE_LISTS + "MA5_BWZ_" + iField.ToString("00"));
             }
 
-            if (t == null && strKey.StartsWith("MA5*FDL*01*") && iField <= 25)
-            {
-                t = typeof(Monatstag);
-            }
-
             return t;
         }
 
@@ -677,15 +672,6 @@ namespace VenToolWin.Forms
                 Logger.WriteToErrorLog(ex.Message.ToString());
                 Globals.GetErrorMessageBox(ex, "frmEVA14", "frmEVA14_FormClosing", "");
             }
-        }
-
-        /// <summary>
-        /// Ein geschlossenes Form soll keine Antworten des VenCube mehr erhalten.
-        /// </summary>
-        private void frmEVA14_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            RS232.OnClientByteListReady -= On_RS232_ByteListReady;
-            RS232.OnClientError -= On_RS232_Error;
         }
         #endregion
 

@@ -57,7 +57,6 @@ namespace VenToolWin.Forms
             this.txtAnwahl.TabIndex = 1;
             this.txtAnwahl.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtAnwahl.TextChanged += new System.EventHandler(this.txtAnwahl_TextChanged);
-            this.txtAnwahl.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // lblPreis1
             // 
@@ -77,7 +76,6 @@ namespace VenToolWin.Forms
             this.txtPreis1.TabIndex = 3;
             this.txtPreis1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtPreis1.TextChanged += new System.EventHandler(this.txtPreis1_TextChanged);
-            this.txtPreis1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // lblPreis2
             // 
@@ -97,7 +95,6 @@ namespace VenToolWin.Forms
             this.txtPreis2.TabIndex = 5;
             this.txtPreis2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtPreis2.TextChanged += new System.EventHandler(this.txtPreis2_TextChanged);
-            this.txtPreis2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // lblPreis3
             // 
@@ -117,7 +114,6 @@ namespace VenToolWin.Forms
             this.txtPreis3.TabIndex = 7;
             this.txtPreis3.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtPreis3.TextChanged += new System.EventHandler(this.txtPreis3_TextChanged);
-            this.txtPreis3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // chkDisabled
             // 

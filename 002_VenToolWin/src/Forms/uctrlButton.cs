@@ -129,15 +129,6 @@ namespace VenToolWin.Forms
             bDisabled = chkDisabled.Checked;
         }
 
-        /// <summary>
-        /// Nur Ziffern und Steuerzeichen zulassen.
-        /// </summary>
-        private void txtNumber_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (!(char.IsDigit(e.KeyChar) || char.IsControl(e.KeyChar)))
-                e.Handled = true;
-        }
-
         #endregion Events der Controls
     }
 }
