@@ -3,8 +3,7 @@ namespace MifareTool
     #region DataClasses
 
     /// <summary>
-    /// Startwert eines Controls, wie er von der Karte gelesen wurde (für den Vergleich vor dem
-    /// Speichern).
+    /// Start value of a control as read from the card (for the comparison before saving).
     /// </summary>
     public class InitialValues
     {
@@ -13,10 +12,10 @@ namespace MifareTool
     }
 
     /// <summary>
-    /// Eintrag einer ComboBox in der LiteDB-Collection "ComboBoxItems".
-    /// Die Reihenfolge der Properties ist wichtig: frmEditComboBoxItems liest die Zellen des
-    /// DataGridView über den Index (2 Text, 3 Code, 4 Value, 5 Description).
-    /// Id ist int, weil die Aufrufer das Ergebnis von Insert als int übernehmen.
+    /// Item of a combo box in the LiteDB collection "ComboBoxItems".
+    /// The order of the properties matters: frmEditComboBoxItems reads the cells of the
+    /// DataGridView by index (2 Text, 3 Code, 4 Value, 5 Description).
+    /// Id is an int because the callers take the result of Insert as an int.
     /// </summary>
     public class ComboBoxItem
     {
@@ -30,7 +29,7 @@ namespace MifareTool
     }
 
     /// <summary>
-    /// Beschriftung eines Labels abhängig vom Wert einer ComboBox (Collection
+    /// Text of a label depending on the value of a combo box (collection
     /// "ComboBoxLabelRelations").
     /// </summary>
     public class ComboBoxLabelRelations
@@ -45,8 +44,8 @@ namespace MifareTool
     }
 
     /// <summary>
-    /// Formatversionen (Collection "FormatVersions").
-    /// Id ist int, weil LoadTableFormatVersion das Ergebnis von Insert als int übernimmt.
+    /// Format versions (collection "FormatVersions").
+    /// Id is an int because LoadTableFormatVersion takes the result of Insert as an int.
     /// </summary>
     public class FormatVersions
     {
@@ -57,7 +56,7 @@ namespace MifareTool
     }
 
     /// <summary>
-    /// Control der Form mit Sektor und Block auf der Karte (Collection "Controls").
+    /// A control of the form with its sector and block on the card (collection "Controls").
     /// </summary>
     public class Controls
     {
@@ -70,8 +69,8 @@ namespace MifareTool
     }
 
     /// <summary>
-    /// Name, Typ und Wert eines Controls: liest die Collection "Controls" (Name, Typ) und hält in
-    /// list_MyControlValues die Werte der Controls für die Konfigurationsdatei.
+    /// Name, type and value of a control: name and type come from the collection "Controls";
+    /// list_MyControlValues holds the values of the controls for the configuration file.
     /// </summary>
     public class ControlsForFile
     {

@@ -8,16 +8,16 @@ using LiteDB;
 namespace MifareTool
 {
     /// <summary>
-    /// Bearbeitet die Collection "ComboBoxLabelRelations" in Mifare.db: welcher Wert einer ComboBox
-    /// welchem Label welchen Text gibt (gelesen von frmInput.ComboBox_SelectedIndexChanged).
-    /// Aufbau wie frmEditComboBoxItems.
+    /// Edits the collection "ComboBoxLabelRelations" in Mifare.db: which value of a combo box
+    /// gives which label which text (read by frmInput.ComboBox_SelectedIndexChanged).
+    /// Built like frmEditComboBoxItems.
     /// </summary>
     public partial class frmComboBoxLabelRelations : Form
     {
         LiteDatabase db = new LiteDatabase(@"Filename=" + Application.StartupPath + @"\" + "Mifare.db" + ";connection=shared");
 
         /// <summary>
-        /// Verhindert, dass das Binden der ComboBox das Grid füllt, bevor eine ComboBox gewählt wurde.
+        /// Keeps the binding of the combo box from filling the grid before a combo box is chosen.
         /// </summary>
         private bool bIsLoading = true;
 
@@ -72,7 +72,7 @@ namespace MifareTool
         {
             try
             {
-                // ComboBoxen und Labels von frmInput, wie FillDataBase sie in "Controls" abgelegt hat
+                // Combo boxes and labels of frmInput, as FillDataBase stored them in "Controls"
                 var controls = db.GetCollection<Controls>("Controls");
 
                 List<Controls> comboBoxes = controls.Find(Query.EQ("Type", "System.Windows.Forms.ComboBox")).ToList().OrderBy(x => x.Name).ToList();
@@ -189,7 +189,7 @@ namespace MifareTool
                 var col = db.GetCollection<ComboBoxLabelRelations>("ComboBoxLabelRelations");
                 int iValue = Convert.ToInt32(txtValue.Text);
 
-                // Ausgewählte Zeile: ändern; keine Auswahl (nach Add New): neu anlegen
+                // Selected row: update it; no selection (after Add New): insert a new record
                 if (dgvLabelRelations.SelectedRows != null && dgvLabelRelations.SelectedRows.Count != 0)
                 {
                     DataGridViewRow dr = dgvLabelRelations.SelectedRows[0];
@@ -265,7 +265,7 @@ namespace MifareTool
             {
                 if (cmbComboBoxes.SelectedValue != null)
                 {
-                    // Ohne Auswahl im Grid legt Save einen neuen Eintrag an; das Grid bleibt bis dahin gesperrt
+                    // With no selection in the grid, Save inserts a new record; the grid stays disabled until then
                     dgvLabelRelations.ClearSelection();
                     dgvLabelRelations.Enabled = false;
 

@@ -9,7 +9,7 @@ using PCSC_Card_Polling;
 namespace MifareTool
 {
     /// <summary>
-    /// Zeigt alle Blöcke der Karte, wie sie über den Kartenleser gelesen werden.
+    /// Shows all blocks of the card as read through the card reader.
     /// </summary>
     public partial class frmMifareCard : Form
     {
@@ -17,7 +17,7 @@ namespace MifareTool
         private ReaderFunctions readerFunctions_;
         private MifareClassic mifareClassic_;
 
-        // Dieselben Schlüssel wie in frmInput: erst Key_1, dann der Transportschlüssel
+        // The same keys as in frmInput: Key_1 first, then the transport key
         private string Key_1 = "111111111111";
         private string Key_F = "FFFFFFFFFFFF";
 
@@ -49,8 +49,8 @@ namespace MifareTool
         }
 
         /// <summary>
-        /// Liest Sektor für Sektor alle 64 Blöcke; ein Sektor, der sich mit keinem der beiden
-        /// Schlüssel authentifizieren lässt, wird als nicht lesbar angezeigt.
+        /// Reads all 64 blocks sector by sector. A sector that neither key can authenticate is
+        /// shown as not readable.
         /// </summary>
         private void ReadCard()
         {

@@ -5,30 +5,30 @@ namespace VenToolWin
     #region Delegates
 
     /// <summary>
-    /// Sendet die Änderungen über die serielle Schnittstelle und gibt die aktuelle EVA 50 Tabelle zurück
-    /// (Ziel: frmVenToolThin.WriteChangesCaller).
+    /// Sends the changes over the serial port and returns the current EVA 50 table
+    /// (target: frmVenToolThin.WriteChangesCaller).
     /// </summary>
     public delegate DataTable WriteChanges();
 
     /// <summary>
-    /// Verwirft die Änderungen durch erneutes Einlesen über die serielle Schnittstelle
-    /// (Ziel: frmVenToolThin.DiscardChangesCaller).
+    /// Discards the changes by reading again over the serial port
+    /// (target: frmVenToolThin.DiscardChangesCaller).
     /// </summary>
     public delegate DataTable DiscardChanges();
 
     /// <summary>
-    /// Sendet die Änderungen online an den angegebenen VenCube (Ziel: frmVenToolThin.WriteChangesOnlineCaller).
+    /// Sends the changes online to the given VenCube (target: frmVenToolThin.WriteChangesOnlineCaller).
     /// </summary>
     public delegate DataTable WriteChangesOnline(ClassVenCube p_vc);
 
     /// <summary>
-    /// Verwirft die Änderungen durch erneutes Online-Einlesen (Ziel: frmVenToolThin.DiscardChangesOnlineCaller).
+    /// Discards the changes by reading again online (target: frmVenToolThin.DiscardChangesOnlineCaller).
     /// </summary>
     public delegate DataTable DiscardChangesOnline(ClassVenCube p_vc);
 
     /// <summary>
-    /// Aktualisiert das Label mit der Anzahl der für das Massenupdate ausgewählten VenCubes
-    /// (Ziel: frmVenToolThin.SetLabelMasssUpdate).
+    /// Updates the label with the number of VenCubes chosen for the mass update
+    /// (target: frmVenToolThin.SetLabelMasssUpdate).
     /// </summary>
     public delegate void del_setLabelMassUpdate();
 

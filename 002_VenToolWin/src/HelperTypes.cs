@@ -2,13 +2,13 @@ namespace VenToolWin
 {
     #region Permissions
     /// <summary>
-    /// Hülle für ein Element einer LINQ-Abfrage (Permissions.WritePermFile: die neuen DataRows,
-    /// die noch nicht in der Permission- bzw. Translation-Datei stehen).
+    /// Wrapper for an element of a LINQ query (Permissions.WritePermFile: the new DataRows that
+    /// are not yet in the permission or translation file).
     /// </summary>
     public class c<T>
     {
         /// <summary>
-        /// Das eingehüllte Element
+        /// The wrapped element
         /// </summary>
         public T X { get; private set; }
 
@@ -21,8 +21,8 @@ namespace VenToolWin
 
     #region DataTableCS
     /// <summary>
-    /// Ein Anführungszeichen einer MA5*NET*WLAN/PPP-Zeile (DataTableCS.SpecialCharacterHandling):
-    /// seine Position und ob es am Anfang ("*\""), in der Mitte ("\"*\"") oder am Ende ("\"*") eines Feldes steht.
+    /// A quotation mark in an MA5*NET*WLAN/PPP line (DataTableCS.SpecialCharacterHandling):
+    /// its position and whether it stands at the start ("*\""), in the middle ("\"*\"") or at the end ("\"*") of a field.
     /// </summary>
     public class ListCompare
     {
@@ -33,8 +33,8 @@ namespace VenToolWin
     }
 
     /// <summary>
-    /// Anfang und Ende (Position des öffnenden und des schließenden Anführungszeichens) eines
-    /// Bereichs in Anführungszeichen einer MA5*NET*WLAN/PPP-Zeile.
+    /// Start and end (position of the opening and the closing quotation mark) of a quoted part
+    /// of an MA5*NET*WLAN/PPP line.
     /// </summary>
     public class ListStartEndIndex
     {

@@ -1,4 +1,4 @@
 using System.Runtime.CompilerServices;
 
-// Die Tests (tests/VenToolWin.Tests) prüfen die internen Klassen DataTableCS und DataTableTube.
+// The tests (tests/VenToolWin.Tests) check the internal classes DataTableCS and DataTableTube.
 [assembly: InternalsVisibleTo("VenToolWin.Tests")]

@@ -3,8 +3,8 @@ using System.Windows.Forms;
 namespace VenToolWin
 {
     /// <summary>
-    /// Startfenster, das angezeigt wird, während das Hauptfenster (frmVenToolThin) startet.
-    /// Es wird im Konstruktor des Hauptfensters angezeigt und nach dem Laden wieder geschlossen.
+    /// Splash window shown while the main window (frmVenToolThin) starts.
+    /// It is shown in the constructor of the main window and closed again after loading.
     /// </summary>
     public partial class Wait : Form
     {

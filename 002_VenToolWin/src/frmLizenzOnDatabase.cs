@@ -5,9 +5,9 @@ using System.Windows.Forms;
 namespace VenToolWin
 {
     /// <summary>
-    /// Ansicht der Lizenzdatenbank (aus frmLizenz, "Datenbank"). Zeigt die Lizenzen, die
-    /// Globals.GetLicenseTables liefert, und zur gewählten Lizenz die Installationen und Rechner
-    /// aus Globals.getLicenseValues.
+    /// View of the licence database (from frmLizenz, "Datenbank"). Shows the licences that
+    /// Globals.GetLicenseTables returns and, for the chosen licence, the installations and machines
+    /// from Globals.getLicenseValues.
     /// </summary>
     public partial class frmLizenzOnDatabase : Form
     {
@@ -51,7 +51,7 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Zur gewählten Lizenz die Anzahl der Installationen und die Rechner anzeigen.
+        /// Shows the number of installations and the machines of the chosen licence.
         /// </summary>
         private void dgLicenses_SelectionChanged(object sender, EventArgs e)
         {

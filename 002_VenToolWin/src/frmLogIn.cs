@@ -4,9 +4,9 @@ using System.Windows.Forms;
 namespace VenToolWin
 {
     /// <summary>
-    /// Anmeldedialog für den Online Modus. Die Felder werden aus dem übergebenen ClassLogIn vorbelegt.
-    /// "Anmelden" schreibt Benutzername und Passwort in dieses Objekt zurück und liefert DialogResult.OK,
-    /// "Abbrechen" liefert DialogResult.Cancel (der Aufrufer verlässt dann den Online Modus).
+    /// Login dialog for the Online Mode. The fields are filled from the ClassLogIn passed in.
+    /// "Anmelden" writes user name and password back into that object and returns DialogResult.OK,
+    /// "Abbrechen" returns DialogResult.Cancel (the caller then leaves the Online Mode).
     /// </summary>
     public partial class frmLogIn : Form
     {

@@ -9,19 +9,19 @@ using SerialDLL;
 namespace VenToolWin
 {
     /// <summary>
-    /// Token (Button "Token"). Ein Detailform, das die Token-Einstellungen zeigt und ändert:
-    /// - EVA 50 MA5*GW95 Spalte 6 "Token nach Rückgabe löschen" direkt in dt_EVA des Aufrufers (gesendet wird
-    ///   wie bei den anderen Detailforms im Hauptfenster);
-    /// - EVA 99 MA5*AUTH Spalten 3 und 4 "Update Token 1/2". Diese stehen nicht in dt_EVA (EVA 50), darum liest das
-    ///   Form die Liste 99 selbst aus dem VenCube und sendet den geänderten AUTH Satz selbst (deshalb bekommt es
-    ///   die serielle Schnittstelle und den Port). Ohne VenCube (Editor Mode, Online Mode, kein Port) sind diese
-    ///   Felder gesperrt.
+    /// Token (button "Token"). A detail form that shows and changes the token settings:
+    /// - EVA 50 MA5*GW95 column 6 "Token nach Rückgabe löschen", directly in the caller's dt_EVA (sent from
+    ///   the main window, as with the other detail forms);
+    /// - EVA 99 MA5*AUTH columns 3 and 4 "Update Token 1/2". These are not in dt_EVA (EVA 50), so the form
+    ///   reads list 99 from the VenCube itself and sends the changed AUTH record itself (that is why it gets
+    ///   the serial port object and the port name). Without a VenCube (Editor Mode, Online Mode, no port) these
+    ///   fields are disabled.
     /// </summary>
     public partial class frmToken : Form
     {
         #region Variablen
         /// <summary>
-        /// dt_EVA wird direkt geändert, dt_EVA_Org ist der Stand zum Vergleichen, dt_CHG erhält jedes GetChanges.
+        /// dt_EVA is changed directly, dt_EVA_Org is the state to compare with, dt_CHG gets each GetChanges.
         /// </summary>
         public DataTable dt_EVA, dt_EVA_Org, dt_CHG;
         public DataGridView dg_CHG;
@@ -32,7 +32,7 @@ namespace VenToolWin
         public List<byte> ListByteDataReceived = new List<byte>();
 
         /// <summary>
-        /// Liest EVA 99 (wie Command_EVA99 in frmVenToolThin und frmEVA99).
+        /// Reads EVA 99 (like Command_EVA99 in frmVenToolThin and frmEVA99).
         /// </summary>
         public byte[] Command_EVA99 = new byte[] { 0x02, 0x02, 0x00, 0x00, 0x00, 0x20, 0x63, 0x00, 0x85, 0x03 };
 
@@ -43,7 +43,7 @@ namespace VenToolWin
         private InitialValues iniVal = new InitialValues();
 
         /// <summary>
-        /// Anzahl der geänderten Felder. Über 0 wird beim Schließen nachgefragt.
+        /// Number of changed fields. Above 0 the user is asked on closing.
         /// </summary>
         private int intChangesAtStart = 0;
 
@@ -53,7 +53,7 @@ namespace VenToolWin
 
         #region Klassen
         /// <summary>
-        /// Originalwerte der Felder dieses Forms. null heißt: Feld nicht geladen, die Change-Handler schreiben nichts.
+        /// Original values of the fields of this form. null means: field not loaded, the change handlers write nothing.
         /// </summary>
         public class InitialValues
         {
@@ -71,18 +71,18 @@ namespace VenToolWin
             rS232 = p_rS232;
             ComPort = p_ComPort;
 
-            // Statische Ereignisse von RS232: die Antwort steht nach jedem Befehl in ListByteDataReceived.
+            // Static events of RS232: after each command the answer is in ListByteDataReceived.
             RS232.OnClientByteListReady += On_RS232_ByteListReady;
             RS232.OnClientError += On_RS232_Error;
 
-            // Ohne Lizenz kann das Form nicht geöffnet werden.
+            // Without a licence the form cannot be opened.
             if (Globals.GetLicense() == "")
                 Close();
 
-            // MenuItems und Controls abhängig von den Berechtigungen aktivieren oder deaktivieren.
+            // Enable or disable menu items and controls depending on the permissions.
             Globals.HandlePermissions(this, toolTip1, true);
 
-            // Übersetzungen laden
+            // Load translations
             Globals.HandleTranslations(this, toolTip1);
 
             dt_EVA = p_FCP.p_dt_EVA;
@@ -92,20 +92,20 @@ namespace VenToolWin
 
             dtc.m_dt_EVA99 = dt_EVA99;
 
-            // Die Update Token stehen in EVA 99 und werden direkt aus dem VenCube gelesen.
+            // The update tokens are in EVA 99 and are read directly from the VenCube.
             ReadEVA_99();
 
-            // Controls werden abhängig von dt_EVA / dt_EVA99 mit Werten gefüllt.
+            // Fill the controls with values from dt_EVA / dt_EVA99.
             InitializeControls(dt_EVA, dt_EVA99);
 
             if (!Globals.isEditorMode)
             {
-                // Controls abhängig von der Softwareversion des VenCube ein- oder ausblenden.
+                // Show or hide controls depending on the software version of the VenCube.
                 Permissions.ExecutePermissionsForSoftwareVersion(this);
             }
             else
             {
-                // Im Editor Mode wird der Änderungszähler nicht angezeigt.
+                // In Editor Mode the change counter is not shown.
                 lblChanges.Visible = false;
             }
         }
@@ -123,8 +123,8 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// true, wenn mit dem VenCube gesprochen werden kann. Ein noch geschlossener Port wird mit ComPort geöffnet.
-        /// Im Editor Mode und im Online Mode gibt es keine serielle Verbindung.
+        /// true if the VenCube can be talked to. A port that is still closed is opened with ComPort.
+        /// In Editor Mode and in Online Mode there is no serial connection.
         /// </summary>
         private bool IsVenCubeConnected()
         {
@@ -139,7 +139,7 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Liest EVA 99 aus dem VenCube nach dt_EVA99; dt_EVA99_Org ist danach eine Kopie davon.
+        /// Reads EVA 99 from the VenCube into dt_EVA99; dt_EVA99_Org is then a copy of it.
         /// </summary>
         private void ReadEVA_99()
         {
@@ -155,7 +155,7 @@ namespace VenToolWin
                     MessageBox.Show("CommandResultStatus  = " + CommandResultStatus.ToString());
 
                 List<byte> listLoadBytes = new List<byte>();
-                // Antworten bis 6 Bytes enthalten keine Daten.
+                // Answers of up to 6 bytes hold no data.
                 if (this.ListByteDataReceived.Count() > 6)
                 {
                     listLoadBytes.AddRange(rS232.FitArrayToRelevantInformation(this.ListByteDataReceived));
@@ -176,7 +176,7 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// true, wenn der AUTH Satz in dt_EVA99 vom ausgelesenen Stand abweicht.
+        /// true if the AUTH record in dt_EVA99 differs from the state read.
         /// </summary>
         private bool AuthChanged()
         {
@@ -188,7 +188,7 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Ein Satz als EVA Zeile: Felder mit '*' verbunden, leere Felder am Ende abgeschnitten (wie WriteChanges).
+        /// A record as an EVA line: fields joined with '*', empty fields at the end cut off (like WriteChanges).
         /// </summary>
         private string GetRowString(DataRow p_dr)
         {
@@ -204,7 +204,7 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Sendet den geänderten AUTH Satz (EVA 99) an den VenCube.
+        /// Sends the changed AUTH record (EVA 99) to the VenCube.
         /// </summary>
         private void WriteToken()
         {
@@ -239,7 +239,7 @@ namespace VenToolWin
 
         #region Controls füllen
         /// <summary>
-        /// p_dt ist dt_EVA oder (beim Verwerfen) dt_EVA_Org, p_dt99 ist dt_EVA99 oder dt_EVA99_Org.
+        /// p_dt is dt_EVA or (on discard) dt_EVA_Org, p_dt99 is dt_EVA99 or dt_EVA99_Org.
         /// </summary>
         private void InitializeControls(DataTable p_dt, DataTable p_dt99)
         {
@@ -250,13 +250,13 @@ namespace VenToolWin
                 #region MA5/GW95[4]
                 DataRow[] drResults = p_dt.Select(SQL_GW95);
                 EnableDisableControlAndLabel(drResults.Count(), lbl_MA5_GW95_04, chkMA5_GW95_04);
-                // Spalte 6 des GW95 Satzes kann fehlen; dann bleibt das Feld gesperrt.
+                // Column 6 of the GW95 record may be missing; the field then stays disabled.
                 if (drResults.Count() > 0 && drResults[0].ItemArray.Length > 6 && drResults[0].ItemArray[6] != DBNull.Value)
                 {
                     strVal = drResults[0].ItemArray[6].ToString();
                     if (strVal.Trim() != "") chkMA5_GW95_04.Checked = Convert.ToBoolean(Convert.ToInt16(strVal));
                     else chkMA5_GW95_04.Checked = false;
-                    // iniVal erst nach dem Setzen des Controls, damit beim ersten Laden nichts geschrieben wird.
+                    // iniVal only after setting the control, so that nothing is written on the first load.
                     iniVal.MA5_GW95_04 = getIniVal_Org(dt_EVA_Org, 6, SQL_GW95);
                     Globals.SetForeColor(iniVal.MA5_GW95_04, strVal, lbl_MA5_GW95_04, lblChanges, ref intChangesAtStart);
                 }
@@ -300,7 +300,7 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Ohne Datensatz werden Label und Control gesperrt.
+        /// Without a record, label and control are disabled.
         /// </summary>
         private void EnableDisableControlAndLabel(int p_NumberOfRows, Label p_Label, Control p_Control)
         {
@@ -317,7 +317,7 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Wert aus der Originaltabelle; fehlt dort der Satz oder die Spalte, gilt "" als Originalwert.
+        /// Value from the original table; if the record or the column is missing there, "" is the original value.
         /// </summary>
         private string getIniVal_Org(DataTable p_dt_Org, int p_Index, string p_strSQL)
         {
@@ -384,7 +384,7 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Schreibt einen Wert in den AUTH Satz von dt_EVA99 (nur im Speicher; gesendet wird mit "Übernehmen").
+        /// Writes a value into the AUTH record of dt_EVA99 (in memory only; "Übernehmen" sends it).
         /// </summary>
         private void setValueEVA99(string p_value, int p_index)
         {
@@ -398,8 +398,8 @@ namespace VenToolWin
 
         #region Buttons
         /// <summary>
-        /// Lädt die Controls aus den Originaltabellen neu. Die Change-Handler schreiben dabei die Originalwerte
-        /// zurück, danach steht der Zähler auf 0.
+        /// Reloads the controls from the original tables. The change handlers write the original values
+        /// back while doing so; afterwards the counter is 0.
         /// </summary>
         private void cmdDiscard_Click(object sender, EventArgs e)
         {
@@ -417,7 +417,7 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Übernehmen: geänderte Update Token werden an den VenCube gesendet, die EVA 50 Änderung bleibt in dt_EVA.
+        /// Übernehmen: changed update tokens are sent to the VenCube, the EVA 50 change stays in dt_EVA.
         /// </summary>
         private void cmdClose_Click(object sender, EventArgs e)
         {
@@ -434,8 +434,8 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Über einen Button wird ohne Nachfrage geschlossen. Sonst wird bei Änderungen gefragt: Ja übernimmt sie
-        /// (Update Token werden gesendet), Nein verwirft sie, Abbrechen lässt das Form offen.
+        /// Closing through a button asks nothing. Otherwise, with changes, the user is asked: Yes takes them over
+        /// (update tokens are sent), No discards them, Cancel keeps the form open.
         /// </summary>
         private void frmToken_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -475,7 +475,7 @@ namespace VenToolWin
         #endregion
 
         #region MouseDown
-        // Für frmCtrlPermission notwendig
+        // Needed for frmCtrlPermission
         private void Form_MouseDown(object sender, MouseEventArgs e)
         {
             try

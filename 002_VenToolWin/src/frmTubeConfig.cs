@@ -8,33 +8,33 @@ using System.Windows.Forms;
 namespace VenToolWin
 {
     /// <summary>
-    /// Tubenkonfiguration (Button "Tubenkonf."). Zeigt je Tube den EVA 50 Satz CA17 (Spalte 2 Tubennummer,
-    /// Spalte 3 Münztyp, Spalte 4 Anzahl, wie in frmTubes/DataTableTube) und ändert Münztyp und Anzahl direkt in
-    /// dt_EVA des Aufrufers. Zur Auswahl des Münztyps dienen die Münzwerte der CA11 Sätze (Spalte 2), über die
-    /// DataTableTube CA11 und CA17 verbindet. Gesendet wird wie bei den anderen Detailforms erst im Hauptfenster.
+    /// Tube configuration (button "Tubenkonf."). Shows the EVA 50 record CA17 of each tube (column 2 tube number,
+    /// column 3 coin type, column 4 count, as in frmTubes/DataTableTube) and changes coin type and count directly in
+    /// the caller's dt_EVA. The coin types to choose from are the coin values of the CA11 records (column 2), by which
+    /// DataTableTube joins CA11 and CA17. As with the other detail forms, sending is done later in the main window.
     /// </summary>
     public partial class frmTubeConfig : Form
     {
         #region Variablen
         /// <summary>
-        /// dt_EVA wird direkt geändert, dt_EVA_Org ist der Stand zum Vergleichen, dt_CHG erhält jedes GetChanges.
+        /// dt_EVA is changed directly, dt_EVA_Org is the state to compare with, dt_CHG gets each GetChanges.
         /// </summary>
         public DataTable dt_EVA, dt_EVA_Org, dt_CHG;
         public DataGridView dg_CHG;
         List<Globals.DataGridView_JSON> ListDataGridViews_JSON_Actual_in_Form = new List<Globals.DataGridView_JSON>();
 
         /// <summary>
-        /// Anzahl der Zellen, die vom Originalstand abweichen. Über 0 wird beim Schließen nachgefragt.
+        /// Number of cells that differ from the original state. Above 0 the user is asked on closing.
         /// </summary>
         private int intChangesAtStart = 0;
 
         /// <summary>
-        /// Solange die Tabelle gefüllt wird, schreiben die Zellereignisse nichts nach dt_EVA.
+        /// While the table is being filled, the cell events write nothing to dt_EVA.
         /// </summary>
         private bool bIsLoading = true;
 
         /// <summary>
-        /// Spalte im Grid + 2 = Spalte in der EVA Tabelle (Row_ID, Column1 = CA17, Column2 = Tubennummer ...).
+        /// Column in the grid + 2 = column in the EVA table (Row_ID, Column1 = CA17, Column2 = tube number ...).
         /// </summary>
         private const int EVA_COLUMN_OFFSET = 2;
         #endregion
@@ -44,14 +44,14 @@ namespace VenToolWin
             InitializeComponent();
             Globals.AddPermissionEventHandlers(this, menuStrip1, Form_MouseDown, tsmiMenu_MouseDown);
 
-            // Ohne Lizenz kann das Form nicht geöffnet werden.
+            // Without a licence the form cannot be opened.
             if (Globals.GetLicense() == "")
                 Close();
 
-            // MenuItems und Controls abhängig von den Berechtigungen aktivieren oder deaktivieren.
+            // Enable or disable menu items and controls depending on the permissions.
             Globals.HandlePermissions(this, toolTip1, true);
 
-            // Übersetzungen laden
+            // Load translations
             Globals.HandleTranslations(this, toolTip1);
 
             dt_EVA = p_FCP.p_dt_EVA;
@@ -59,28 +59,28 @@ namespace VenToolWin
             dg_CHG = p_FCP.p_dg_c;
             dt_EVA_Org = p_FCP.p_dt_EVA_Org;
 
-            // Spaltenüberschriften der Tubentabelle übersetzen
+            // Translate the column headers of the tube table
             Globals.DoDataGridViewTranslations(this, dg_TubeConfig, ListDataGridViews_JSON_Actual_in_Form);
 
-            // Controls werden abhängig von dt_EVA mit Werten gefüllt und mit dt_EVA_Org verglichen.
+            // Fill the controls with values from dt_EVA and compare them with dt_EVA_Org.
             InitializeControls(dt_EVA);
 
             if (!Globals.isEditorMode)
             {
-                // Controls abhängig von der Softwareversion des VenCube ein- oder ausblenden.
+                // Show or hide controls depending on the software version of the VenCube.
                 Permissions.ExecutePermissionsForSoftwareVersion(this);
             }
             else
             {
-                // Im Editor Mode wird der Änderungszähler nicht angezeigt.
+                // In Editor Mode the change counter is not shown.
                 lblChanges.Visible = false;
             }
         }
 
         #region Controls füllen
         /// <summary>
-        /// Füllt die Auswahl der Münztypen aus CA11 und je CA17 Satz eine Zeile (Tubennummer, Münztyp, Anzahl).
-        /// Ohne CA17 Satz bleibt die Tabelle leer und gesperrt.
+        /// Fills the coin type choices from CA11 and one row per CA17 record (tube number, coin type, count).
+        /// Without a CA17 record the table stays empty and disabled.
         /// </summary>
         private void InitializeControls(DataTable p_dt)
         {
@@ -90,7 +90,7 @@ namespace VenToolWin
                 dg_TubeConfig.Rows.Clear();
                 colMuenztyp.Items.Clear();
 
-                // Münztypen: Spalte 2 der CA11 Sätze
+                // Coin types: column 2 of the CA11 records
                 DataRow[] drCoins = p_dt.Select("Column1 = 'CA11'", "Row_ID ASC");
                 foreach (DataRow dr in drCoins)
                 {
@@ -110,7 +110,7 @@ namespace VenToolWin
                     string strCoin = dr.ItemArray[3].ToString();
                     string strCount = dr.ItemArray[4].ToString();
 
-                    // Ein Münztyp, der in keinem CA11 Satz steht, wird trotzdem angezeigt.
+                    // A coin type that is in no CA11 record is shown anyway.
                     if (strCoin != "" && !colMuenztyp.Items.Contains(strCoin))
                     {
                         colMuenztyp.Items.Add(strCoin);
@@ -133,7 +133,7 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Ohne Datensatz werden Label und Control gesperrt.
+        /// Without a record, label and control are disabled.
         /// </summary>
         private void EnableDisableControlAndLabel(int p_NumberOfRows, Label p_Label, Control p_Control)
         {
@@ -150,7 +150,7 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Filter auf den CA17 Satz einer Tube.
+        /// Filter for the CA17 record of a tube.
         /// </summary>
         private string GetTubeFilter(string p_Tube)
         {
@@ -158,7 +158,7 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Wert aus dt_EVA_Org; fehlt dort der Satz, gilt "" als Originalwert.
+        /// Value from dt_EVA_Org; if the record is missing there, "" is the original value.
         /// </summary>
         private string getIniVal_Org(int p_Index, string p_strSQL)
         {
@@ -173,7 +173,7 @@ namespace VenToolWin
 
         #region Änderungen
         /// <summary>
-        /// Färbt eine Zelle rot, wenn ihr Wert vom Original in dt_EVA_Org abweicht (nicht im Editor Mode).
+        /// Colours a cell red when its value differs from the original in dt_EVA_Org (not in Editor Mode).
         /// </summary>
         private void SetCellColor(int p_Row, int p_Col)
         {
@@ -193,7 +193,7 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Zählt die rot markierten Zellen und zeigt die Anzahl an.
+        /// Counts the cells marked red and shows the number.
         /// </summary>
         private void CountChanges()
         {
@@ -209,7 +209,7 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Eine Auswahl in der Münztyp-Liste wird sofort übernommen, damit CellValueChanged gleich feuert.
+        /// A choice in the coin type list is committed at once, so that CellValueChanged fires right away.
         /// </summary>
         private void dg_TubeConfig_CurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
@@ -228,7 +228,7 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Schreibt den geänderten Münztyp (Spalte 3) bzw. die Anzahl (Spalte 4) in den CA17 Satz der Tube.
+        /// Writes the changed coin type (column 3) or count (column 4) into the CA17 record of the tube.
         /// </summary>
         private void dg_TubeConfig_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
@@ -255,7 +255,7 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Ein Wert, der nicht in der Münztyp-Liste steht, wird nicht als Fehler gemeldet.
+        /// A value that is not in the coin type list is not reported as an error.
         /// </summary>
         private void dg_TubeConfig_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
@@ -265,7 +265,7 @@ namespace VenToolWin
 
         #region Buttons
         /// <summary>
-        /// Verwirft die Änderungen an den CA17 Sätzen (RejectChanges wie in frmTubes) und lädt die Tabelle neu.
+        /// Discards the changes to the CA17 records (RejectChanges as in frmTubes) and reloads the table.
         /// </summary>
         private void cmdDiscard_Click(object sender, EventArgs e)
         {
@@ -309,8 +309,8 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Über einen Button wird ohne Nachfrage geschlossen. Sonst wird bei Änderungen gefragt: Ja behält sie in
-        /// dt_EVA, Nein verwirft sie, Abbrechen lässt das Form offen.
+        /// Closing through a button asks nothing. Otherwise, with changes, the user is asked: Yes keeps them in
+        /// dt_EVA, No discards them, Cancel keeps the form open.
         /// </summary>
         private void frmTubeConfig_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -349,7 +349,7 @@ namespace VenToolWin
         #endregion
 
         #region MouseDown
-        // Für frmCtrlPermission notwendig
+        // Needed for frmCtrlPermission
         private void Form_MouseDown(object sender, MouseEventArgs e)
         {
             try

@@ -12,11 +12,11 @@ using SerialDLL;
 namespace VenToolWin.Forms
 {
     /// <summary>
-    /// Zeitgesteuerter Freiverkauf (EVA Liste 14), nur offline und im Editor Mode. Liest die Liste 14 aus dem
-    /// VenCube (0x20 mit [14, 0]), zeigt ihre Sätze und ändert die Felder, für die es eine Werteliste gibt, mit
-    /// den Klassen aus MA5.cs und Configfiles_fahrzeitermittlung.cs (Hour, Minute, Wochentag, Monat, Monatstag,
-    /// MA5_BWZn_xx, MA5_FDL_xx_xx ...). Gesendet wird die ganze Liste wie in frmEVA15
-    /// (GetWriteToVC_Command(Write_EVA) + WriteToDevice), Dateien werden wie in den EVA Forms gelesen/erstellt.
+    /// Time-controlled free sale (EVA list 14), offline and in Editor Mode only. Reads list 14 from the
+    /// VenCube (0x20 with [14, 0]), shows its records and changes the fields that have a value list, using
+    /// the classes from MA5.cs and Configfiles_fahrzeitermittlung.cs (Hour, Minute, Wochentag, Monat, Monatstag,
+    /// MA5_BWZn_xx, MA5_FDL_xx_xx ...). The whole list is sent as in frmEVA15
+    /// (GetWriteToVC_Command(Write_EVA) + WriteToDevice); files are read and created as in the EVA forms.
     /// </summary>
     public partial class frmEVA14 : Form
     {
@@ -27,31 +27,31 @@ namespace VenToolWin.Forms
         public List<byte> ListByteDataReceived = new List<byte>();
 
         /// <summary>
-        /// Liest EVA 14. Prüfsumme = unteres Byte der Summe der Bytes nach 0x02: 0x02 + 0x20 + 0x0E = 0x30.
+        /// Reads EVA 14. Checksum = low byte of the sum of the bytes after 0x02: 0x02 + 0x20 + 0x0E = 0x30.
         /// </summary>
         public byte[] Command_EVA14 = new byte[] { 0x02, 0x02, 0x00, 0x00, 0x00, 0x20, 0x0E, 0x00, 0x30, 0x03 };
 
         private DataTableCS dtc = new DataTableCS();
         private DataTable dt_EVA14 = new DataTable();
         /// <summary>
-        /// Stand nach dem Auslesen bzw. Einlesen der Datei; Zellen, die davon abweichen, sind rot.
+        /// State after reading from the VenCube or from a file; cells that differ from it are red.
         /// </summary>
         private DataTable dt_EVA14_Org = new DataTable();
 
         private List<Globals.DataGridView_JSON> ListDataGridViews_JSON_Actual_in_Form = new List<Globals.DataGridView_JSON>();
 
         /// <summary>
-        /// Anzahl der geänderten Zellen. Über 0 wird beim Schließen nachgefragt (nicht im Editor Mode).
+        /// Number of changed cells. Above 0 the user is asked on closing (not in Editor Mode).
         /// </summary>
         private int intChangesAtStart = 0;
 
         /// <summary>
-        /// Solange cmbValue gefüllt wird, schreibt die Auswahl nichts in die Tabelle.
+        /// While cmbValue is being filled, the selection writes nothing to the table.
         /// </summary>
         private bool bIsLoading = true;
 
         /// <summary>
-        /// Satz und Spalte, die cmbValue gerade bearbeitet.
+        /// Record and column that cmbValue is editing.
         /// </summary>
         private DataRow drSelected = null;
         private int iSelectedCol = -1;
@@ -67,7 +67,7 @@ namespace VenToolWin.Forms
             rS232 = p_rS232;
             ComPort = p_ComPort;
 
-            // Statische Ereignisse von RS232: die Antwort steht nach jedem Befehl in ListByteDataReceived.
+            // Static events of RS232: after each command the answer is in ListByteDataReceived.
             RS232.OnClientByteListReady += On_RS232_ByteListReady;
             RS232.OnClientError += On_RS232_Error;
 
@@ -93,7 +93,7 @@ namespace VenToolWin.Forms
             }
             else
             {
-                // Im Editor Mode wird der Änderungszähler nicht angezeigt.
+                // In Editor Mode the change counter is not shown.
                 lblChanges.Visible = false;
             }
         }
@@ -102,7 +102,7 @@ namespace VenToolWin.Forms
         {
             SetEditorMode();
 
-            // Im Editor Mode gibt es keinen VenCube; die Liste kommt dann aus einer Datei.
+            // In Editor Mode there is no VenCube; the list then comes from a file.
             ReadEVA_14();
         }
 
@@ -119,7 +119,7 @@ namespace VenToolWin.Forms
         }
 
         /// <summary>
-        /// Liest die Liste 14 aus dem VenCube. Ein noch geschlossener Port wird mit ComPort geöffnet.
+        /// Reads list 14 from the VenCube. A port that is still closed is opened with ComPort.
         /// </summary>
         private void ReadEVA_14()
         {
@@ -143,7 +143,7 @@ namespace VenToolWin.Forms
                     if (CommandResultStatus != State.OK)
                         MessageBox.Show("CommandResultStatus  = " + CommandResultStatus.ToString());
 
-                    // Antworten bis 6 Bytes enthalten keine Daten.
+                    // Answers of up to 6 bytes hold no data.
                     if (this.ListByteDataReceived.Count() > 6)
                     {
                         listLoadBytes.AddRange(rS232.FitArrayToRelevantInformation(this.ListByteDataReceived));
@@ -168,7 +168,7 @@ namespace VenToolWin.Forms
         }
 
         /// <summary>
-        /// Sendet die ganze Liste an den VenCube und liest sie danach wieder aus.
+        /// Sends the whole list to the VenCube and then reads it back.
         /// </summary>
         private void cmdWriteEVA_Click(object sender, EventArgs e)
         {
@@ -188,7 +188,7 @@ namespace VenToolWin.Forms
                         if (CommandResultStatus != State.OK)
                             MessageBox.Show("CommandResultStatus  = " + CommandResultStatus.ToString());
 
-                        // Danach zeigt die Tabelle, was der VenCube jetzt hat.
+                        // Afterwards the table shows what the VenCube now has.
                         ReadEVA_14();
                     }
                     else
@@ -212,7 +212,7 @@ namespace VenToolWin.Forms
 
         #region Tabelle
         /// <summary>
-        /// Baut dt_EVA14 aus den Zeilen der Liste (DataTableCS.DefineDataTable) und merkt sich den Stand als Original.
+        /// Builds dt_EVA14 from the lines of the list (DataTableCS.DefineDataTable) and keeps that state as the original.
         /// </summary>
         private void LoadTable(string[] p_Lines)
         {
@@ -236,8 +236,8 @@ namespace VenToolWin.Forms
         }
 
         /// <summary>
-        /// Text der Liste: je Satz eine Zeile, Felder mit '*' verbunden, leere Felder am Ende abgeschnitten
-        /// (die Tabelle hat so viele Spalten wie die längste Zeile), jede Zeile mit CRLF beendet.
+        /// Text of the list: one line per record, fields joined with '*', empty fields at the end cut off
+        /// (the table has as many columns as the longest line), each line ended with CRLF.
         /// </summary>
         private string GetDataTableContentString()
         {
@@ -263,7 +263,7 @@ namespace VenToolWin.Forms
         }
 
         /// <summary>
-        /// true, wenn die Zelle vom Original (gleiche Zeile in dt_EVA14_Org) abweicht.
+        /// true if the cell differs from the original (same row in dt_EVA14_Org).
         /// </summary>
         private bool IsCellChanged(DataRow p_dr, string p_ColumnName)
         {
@@ -314,7 +314,7 @@ namespace VenToolWin.Forms
         }
 
         /// <summary>
-        /// Geänderte Zellen werden rot angezeigt.
+        /// Changed cells are shown in red.
         /// </summary>
         private void dgvEVA_14_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
@@ -337,13 +337,12 @@ namespace VenToolWin.Forms
 
         #region Wertelisten
         /// <summary>
-        /// Sucht die Klasse der Werteliste eines Feldes. Wie bei den EVA 50 Klassen ist ihr Name der Schlüssel des
-        /// Feldes mit '_' statt '*': Spalte 3 ist Feld 01, z.B. MA5*BWZ2*03 -> MA5_BWZ2_03. Bei FDL steht in Spalte 3
-        /// die Unterliste (01, 02, 03, wie die 0 bei MA5*GW112*0*01), die Felder beginnen in Spalte 4
-        /// (MA5*FDL*02*01 -> MA5_FDL_02_01). Für die Zeitfenster BWZn ohne eigene Klasse gilt die Klasse des
-        /// Zeitfensters ohne Nummer (MA5_BWZ_01, _03, _04, _06); die Tage der Liste FDL*01 (für sie gibt es keine
-        /// eigene Klasse) nehmen Monatstag, mit so vielen Feldern wie FDL*02 und FDL*03 (25).
-        /// Ohne Klasse gibt es keine Werteliste (null); p_Key ist dann der Schlüssel oder "".
+        /// Finds the class of a field's value list. As with the EVA 50 classes, its name is the key of the
+        /// field with '_' for '*': column 3 is field 01, e.g. MA5*BWZ2*03 -> MA5_BWZ2_03. For FDL, column 3 holds
+        /// the sub-list (01, 02, 03, like the 0 in MA5*GW112*0*01) and the fields start in column 4
+        /// (MA5*FDL*02*01 -> MA5_FDL_02_01). Time windows BWZn without a class of their own use the class of
+        /// the time window without a number (MA5_BWZ_01, _03, _04, _06).
+        /// Without a class there is no value list (null); p_Key is then the key or "".
         /// </summary>
         private Type GetValueListType(DataRow p_dr, int p_ColIndex, out string p_Key)
         {
@@ -383,9 +382,9 @@ namespace VenToolWin.Forms
         }
 
         /// <summary>
-        /// Die Einträge einer Werteliste (Name, Value). Die Art folgt aus der Basisklasse (Hour, Minute, Wochentag,
-        /// Monat, Monatstag), bei Klassen ohne Basis aus der Beschreibung ("Stunde", "Minute", "Tage"); die
-        /// übrigen ("zeigesteuerter Freiverkauf", "Verkaufsstart in der BWZ") sind Schalter Aus/Ein.
+        /// The items of a value list (Name, Value). The kind follows from the base class (Hour, Minute, Wochentag,
+        /// Monat, Monatstag), for classes without a base from the description ("Stunde", "Minute", "Tage"); the
+        /// rest ("zeigesteuerter Freiverkauf", "Verkaufsstart in der BWZ") are Aus/Ein switches.
         /// </summary>
         private List<string[]> GetValueItems(Type p_Type)
         {
@@ -416,7 +415,7 @@ namespace VenToolWin.Forms
         }
 
         /// <summary>
-        /// Namen mit den Werten 1, 2, 3 ...
+        /// Names with the values 1, 2, 3 ...
         /// </summary>
         private List<string[]> GetNames(string[] p_Names)
         {
@@ -429,7 +428,7 @@ namespace VenToolWin.Forms
         }
 
         /// <summary>
-        /// Eine List&lt;Klasse&gt; mit den Einträgen der Werteliste, als DataSource für cmbValue.
+        /// A List&lt;class&gt; with the items of the value list, as DataSource for cmbValue.
         /// </summary>
         private IList GetValueList(Type p_Type)
         {
@@ -445,8 +444,8 @@ namespace VenToolWin.Forms
         }
 
         /// <summary>
-        /// Zeigt für die gewählte Zelle Schlüssel, Beschreibung und Werteliste. Felder ohne Werteliste sind nicht
-        /// änderbar.
+        /// Shows key, description and value list of the selected cell. Fields without a value list cannot be
+        /// changed.
         /// </summary>
         private void ShowValueList()
         {
@@ -480,7 +479,7 @@ namespace VenToolWin.Forms
                         }
                         else if (iCol > 0 && drv.Row[iCol] != DBNull.Value)
                         {
-                            // Feld ohne Werteliste: nur der Schlüssel wird angezeigt.
+                            // Field without a value list: only the key is shown.
                             lblField.Text = strKey;
                         }
                     }
@@ -500,7 +499,7 @@ namespace VenToolWin.Forms
         }
 
         /// <summary>
-        /// Schreibt den gewählten Wert in die Zelle.
+        /// Writes the chosen value into the cell.
         /// </summary>
         private void cmbValue_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -549,7 +548,7 @@ namespace VenToolWin.Forms
         }
 
         /// <summary>
-        /// Speichert die Liste als Datei, wenn keine Änderungen offen sind oder im Editor Mode.
+        /// Saves the list as a file when no changes are pending, or in Editor Mode.
         /// </summary>
         private void cmdCreateConfigFile_Click(object sender, EventArgs e)
         {
@@ -563,7 +562,7 @@ namespace VenToolWin.Forms
 
                 if (intChangesAtStart == 0 || Globals.isEditorMode)
                 {
-                    // hh ist die 12-Stunden-Angabe, wie bei den anderen EVA Dateien.
+                    // hh is the 12-hour clock, as with the other EVA files.
                     SaveFileDialog sfd = new SaveFileDialog()
                     {
                         Title = "",
@@ -593,7 +592,7 @@ namespace VenToolWin.Forms
 
         #region Buttons und Form
         /// <summary>
-        /// Verwirft die Änderungen: die Tabelle wird wieder der ausgelesene bzw. eingelesene Stand.
+        /// Discards the changes: the table goes back to the state read from the VenCube or the file.
         /// </summary>
         private void cmdDiscard_Click(object sender, EventArgs e)
         {
@@ -611,7 +610,7 @@ namespace VenToolWin.Forms
         }
 
         /// <summary>
-        /// Im Editor Mode kann nicht gesendet werden; sonst ist Senden mit Berechtigung möglich.
+        /// In Editor Mode nothing can be sent; otherwise sending is possible with permission.
         /// </summary>
         private void SetEditorMode()
         {
@@ -637,8 +636,8 @@ namespace VenToolWin.Forms
         }
 
         /// <summary>
-        /// Über einen Button wird ohne Nachfrage geschlossen. Sonst wird bei Änderungen gefragt: Ja sendet sie
-        /// (wie "Konfiguration senden"), Nein verwirft sie, Abbrechen lässt das Form offen.
+        /// Closing through a button asks nothing. Otherwise, with changes, the user is asked: Yes sends them
+        /// (like "Konfiguration senden"), No discards them, Cancel keeps the form open.
         /// </summary>
         private void frmEVA14_FormClosing(object sender, FormClosingEventArgs e)
         {

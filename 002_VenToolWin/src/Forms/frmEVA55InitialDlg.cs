@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace VenToolWin.Forms
 {
     /// <summary>
-    /// Dialog für "Initialisieren" (frmEVA55, frmEVA15): fragt die Startnummer ab, ab der die
-    /// 100 neuen Einträge angelegt werden. Bei OK steht die Startnummer in p_StartValue[0].
+    /// Dialog for "Initialisieren" (frmEVA55, frmEVA15): asks for the start number from which the
+    /// 100 new entries are created. On OK the start number is in p_StartValue[0].
     /// </summary>
     public partial class frmEVA55InitialDlg : Form
     {

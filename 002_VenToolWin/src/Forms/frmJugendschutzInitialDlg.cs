@@ -4,11 +4,11 @@ using System.Windows.Forms;
 namespace VenToolWin.Forms
 {
     /// <summary>
-    /// Dialog für "Initiale Anwahlliste erstellen" (frmJugendschutzAnwahl). Abgefragt werden die erste
-    /// Anwahl der Hardware und die höchste Tastennummer. Bei OK stehen sie in p_Hardware_Estimated[0]
-    /// und p_Highest_TN[0]; die Liste wird dann von der ersten Anwahl bis einschließlich der höchsten
-    /// Tastennummer angelegt. Ist die höchste Tastennummer unbekannt, wird -1 zurückgegeben und es
-    /// werden 100 Anwahlen ab der ersten Anwahl angelegt (DataTableCS.DefineDataTableEVA50_Initial).
+    /// Dialog for "Initiale Anwahlliste erstellen" (frmJugendschutzAnwahl). It asks for the first
+    /// selection of the hardware and the highest key number. On OK they are in p_Hardware_Estimated[0]
+    /// and p_Highest_TN[0]; the list is then created from the first selection up to and including the
+    /// highest key number. If the highest key number is unknown, -1 is returned and 100 selections
+    /// are created from the first selection on (DataTableCS.DefineDataTableEVA50_Initial).
     /// </summary>
     public partial class frmJugendschutzInitialDlg : Form
     {
@@ -24,7 +24,7 @@ namespace VenToolWin.Forms
         }
 
         /// <summary>
-        /// Die höchste Tastennummer liegt zwischen der ersten Anwahl und höchstens 100 Anwahlen danach.
+        /// The highest key number lies between the first selection and at most 100 selections after it.
         /// </summary>
         private void SetRangeHighestTN()
         {

@@ -5,9 +5,9 @@ using System.Windows.Forms;
 namespace VenToolWin.Forms
 {
     /// <summary>
-    /// Fortschrittsfenster für das Firmware Update über die serielle Schnittstelle.
-    /// Der BackgroundWorker des Aufrufers meldet den Fortschritt über setlblProgress und schließt das
-    /// Fenster in RunWorkerCompleted. Mit "Abbrechen" wird der Abbruch beim Worker angefordert.
+    /// Progress window for the firmware update over the serial port.
+    /// The caller's BackgroundWorker reports the progress through setlblProgress and closes the
+    /// window in RunWorkerCompleted. "Abbrechen" asks the worker to cancel.
     /// </summary>
     public partial class frmWait : Form
     {
@@ -17,12 +17,12 @@ namespace VenToolWin.Forms
         {
             InitializeComponent();
             BW = p_BW;
-            // Abbrechen ist nur möglich, wenn der Worker einen Abbruch unterstützt
+            // Cancel is only possible when the worker supports cancellation
             cmdCancel.Enabled = BW != null && BW.WorkerSupportsCancellation;
         }
 
         /// <summary>
-        /// Zeigt den vom Worker gemeldeten Fortschritt (Prozent) an.
+        /// Shows the progress (percent) reported by the worker.
         /// </summary>
         public void setlblProgress(string p_Progress)
         {
@@ -49,7 +49,7 @@ namespace VenToolWin.Forms
             {
                 if (BW != null && BW.IsBusy && BW.WorkerSupportsCancellation)
                 {
-                    // Der Worker prüft CancellationPending; das Fenster wird erst in RunWorkerCompleted geschlossen.
+                    // The worker checks CancellationPending; the window is only closed in RunWorkerCompleted.
                     BW.CancelAsync();
                     cmdCancel.Enabled = false;
                     lblInfo.Text = "Die Übertragung wird abgebrochen ...";

@@ -5,17 +5,17 @@ using System.Windows.Forms;
 namespace VenToolWin.Forms
 {
     /// <summary>
-    /// Eine Taste des Tastenfelds in frmDesign: Anwahl (Wahlnummer), drei Preise und die Angabe,
-    /// ob die Taste deaktiviert ist. Position (X_Value/Y_Value) und Größe des Tastenfelds
-    /// (ArrayDimension_X/Y) setzt frmDesign. Wird die Anwahl geändert, wird AnwahlChanged ausgelöst,
-    /// damit frmDesign die Mehrfachbelegungen prüfen kann.
+    /// One key of the keypad in frmDesign: selection (Anwahl), three prices and whether the key is
+    /// disabled. frmDesign sets the position (X_Value/Y_Value) and the size of the keypad
+    /// (ArrayDimension_X/Y). A change of the selection raises AnwahlChanged, so that frmDesign
+    /// can check for selections used more than once.
     /// </summary>
     public partial class uctrlButton : UserControl
     {
         #region Members
 
         /// <summary>
-        /// Wird ausgelöst, wenn der Benutzer die Anwahl der Taste ändert.
+        /// Raised when the user changes the selection of the key.
         /// </summary>
         public event EventHandler AnwahlChanged;
 
@@ -31,7 +31,7 @@ namespace VenToolWin.Forms
         public bool bDisabled;
 
         /// <summary>
-        /// Verhindert, dass SetControlValues die Änderungsereignisse der Controls auswertet.
+        /// Keeps the change events of the controls from acting while SetControlValues runs.
         /// </summary>
         private bool bSetValues = false;
 
@@ -46,7 +46,7 @@ namespace VenToolWin.Forms
         #region Methoden für frmDesign
 
         /// <summary>
-        /// Markiert die Anwahl (Mehrfachbelegung).
+        /// Marks the selection (used more than once).
         /// </summary>
         public void SetAnwahlBackColorBisque()
         {
@@ -54,7 +54,7 @@ namespace VenToolWin.Forms
         }
 
         /// <summary>
-        /// Nimmt die Markierung der Anwahl zurück.
+        /// Removes the mark from the selection.
         /// </summary>
         public void SetAnwahlBackColorWindow()
         {
@@ -62,7 +62,7 @@ namespace VenToolWin.Forms
         }
 
         /// <summary>
-        /// Setzt die Checkbox "deaktiviert" und damit bDisabled.
+        /// Sets the "disabled" checkbox and with it bDisabled.
         /// </summary>
         public void SetChkDisabled(bool p_bDisabled)
         {
@@ -71,7 +71,7 @@ namespace VenToolWin.Forms
         }
 
         /// <summary>
-        /// Zeigt intAnwahl, intPreis1-3 und bDisabled in den Controls an.
+        /// Shows intAnwahl, intPreis1-3 and bDisabled in the controls.
         /// </summary>
         public void SetControlValues()
         {
