@@ -3,14 +3,14 @@ namespace VenToolWin
     partial class frmTubeConfig
     {
         /// <summary>
-        /// Erforderliche Designervariable.
+        /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
-        /// Verwendete Ressourcen bereinigen.
+        /// Clean up any resources being used.
         /// </summary>
-        /// <param name="disposing">True, wenn verwaltete Ressourcen gelöscht werden sollen; andernfalls False.</param>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -23,8 +23,8 @@ namespace VenToolWin
         #region Vom Windows Form-Designer generierter Code
 
         /// <summary>
-        /// Erforderliche Methode für die Designerunterstützung.
-        /// Der Inhalt der Methode darf nicht mit dem Code-Editor geändert werden.
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent()
         {
@@ -117,7 +117,6 @@ namespace VenToolWin
             this.dg_TubeConfig.RowHeadersVisible = false;
             this.dg_TubeConfig.Size = new System.Drawing.Size(422, 391);
             this.dg_TubeConfig.TabIndex = 3;
-            this.dg_TubeConfig.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dg_TubeConfig_CellValidating);
             this.dg_TubeConfig.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dg_TubeConfig_CellValueChanged);
             this.dg_TubeConfig.CurrentCellDirtyStateChanged += new System.EventHandler(this.dg_TubeConfig_CurrentCellDirtyStateChanged);
             this.dg_TubeConfig.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dg_TubeConfig_DataError);
