@@ -304,7 +304,7 @@ namespace VenToolWin
                 int num = 0;
 
                 
-                if (rowContent != null)
+                if (rowContent != null && rowContent.Length > 0)
                 {
                     num = GetNumberOfCols(rowContent);
                 }
@@ -371,7 +371,7 @@ namespace VenToolWin
                 int num = 0;
 
 
-                if (rowContent != null)
+                if (rowContent != null && rowContent.Length > 0)
                 {
                     num = GetNumberOfCols(rowContent);
                 }
@@ -435,7 +435,7 @@ namespace VenToolWin
                     int num = 0;
 
 
-                    if (rowContent_PA15_Format != null)
+                    if (rowContent_PA15_Format != null && rowContent_PA15_Format.Length > 0)
                     {
                         num = GetNumberOfCols(rowContent_PA15_Format);
                     }
@@ -900,7 +900,7 @@ namespace VenToolWin
                 int num = 0;
 
 
-                if (rowContent_PA55_Format != null)
+                if (rowContent_PA55_Format != null && rowContent_PA55_Format.Length > 0)
                 {
                     num = GetNumberOfCols(rowContent_PA55_Format);
                 }
@@ -1131,7 +1131,7 @@ namespace VenToolWin
         /// Parses lines into m_dt_EVA, keeping either only MA5*PLCD rows or all other rows. When a
         /// grid is passed, it is bound to the result.
         /// </summary>
-        public void DefineDataTable(string[] rowContent, ref DataTable dt, bool p_Only_MA5_PLCD = false, DataGridView dg = null)
+        public void DefineDataTable(string[] rowContent, ref DataTable dt, bool p_Only_MA5_PLCD = true, DataGridView dg = null)
         {
             try
             {

@@ -9,17 +9,17 @@ using Newtonsoft.Json;
 namespace VenToolWin
 {
     /// <summary>
-    /// Webanfragen an die Online-Plattform. Jede Anfrage schickt den Body, den PostStrings baut, per POST an die
-    /// passende Adresse aus URL und liest die Antwort mit Newtonsoft.Json in die Klassen aus WebReq.cs.
-    /// Die Aufrufer erwarten das Ergebnis in der nächsten Zeile, deshalb wird synchron gewartet.
-    /// Jede Methode gibt zurück, ob die Anfrage gelungen ist; Fehler gehen ins Error-Log und in die MessageBox.
+    /// Web requests to the online platform. Each request POSTs the body built by PostStrings to the matching
+    /// address of URL and reads the reply with Newtonsoft.Json into the classes of WebReq.cs.
+    /// The callers expect the result on the next line, so the requests wait synchronously.
+    /// Each method returns whether the request succeeded; errors go to the error log and a MessageBox.
     /// </summary>
     public class WebReq
     {
         #region Felder
 
         /// <summary>
-        /// Ein HttpClient für alle Anfragen des Programms.
+        /// One HttpClient for all requests of the program.
         /// </summary>
         private static readonly HttpClient client = new HttpClient();
 
@@ -27,8 +27,8 @@ namespace VenToolWin
         private readonly PostStrings objPostStrings;
 
         /// <summary>
-        /// Basisadresse der Plattform aus App.config (appSettings, Schlüssel PlatformBaseUrl).
-        /// Leer heißt: die Adressen der Klasse URL gelten unverändert.
+        /// Base address of the platform from App.config (appSettings, key PlatformBaseUrl).
+        /// Empty means the addresses of the class URL are used as they are.
         /// </summary>
         private readonly string strBaseUrl = "";
 
@@ -37,10 +37,9 @@ namespace VenToolWin
         #region Ergebnisse
 
         /// <summary>
-        /// Die Sitzung. Nie null; PostStrings liest SessionToken und DeviceToken aus demselben Objekt.
+        /// The session. Never null; PostStrings reads SessionToken and DeviceToken from the same object.
         /// </summary>
         public LogIn objLogIn { get; } = new LogIn() { SessionToken = "", ValidUntil = "", DeviceToken = "" };
-        public Identity objIdentity { get; private set; } = new Identity();
 
         public LatestEVA50 objLatestEVA50 { get; private set; } = new LatestEVA50();
         public LatestEVA55 objLatestEVA55 { get; private set; } = new LatestEVA55();
@@ -52,11 +51,8 @@ namespace VenToolWin
         public GetEva_15 objGetEva_15 { get; private set; } = new GetEva_15();
         public GetEva_99 objGetEva_99 { get; private set; } = new GetEva_99();
 
-        public SendEva objSendEva { get; private set; } = new SendEva();
-
         public List<VenCubes_2> List_VenCube_2 { get; } = new List<VenCubes_2>();
         public List<PendingEvaXXJobs> List_PendingEvaXXJobs { get; } = new List<PendingEvaXXJobs>();
-        public List<PendingJobs> List_PendingJobs { get; } = new List<PendingJobs>();
         public List<SoftwareVersions> List_SoftwareVersions { get; } = new List<SoftwareVersions>();
         public List<JobID_SoftwareUpdate> List_JobID_SoftwareUpdate { get; } = new List<JobID_SoftwareUpdate>();
         public List<JobGroup> List_JobGroups { get; } = new List<JobGroup>();
@@ -81,8 +77,8 @@ namespace VenToolWin
         #region Anmeldung
 
         /// <summary>
-        /// Meldet sich an. Eine abgelehnte Anmeldung (falsche E-Mail oder falsches Passwort) gibt ohne Meldung
-        /// false zurück; der Aufrufer zeigt dann den Anmeldedialog erneut. Danach gibt es keine Sitzung.
+        /// Logs in. A refused login (wrong e-mail or password) returns false without a message; the caller then
+        /// shows the login dialog again. There is no session afterwards.
         /// </summary>
         public bool Login(string p_username, string p_password, string p_devicetoken)
         {
@@ -137,13 +133,7 @@ namespace VenToolWin
             bool bRet = false;
             try
             {
-                objIdentity = new Identity();
-                string strReply = Post(objURL.URL_Get_Identity, objPostStrings.PostString_Get_Identity());
-                if (strReply != null)
-                {
-                    objIdentity = JsonConvert.DeserializeObject<Identity>(strReply) ?? new Identity();
-                    bRet = true;
-                }
+                bRet = Post(objURL.URL_Get_Identity, objPostStrings.PostString_Get_Identity()) != null;
             }
             catch (Exception ex)
             {
@@ -154,7 +144,7 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Fragt ab, bis wann die Sitzung gilt, und trägt das in objLogIn.ValidUntil ein.
+        /// Asks until when the session is valid and puts that into objLogIn.ValidUntil.
         /// </summary>
         public bool Get_ValidUntil()
         {
@@ -185,7 +175,7 @@ namespace VenToolWin
         #region VenCubes und EVA-Listen
 
         /// <summary>
-        /// Holt alle dem Konto zugewiesenen VenCubes nach List_VenCube_2.
+        /// Gets all VenCubes assigned to the account into List_VenCube_2.
         /// </summary>
         public bool GetAllAssignedVenCubes_2()
         {
@@ -209,7 +199,7 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Letzter Job, der die EVA-Liste 50 des VenCubes gelesen hat. false, wenn es keinen gibt.
+        /// Latest job that read EVA list 50 of the VenCube. false when there is none.
         /// </summary>
         public bool Get_LatestEVA50_JobID(string p_vencubeid)
         {
@@ -236,7 +226,7 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Gemeinsamer Teil der Get_LatestEVAxx_JobID. Gibt immer ein Objekt zurück; ohne Job sind seine Felder leer.
+        /// Common part of the Get_LatestEVAxx_JobID. Always returns an object; without a job its fields are empty.
         /// </summary>
         private T Get_LatestEVA_XX_JobID<T>(string p_vencubeid, string p_evanum, string p_FunctionName) where T : new()
         {
@@ -259,7 +249,7 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Holt den EVA-Text, den der Job p_jobid gelesen hat, nach objGetEva_15/50/55/99 (je nach p_evanum).
+        /// Gets the EVA text read by job p_jobid into objGetEva_15/50/55/99 (depending on p_evanum).
         /// </summary>
         public bool Get_EVA_XX_File(string p_jobid, string p_evanum)
         {
@@ -297,8 +287,8 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Offene EVA-Jobs des VenCubes für die Liste p_evanum und, wenn p_evanum2 nicht leer ist, auch für diese,
-        /// zusammen in List_PendingEvaXXJobs. Der Body nimmt nur eine Listennummer, deshalb zwei Anfragen.
+        /// Pending EVA jobs of the VenCube for list p_evanum and, when p_evanum2 is not empty, for that one too,
+        /// together in List_PendingEvaXXJobs. The body takes only one list number, hence two requests.
         /// </summary>
         public bool GetPendingEvaXXJobs(string p_vencubeid, string p_evanum, string p_evanum2)
         {
@@ -334,19 +324,18 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Schickt einen EVA-Text an den VenCube (ein Schreibjob der Plattform). Die Antwort steht in objSendEva.
+        /// Sends an EVA text to the VenCube (a write job of the platform). Succeeds when the reply names the job.
         /// </summary>
         public bool Send_EVA_XX_File(string p_vencubeid, string p_evacontent)
         {
             bool bRet = false;
             try
             {
-                objSendEva = new SendEva();
                 string strReply = Post(objURL.URL_Send_EVA_XX_File, objPostStrings.PostString_Send_EVA_XX_File(p_vencubeid, p_evacontent));
                 if (strReply != null)
                 {
-                    objSendEva = JsonConvert.DeserializeObject<SendEva>(strReply) ?? new SendEva();
-                    bRet = !string.IsNullOrEmpty(objSendEva.jobID_SendEva);
+                    SendEva reply = JsonConvert.DeserializeObject<SendEva>(strReply);
+                    bRet = reply != null && !string.IsNullOrEmpty(reply.jobID_SendEva);
                 }
             }
             catch (Exception ex)
@@ -358,8 +347,8 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Legt einen Job an, der die EVA-Liste p_evanum aus dem VenCube liest. Die Plattform antwortet mit dem
-        /// neuen Job (id, startTstamp).
+        /// Creates a job that reads EVA list p_evanum from the VenCube. The platform replies with the new job
+        /// (id, startTstamp).
         /// </summary>
         public bool CreateJobID_For_Read_EVA_XX(string p_vencubeid, string p_evanum)
         {
@@ -407,8 +396,8 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Legt für die VenCubes (eine Id oder mit Komma getrennte Ids) Software-Update-Jobs an. Die Job-Ids
-        /// kommen zu List_JobID_SoftwareUpdate hinzu; geleert wird die Liste vom Aufrufer.
+        /// Creates software update jobs for the VenCubes (one id or ids separated by commas). The job ids are
+        /// added to List_JobID_SoftwareUpdate; the caller clears the list.
         /// </summary>
         public bool FirmwareUpdate(string p_vencubeids, SoftwareVersions p_objSoftwareVersion, frmSoftWareRetValues p_objRetValues)
         {
@@ -433,7 +422,7 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Jobgruppen zur Softwareversion p_SoftWareID nach List_JobGroups.
+        /// Job groups of software version p_SoftWareID into List_JobGroups.
         /// </summary>
         public bool GetJobGroups(string p_SoftWareID)
         {
@@ -457,7 +446,7 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Die VenCubes der Jobgruppe p_Group_ID mit ihren Jobs nach List_JobGroup_VenCube_Assignment.
+        /// The VenCubes of job group p_Group_ID with their jobs into List_JobGroup_VenCube_Assignment.
         /// </summary>
         public bool Get_JobGroup_VenCube_Assignment(string p_Group_ID)
         {
@@ -481,20 +470,14 @@ namespace VenToolWin
         }
 
         /// <summary>
-        /// Alle offenen Jobs des VenCubes nach List_PendingJobs.
+        /// Asks for all pending jobs of the VenCube.
         /// </summary>
         public bool Get_PendingJobs(string p_vencubeid)
         {
             bool bRet = false;
             try
             {
-                List_PendingJobs.Clear();
-                string strReply = Post(objURL.URL_GetPendingJobs, objPostStrings.PostString_GetPendingJobs(p_vencubeid));
-                if (strReply != null)
-                {
-                    List_PendingJobs.AddRange(JsonConvert.DeserializeObject<List<PendingJobs>>(strReply) ?? new List<PendingJobs>());
-                    bRet = true;
-                }
+                bRet = Post(objURL.URL_GetPendingJobs, objPostStrings.PostString_GetPendingJobs(p_vencubeid)) != null;
             }
             catch (Exception ex)
             {
@@ -509,10 +492,10 @@ namespace VenToolWin
         #region Hilfsfunktionen
 
         /// <summary>
-        /// Schickt p_body per POST an die Adresse p_url (mit der Basisadresse aus App.config, falls gesetzt) und
-        /// gibt den Text der Antwort zurück. Ein leerer Body heißt: PostStrings konnte ihn nicht bauen (dort schon
-        /// gemeldet), dann null. Lehnt die Plattform ab (401/403) und ist p_bRefusalIsFalse gesetzt, ebenfalls null;
-        /// jede andere Fehlantwort wird als Exception geworfen.
+        /// POSTs p_body to the address p_url (with the base address from App.config, if set) and returns the
+        /// text of the reply. An empty body means PostStrings could not build it (already reported there): null.
+        /// When the platform refuses (401/403) and p_bRefusalIsFalse is set, also null; any other error reply is
+        /// thrown as an exception.
         /// </summary>
         private string Post(string p_url, string p_body, bool p_bRefusalIsFalse = false)
         {
@@ -521,8 +504,9 @@ namespace VenToolWin
                 return null;
             }
 
+            string strAddress = GetAddress(p_url);
             using (StringContent content = new StringContent(p_body, Encoding.UTF8, "application/json"))
-            using (HttpResponseMessage response = client.PostAsync(GetAddress(p_url), content).GetAwaiter().GetResult())
+            using (HttpResponseMessage response = client.PostAsync(strAddress, content).GetAwaiter().GetResult())
             {
                 string strReply = response.Content.ReadAsStringAsync().GetAwaiter().GetResult();
 
@@ -535,7 +519,7 @@ namespace VenToolWin
                     return null;
                 }
 
-                // Die Plattform beschreibt den Fehler als {"Name": ..., "Value": ...}; sonst zählt der Statuscode.
+                // The platform describes the error as {"Name": ..., "Value": ...}; otherwise the status code counts.
                 string strMessage = response.ReasonPhrase;
                 try
                 {
@@ -548,12 +532,12 @@ namespace VenToolWin
                 catch (JsonException)
                 {
                 }
-                throw new HttpRequestException("Die Plattform meldet " + ((int)response.StatusCode).ToString() + " (" + p_url + "): " + strMessage);
+                throw new HttpRequestException("Die Plattform meldet " + ((int)response.StatusCode).ToString() + " (" + strAddress + "): " + strMessage);
             }
         }
 
         /// <summary>
-        /// Ersetzt Schema und Host der Adresse durch die Basisadresse aus App.config; der Pfad bleibt.
+        /// Replaces scheme and host of the address by the base address from App.config; the path stays.
         /// </summary>
         private string GetAddress(string p_url)
         {

@@ -448,8 +448,10 @@ namespace VenToolWin
         /// Example: Column1..3 = 7, 0, 2 and Column4..8 = True, False, False, True, False give
         /// "7*0*2*1*0*0*1*0". A null or empty table yields "".
         /// </summary>
-        private string GetDataTableContentString()
+        private string GetDataTableContentString(DataTable p_dt = null)
         {
+            // Without a table given, the form's dt_EVA15 is written.
+            DataTable dt_EVA15 = p_dt ?? this.dt_EVA15;
             string strData2 = "";
 
             if (dt_EVA15 != null && dt_EVA15.Rows.Count > 0)
@@ -652,10 +654,9 @@ namespace VenToolWin
                             DataView dv = new DataView(dt_EVA15);
 
                             dv.Sort = " Row_ID ASC";
-                            // ToTable returns a new, sorted table that replaces dt_EVA15 whether
-                            // or not the file is then saved. The grid keeps its earlier binding
-                            // until a later rebind.
-                            dt_EVA15 = dv.ToTable();
+                            // ToTable returns a new, sorted table that is written to the file;
+                            // dt_EVA15 and the grid's binding stay as they are.
+                            DataTable dt_Sorted = dv.ToTable();
 
                             // hh is the 12-hour hour, so a time of 14:05 ends the name in 0205.
                             SaveFileDialog sfd = new SaveFileDialog()
@@ -672,7 +673,7 @@ namespace VenToolWin
                             {
                                 string strData2 = "";
 
-                                strData2 = GetDataTableContentString();
+                                strData2 = GetDataTableContentString(dt_Sorted);
 
                                 System.IO.File.WriteAllText(sfd.FileName, strData2);
 

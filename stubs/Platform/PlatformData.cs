@@ -161,10 +161,16 @@ namespace Platform
             return gruppe;
         }
 
+        /// <summary>MA5-Datensätze, von denen es mehrere mit denselben ersten zwei Feldern gibt (Schlüssel: drei Felder).</summary>
+        private static readonly string[] MA5MitUnterschluessel = { "IO", "GW112", "PG", "NET", "VC" };
+
+        /// <summary>Nummerierte Datensätze (Schlüssel: Typ und Nummer).</summary>
+        private static readonly string[] NummerierteTypen = { "PA1", "PA55", "CA11", "CA14", "CA17" };
+
         /// <summary>
-        /// Der VenCube übernimmt die empfangenen Texte in die Liste p_Liste: Jede Zeile ersetzt die Zeile mit
-        /// demselben Satz (gleiche ersten beiden Felder), die ihr in den meisten Feldern gleicht; gibt es keine,
-        /// kommt sie ans Ende. So wirken ganze Listen wie Änderungszeilen.
+        /// Der VenCube übernimmt die empfangenen Texte in die Liste p_Liste wie der serielle VenCube: Jede Zeile
+        /// ersetzt die Zeile mit demselben Schlüssel (siehe Schluesselbreite); gibt es keine, kommt sie ans Ende.
+        /// PC1-Zeilen setzen einen Preis eines PA55-Datensatzes. So wirken ganze Listen wie Änderungszeilen.
         /// </summary>
         public void UebernehmeEmpfangenes(string p_VenCubeId, string p_Liste)
         {
@@ -179,29 +185,16 @@ namespace Platform
                 foreach (string strZeile in Zeilen(strText))
                 {
                     string[] neu = strZeile.Split('*');
-                    int intBeste = -1;
-                    int intGleich = -1;
-                    for (int i = 0; i < lstZeilen.Count; i++)
+                    if (neu[0] == "PC1")
                     {
-                        string[] alt = lstZeilen[i].Split('*');
-                        if (alt[0] != neu[0] || (neu.Length > 1 && (alt.Length < 2 || alt[1] != neu[1])))
-                        {
-                            continue;
-                        }
-                        int intAnzahl = 0;
-                        for (int f = 0; f < Math.Min(alt.Length, neu.Length); f++)
-                        {
-                            if (alt[f] == neu[f]) intAnzahl++;
-                        }
-                        if (intAnzahl > intGleich)
-                        {
-                            intGleich = intAnzahl;
-                            intBeste = i;
-                        }
+                        SetzePreis(lstZeilen, neu);
+                        continue;
                     }
-                    if (intBeste >= 0)
+                    int intBreite = Schluesselbreite(neu, lstZeilen);
+                    int intIndex = neu.Length < intBreite ? -1 : lstZeilen.FindIndex(z => GleicheFuehrendeFelder(z.Split('*'), neu, intBreite));
+                    if (intIndex >= 0)
                     {
-                        lstZeilen[intBeste] = strZeile;
+                        lstZeilen[intIndex] = strZeile;
                     }
                     else
                     {
@@ -211,6 +204,55 @@ namespace Platform
             }
             Empfangen[p_VenCubeId].Clear();
             EvaListen[p_VenCubeId][p_Liste] = lstZeilen.Count == 0 ? "" : string.Join("\r\n", lstZeilen) + "\r\n";
+        }
+
+        /// <summary>
+        /// PC1*Preis*Anwahl*Wert: setzt Preis 1, 2 oder 3 (Felder 4 bis 6) des PA55-Datensatzes der Anwahl; fehlt
+        /// er, wird er angelegt (nicht belegte Preise 9999). Eine ungültige Zeile ändert nichts.
+        /// </summary>
+        private static void SetzePreis(List<string> p_Zeilen, string[] p_PC1)
+        {
+            if (p_PC1.Length < 3 || p_PC1[2] == "" || !int.TryParse(p_PC1[1], out int intPreis) || intPreis < 1 || intPreis > 3)
+            {
+                return;
+            }
+            int intIndex = p_Zeilen.FindIndex(z => GleicheFuehrendeFelder(z.Split('*'), new[] { "PA55", p_PC1[2] }, 2));
+            if (intIndex < 0)
+            {
+                p_Zeilen.Add("PA55*" + p_PC1[2] + "*0*9999*9999*9999***");
+                intIndex = p_Zeilen.Count - 1;
+            }
+            List<string> felder = p_Zeilen[intIndex].Split('*').ToList();
+            while (felder.Count < 6) felder.Add("");
+            felder[2 + intPreis] = p_PC1.Length > 3 ? p_PC1[3] : "";
+            p_Zeilen[intIndex] = string.Join("*", felder);
+        }
+
+        /// <summary>
+        /// Wie viele führende Felder den Datensatz bestimmen: MA5-Datensätze Typ und Name, bei mehrfach
+        /// vorkommenden Namen zusätzlich das dritte Feld (MA5*PG*7); nummerierte Datensätze Typ und Nummer
+        /// (PA1*3); alle anderen nur der Typ (CB1, ID4 ...).
+        /// </summary>
+        private static int Schluesselbreite(string[] p_Felder, List<string> p_Zeilen)
+        {
+            if (p_Felder[0] == "MA5")
+            {
+                if (p_Felder.Length < 2) return 1;
+                int intGleicherName = p_Zeilen.Count(z => GleicheFuehrendeFelder(z.Split('*'), p_Felder, 2));
+                return MA5MitUnterschluessel.Contains(p_Felder[1]) || intGleicherName > 1 ? 3 : 2;
+            }
+            int intGleicherTyp = p_Zeilen.Count(z => z.Split('*')[0] == p_Felder[0]);
+            return NummerierteTypen.Contains(p_Felder[0]) || intGleicherTyp > 1 ? 2 : 1;
+        }
+
+        private static bool GleicheFuehrendeFelder(string[] a, string[] b, int p_Anzahl)
+        {
+            if (a.Length < p_Anzahl || b.Length < p_Anzahl) return false;
+            for (int i = 0; i < p_Anzahl; i++)
+            {
+                if (a[i] != b[i]) return false;
+            }
+            return true;
         }
 
         private static IEnumerable<string> Zeilen(string p_Text)

@@ -37,13 +37,28 @@ namespace VenToolWin.Tests
         }
 
         [Fact]
-        public void NurMA5PLCD_BehaeltNurDieMA5PLCDZeilen()
+        public void NurMA5PLCD_BehaeltNurDieMA5PLCDZeilen_AuchInDerFormMitZweiArgumenten()
         {
-            DataTable dt = Load("CB1*0042*FW12*Ver81.05\r\nMA5*PLCD*1*Text\r\nMA5*GW1*0\r\n", true);
+            // Wie frmEVA55 (ReadEva50): DefineDataTable(lines, ref dt_EVA50), gelesen für die MA5*PLCD-Zeile.
+            DataTable dt = null;
+            new DataTableCS().DefineDataTable(new[] { "CB1*0042*FW12*Ver81.05", "MA5*PLCD*1*Text", "MA5*GW1*0" }, ref dt);
 
             DataRow row = Assert.Single(dt.Rows.Cast<DataRow>());
             Assert.Equal("PLCD", row["Column2"]);
             Assert.Equal("Text", row["Column4"]);
+        }
+
+        [Fact]
+        public void LeerePreisliste_GibtEineLeereTabelle_WieEineFehlende()
+        {
+            // Nach "Preisliste löschen" (MA5*XDEL) liefert der VenCube Liste 55 ohne Zeilen.
+            DataTableCS dtc = new DataTableCS { m_dt_EVA55 = new DataTable() };
+            DataTable dt = null, dt_Org = null;
+
+            dtc.DefineDataTableEVA55(new string[0], ref dt, ref dt_Org);
+
+            Assert.Equal(0, dt.Rows.Count);
+            Assert.Empty(dt.Select("Column1 = 'PA55'"));
         }
 
         [Fact]

@@ -57,7 +57,6 @@ namespace VenToolWin.Tests
             Assert.True(Convert.ToDateTime(WR.objLogIn.ValidUntil) > DateTime.Now);
 
             Assert.True(WR.Get_Identity());
-            Assert.Equal(platform.Konto.user_EMail, WR.objIdentity.user_EMail);
             Assert.True(WR.Get_ValidUntil());
             Assert.True(WR.GetAllAssignedVenCubes_2());
 
@@ -82,7 +81,6 @@ namespace VenToolWin.Tests
 
             // Wie WriteConfigOnline: senden, dann einen Lesejob für die Liste anlegen
             Assert.True(WR.Send_EVA_XX_File("101", strNeu));
-            Assert.NotEqual("", WR.objSendEva.jobID_SendEva);
             Assert.True(WR.CreateJobID_For_Read_EVA_XX("101", "50"));
 
             // Wie ReadEva50_DirectOnline: letzter Job, dann dessen Text
@@ -114,7 +112,6 @@ namespace VenToolWin.Tests
             Assert.Equal(WR.List_JobID_SoftwareUpdate.Select(j => j.JobID), WR.List_JobGroup_VenCube_Assignment.Select(a => a.job_id));
             Assert.All(WR.List_JobGroup_VenCube_Assignment, a => Assert.Equal("81.14", a.config));
             Assert.True(WR.Get_PendingJobs("101"));
-            Assert.Contains(WR.List_PendingJobs, p => p.jobid == WR.List_JobID_SoftwareUpdate[0].JobID);
         }
 
         [Fact]

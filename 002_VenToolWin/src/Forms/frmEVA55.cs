@@ -554,7 +554,7 @@ namespace VenToolWin.Forms
             HandleChanges();
         }
 
-        private void Handle_Changes_EVA_50()
+        private void Handle_Changes_EVA_50(ClassVenCube p_vc = null)
         {
             try
             {
@@ -584,13 +584,12 @@ namespace VenToolWin.Forms
                         strContent += s;
                     }
 
-                    // In both modes the table is read back after writing, so the controls reflect
-                    // the newly read state.
+                    // On the serial port the table is read back after writing, so the controls reflect
+                    // the newly read state. Online it is read back once after all VenCubes (ReadBackOnline).
                     if (Globals.isOnlineMode)
                     {
                         //Write to VenCube
-                        WriteEVA_XX_Online(strContent, "50");
-                        ReadEva50_DirectOnline();
+                        WriteEVA_XX_Online(strContent, "50", p_vc);
                     }
                     else
                     {
@@ -601,10 +600,10 @@ namespace VenToolWin.Forms
                         // read-back.
                         if (CommandResultStatus != SerialDLL.State.Completed) MessageBox.Show("CommandResultStatus  = " + CommandResultStatus.ToString());
                         ReadEvaDirect();
+                        // Rebinds the combo boxes to the freshly read dt_EVA50 and resets the baseline
+                        // in iniVal.
+                        InitializeControls();
                     }
-                    // Rebinds the combo boxes to the freshly read dt_EVA50 and resets the baseline
-                    // in iniVal.
-                    InitializeControls();
                 }
             }
             catch (Exception ex)
@@ -1213,6 +1212,7 @@ namespace VenToolWin.Forms
                            WriteChangesOnline(vc);
                        }
                    }
+                   ReadBackOnline();
                }
                else
                {
@@ -1260,7 +1260,6 @@ namespace VenToolWin.Forms
                                 content += s + Environment.NewLine;
                             }
                             WriteEVA_XX_Online(content, "55", p_vc);
-                            ReadEva55_DirectOnline();
                     }
                 }
                 else
@@ -1280,7 +1279,7 @@ namespace VenToolWin.Forms
 
                 if (dt_CHG_EVA50 != null && dt_CHG_EVA50.Rows.Count > 0)
                 {
-                    Handle_Changes_EVA_50();
+                    Handle_Changes_EVA_50(p_vc);
                 }
 
                 // Refreshes the label so a job just created shows as pending.
@@ -1422,7 +1421,6 @@ namespace VenToolWin.Forms
                             }
 
                             WriteEVA_XX_Online(content, "55", p_vc);
-                            ReadEva55_DirectOnline();
                             ExistsPendingJob();
 
                         }
@@ -1449,7 +1447,7 @@ namespace VenToolWin.Forms
 
                 if (dt_CHG_EVA50 != null && dt_CHG_EVA50.Rows.Count > 0)
                 {
-                    Handle_Changes_EVA_50();
+                    Handle_Changes_EVA_50(p_vc);
                 }
             }
             catch (Exception ex)
@@ -1462,6 +1460,17 @@ namespace VenToolWin.Forms
                 Globals.SetWaitCursor(false);
             }
 
+        }
+
+        /// <summary>
+        /// Reads the form's own VenCube back once, after the changes went to every VenCube, so the
+        /// grids and controls show the newly read state.
+        /// </summary>
+        private void ReadBackOnline()
+        {
+            ReadEva55_DirectOnline();
+            ReadEva50_DirectOnline();
+            InitializeControls();
         }
 
         private void cmdWriteEVA_Click(object sender, EventArgs e)
@@ -1479,6 +1488,7 @@ namespace VenToolWin.Forms
                         WriteConfigOnline(vc);
                     }
                 }
+                ReadBackOnline();
             }
             else
             {
@@ -1759,6 +1769,8 @@ namespace VenToolWin.Forms
                 StartPosition = FormStartPosition.CenterParent
             };
             frmDesign.ShowDialog(this);
+            // The designer changes dt_EVA55 directly; the change table is refreshed as after a grid edit.
+            HandleChanges();
         }
 
         private void cmdReload_Click(object sender, EventArgs e)

@@ -2050,9 +2050,10 @@ namespace VenToolWin.Forms
                     if (dt_EVA99.Rows.Count > 0)
                     {
                         DataView dv = new DataView(dt_EVA99);
-                        // Rows go into the file ordered by the three key columns.
+                        // Rows go into the file ordered by the three key columns. The sorted copy is
+                        // written; dt_EVA99 stays as it is.
                         dv.Sort = "Column1,Column2,Column3 ASC";
-                        dt_EVA99 = dv.ToTable();
+                        DataTable dt_Sorted = dv.ToTable();
 
                         System.Windows.Forms.SaveFileDialog dlg1 = new System.Windows.Forms.SaveFileDialog();
                         dlg1.Title = ComPort;
@@ -2063,12 +2064,12 @@ namespace VenToolWin.Forms
 
                         if (dlg1.ShowDialog() == DialogResult.OK)
                         {
-                            string[] split = new string[dt_EVA99.Rows.Count];
+                            string[] split = new string[dt_Sorted.Rows.Count];
 
                             int ii = 0;
-                            foreach (DataRow row in dt_EVA99.Rows)
+                            foreach (DataRow row in dt_Sorted.Rows)
                             {
-                                foreach (DataColumn col in dt_EVA99.Columns)
+                                foreach (DataColumn col in dt_Sorted.Columns)
                                 {
                                     if (col.Caption.ToUpper() != "ROW_ID")
                                     {

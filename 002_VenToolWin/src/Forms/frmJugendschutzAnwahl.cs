@@ -554,7 +554,7 @@ namespace VenToolWin.Forms
         }
 
         /* */
-        private void Handle_Changes_EVA_50()
+        private void Handle_Changes_EVA_50(ClassVenCube p_vc = null)
         {
             try
             {
@@ -591,12 +591,11 @@ namespace VenToolWin.Forms
                         strContent += strcon;
                     }
 
-                    // Online, the EVA50 text is queued and then reread. On the serial port, it is
-                    // written and read back.
+                    // Online, the EVA50 text is queued for p_vc and reread once after all VenCubes. On the
+                    // serial port, it is written and read back.
                     if (Globals.isOnlineMode == true)
                     {
-                        WriteEVA_XX_Online(strContent, "50");
-                        ReadEva50_DirectOnline();
+                        WriteEVA_XX_Online(strContent, "50", p_vc);
                     }
                     else
                     {
@@ -1478,10 +1477,47 @@ namespace VenToolWin.Forms
                         WriteChangesOnline(vc);
                     }
                 }
+                ReadBackChangesOnline();
             }
             else
             {
                 WriteChanges();
+            }
+        }
+
+        /// <summary>
+        /// Reads the EVA50 of the form's own VenCube back once, after the changes went to every
+        /// VenCube. A new table built from the reread has no pending changes, so dt_CHG_EVA50 is
+        /// reset with it.
+        /// </summary>
+        private void ReadBackChangesOnline()
+        {
+            try
+            {
+                ReadEva50_DirectOnline();
+
+                // Filtern der gelesenen Daten / Zeilen nach PA1
+                DataRow[] PA_1 = dt_EVA50.Select("Column1 = 'PA1'");
+
+                dtEVA50_Selected = new DataTable();
+                dtc.m_dt_EVA_Selected = dtEVA50_Selected;
+
+                dtc.DefineDataTableEVA50_Selected(PA_1, ref dtEVA50_Selected);
+
+                dg_EVA50.DataSource = dtEVA50_Selected;             // hat acpeptchangegs       
+                dg_EVA50.DataSource = dtEVA50_Selected;
+                dt_CHG_EVA50 = null;
+
+                dg_EVA50.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+
+                dtc.m_dt_EVA_Selected = dtEVA50_Selected;
+                dtc.m_dg = dg_EVA50;
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog($"{ex.Message}");
+
+                Globals.GetErrorMessageBox(ex, "frmJugendschutzAnwahl", "ReadBackChangesOnline", "");
             }
         }
 
@@ -1542,29 +1578,9 @@ namespace VenToolWin.Forms
                             strContent = strContent + strcon + Environment.NewLine;       // <CR><LF>
                         }
 
-                        // The PC1 lines are queued as EVA55. The EVA50 is then reread, so the grid
-                        // shows the file of the latest job.
+                        // The PC1 lines are queued as EVA55. The EVA50 is reread once after all
+                        // VenCubes (ReadBackChangesOnline), so the grid shows the file of the latest job.
                         WriteEVA_XX_Online(strContent, "55", p_vc);
-                        ReadEva50_DirectOnline();
-
-                        // Filtern der gelesenen Daten / Zeilen nach PA1
-                        DataRow[] PA_1 = dt_EVA50.Select("Column1 = 'PA1'");
-
-                        // A new table built from the reread has no pending changes, so
-                        // dt_CHG_EVA50 is reset with it.
-                        dtEVA50_Selected = new DataTable();
-                        dtc.m_dt_EVA_Selected = dtEVA50_Selected;
-
-                        dtc.DefineDataTableEVA50_Selected(PA_1, ref dtEVA50_Selected);
-
-                        dg_EVA50.DataSource = dtEVA50_Selected;             // hat acpeptchangegs       
-                        dg_EVA50.DataSource = dtEVA50_Selected;
-                        dt_CHG_EVA50 = null;
-
-                        dg_EVA50.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-
-                        dtc.m_dt_EVA_Selected = dtEVA50_Selected;
-                        dtc.m_dg = dg_EVA50;
                     }
                 }
 
@@ -1576,18 +1592,18 @@ namespace VenToolWin.Forms
                     {
                         MessageBox.Show("Keine Änderungen zum senden vorhanden.", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
-                }
 
-                // After a send, this takes changes from the new table.
-                if (dt_CHG_EVA50 == null)               // nicht geänderte Zeilen trotzdem senden (CellEndEdit geht nur bei Änderungen bzw. vor un Nachher)
-                {
-                    dt_CHG_EVA50 = dtEVA50_Selected.GetChanges();
-                }
+                    // Without a send, this takes changes from the table.
+                    if (dt_CHG_EVA50 == null)               // nicht geänderte Zeilen trotzdem senden (CellEndEdit geht nur bei Änderungen bzw. vor un Nachher)
+                    {
+                        dt_CHG_EVA50 = dtEVA50_Selected.GetChanges();
+                    }
 
-                if (dt_CHG_EVA50 != null && dt_CHG_EVA50.Rows.Count > 0)
-                {
-                    // Any rows still changed are also written as an EVA50 file.
-                    Handle_Changes_EVA_50();
+                    if (dt_CHG_EVA50 != null && dt_CHG_EVA50.Rows.Count > 0)
+                    {
+                        // Any rows still changed are also written as an EVA50 file.
+                        Handle_Changes_EVA_50(p_vc);
+                    }
                 }
                 // Refreshes the queue label after sending.
                 ExistsPendingJob();
@@ -1811,39 +1827,12 @@ namespace VenToolWin.Forms
                             {
                                 strContent = strContent + strcon + Environment.NewLine;       // <CR><LF>
                             }
-                            // The full list is queued as EVA55, then the EVA50 is reread.
+                            // The full list is queued as EVA55; the EVA50 is reread once after all
+                            // VenCubes (ReadBackConfigOnline).
                             WriteEVA_XX_Online(strContent, "55", p_vc);
-                            ReadEva50_DirectOnline();
 
                             // The label is updated right after queuing, so it counts the new job.
                             ExistsPendingJob();
-
-                            // Filtern der gelesenen Daten / Zeilen nach PA1
-                            DataRow[] PA_1 = dt_EVA50.Select("Column1 = 'PA1'");
-
-                            dtEVA50_Selected = new DataTable();
-                            dtc.m_dt_EVA_Selected = dtEVA50_Selected;
-
-                            dtc.DefineDataTableEVA50_Selected(PA_1, ref dtEVA50_Selected);
-
-                            if (dtEVA50_Selected.Rows.Count > 0)
-                            {
-                                dg_EVA50.DataSource = dtEVA50_Selected;
-                            }
-
-                            dt_CHG_EVA50 = null;
-
-                            dg_EVA50.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-
-                            dtc.m_dt_EVA_Selected = dtEVA50_Selected;
-                            dtc.m_dg = dg_EVA50;
-
-                            dt_CHG_EVA50 = dtEVA50_Selected.GetChanges();
-
-                            dgCHG_EVA50.DataSource = dt_CHG_EVA50;
-
-                            ConfigureDatagrids();
-
                         }
                         catch (Exception ex)
                         {
@@ -1859,16 +1848,18 @@ namespace VenToolWin.Forms
                         MessageBox.Show("Keine Änderungen zum senden vorhanden.", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                 }
-
-                if (dt_CHG_EVA50 == null)               // nicht geänderte Zeilen trotzdem senden (CellEndEdit geht nur bei Änderungen bzw. vor un Nachher)
+                else
                 {
-                    dt_CHG_EVA50 = dtEVA50_Selected.GetChanges();
-                }
+                    if (dt_CHG_EVA50 == null)               // nicht geänderte Zeilen trotzdem senden (CellEndEdit geht nur bei Änderungen bzw. vor un Nachher)
+                    {
+                        dt_CHG_EVA50 = dtEVA50_Selected.GetChanges();
+                    }
 
-                // After the full list is sent, any rows still changed are also written as EVA50.
-                if (dt_CHG_EVA50 != null && dt_CHG_EVA50.Rows.Count > 0)
-                {
-                    Handle_Changes_EVA_50();
+                    // Without a full list to send, any rows still changed are written as EVA50.
+                    if (dt_CHG_EVA50 != null && dt_CHG_EVA50.Rows.Count > 0)
+                    {
+                        Handle_Changes_EVA_50(p_vc);
+                    }
                 }
 
             }
@@ -2031,10 +2022,55 @@ namespace VenToolWin.Forms
                         WriteConfigOnline(vc);
                     }
                 }
+                ReadBackConfigOnline();
             }
             else
             {
                 WriteConfig();
+            }
+        }
+
+        /// <summary>
+        /// Reads the EVA50 of the form's own VenCube back once, after the full list went to every
+        /// VenCube, and shows its PA1 rows.
+        /// </summary>
+        private void ReadBackConfigOnline()
+        {
+            try
+            {
+                ReadEva50_DirectOnline();
+
+                // Filtern der gelesenen Daten / Zeilen nach PA1
+                DataRow[] PA_1 = dt_EVA50.Select("Column1 = 'PA1'");
+
+                dtEVA50_Selected = new DataTable();
+                dtc.m_dt_EVA_Selected = dtEVA50_Selected;
+
+                dtc.DefineDataTableEVA50_Selected(PA_1, ref dtEVA50_Selected);
+
+                if (dtEVA50_Selected.Rows.Count > 0)
+                {
+                    dg_EVA50.DataSource = dtEVA50_Selected;
+                }
+
+                dt_CHG_EVA50 = null;
+
+                dg_EVA50.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+
+                dtc.m_dt_EVA_Selected = dtEVA50_Selected;
+                dtc.m_dg = dg_EVA50;
+
+                dt_CHG_EVA50 = dtEVA50_Selected.GetChanges();
+
+                dgCHG_EVA50.DataSource = dt_CHG_EVA50;
+
+                ConfigureDatagrids();
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToErrorLog($"{ex.Message}");
+
+                Globals.GetErrorMessageBox(ex, "frmJugendschutzAnwahl", "ReadBackConfigOnline", "");
             }
         }
 
@@ -2091,6 +2127,7 @@ namespace VenToolWin.Forms
                                 WriteConfigOnline(vc);
                             }
                         }
+                        ReadBackConfigOnline();
                     }
                     else
                     {
