@@ -257,6 +257,8 @@ namespace MifareTool
                         // be whole numbers in Int32 range.
                         result.Value = Convert.ToInt32(txtValue.Text);
                         result.Code = Convert.ToInt32(txtCode.Text);
+                        // Unique follows the Value, as for a new item.
+                        result.Unique = result.ComboBox_Name + " Item " + result.Value.ToString();
 
                         // Update returns false when no document with this Id exists.
                         bool PersonId = comboBoxItem.Update(result);

@@ -55,11 +55,11 @@ namespace MifareTool
 
 									Controls control = CreateControl(txt.Name, txt.GetType().ToString(), intSector, intBlock, this.Name);
 
-									// A stored record whose name contains this control's name
-									// counts as already present, and then no insert happens.
+									// A stored record with this control's name counts as
+									// already present, and then no insert happens.
 									// Running the method again therefore does not add a second
 									// record for the same control.
-									Controls condb = db_controls.FindOne(x => x.Name.Contains(txt.Name));
+									Controls condb = db_controls.FindOne(x => x.Name == txt.Name);
 									if (condb == null) { db_controls.Insert(control); }
 									lstControls.Add(control);
 								}
@@ -177,7 +177,7 @@ namespace MifareTool
 
 								Controls control = CreateControl(dtp.Name, dtp.GetType().ToString(), intSector, intBlock, this.Name);
 
-								Controls condb = db_controls.FindOne(x => x.Name.Contains(dtp.Name));
+								Controls condb = db_controls.FindOne(x => x.Name == dtp.Name);
 								if (condb == null) { db_controls.Insert(control); }
 								lstControls.Add(control);
 							}
@@ -193,7 +193,7 @@ namespace MifareTool
 
 									Controls control = CreateControl(txt.Name, txt.GetType().ToString(), intSector, intBlock, this.Name);
 
-									Controls condb = db_controls.FindOne(x => x.Name.Contains(txt.Name));
+									Controls condb = db_controls.FindOne(x => x.Name == txt.Name);
 									if (condb == null) { db_controls.Insert(control); }
 									lstControls.Add(control);
 								}
@@ -221,7 +221,7 @@ namespace MifareTool
 									// restored from the database later.
 									Controls control = CreateControl(lbl.Name, lbl.GetType().ToString(), intSector, intBlock, this.Name, lbl.Text);
 
-									Controls condb = db_controls.FindOne(x => x.Name.Contains(lbl.Name));
+									Controls condb = db_controls.FindOne(x => x.Name == lbl.Name);
 									if (condb == null) { db_controls.Insert(control); }
 									lstControls.Add(control);
 								}

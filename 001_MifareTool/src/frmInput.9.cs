@@ -168,14 +168,15 @@ namespace MifareTool
             bIsLoading = true;
             try
             {
-                if (!AuthenticateSectorOfBlock(7))
+                // A sector that can't be authenticated is shown as on a blank card.
+                bool bSector1 = AuthenticateSectorOfBlock(7);
+                if (!bSector1)
                 {
                     MessageBox.Show("Sektor 1 der Karte kann nicht authentifiziert werden.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    return;
                 }
 
                 // block 4
-                string strBlock04 = ReadBlockAsString(4);
+                string strBlock04 = ReadBlockAsString(4, bSector1);
                 int iFormatVersion = Convert.ToInt32(strBlock04.Substring(0, 2), 16);
                 int iKartentyp = Convert.ToInt32(strBlock04.Substring(2, 2), 16);
                 string strKennungsbyte = strBlock04.Substring(4, 2);
@@ -194,7 +195,7 @@ namespace MifareTool
                 SelectComboBoxItem<Preisliste>(cmbPreisliste, x => x.Code == iPreisliste);
 
                 // block 5: Subventionstyp Produktgruppe 1-5 in den Bytes 6-10
-                string strBlock05 = ReadBlockAsString(5);
+                string strBlock05 = ReadBlockAsString(5, bSector1);
                 ComboBox[] cmbSubventionstyp = { cmbPG1_Subventionstyp, cmbPG2_Subventionstyp, cmbPG3_Subventionstyp, cmbPG4_Subventionstyp, cmbPG5_Subventionstyp };
                 for (int i = 0; i < cmbSubventionstyp.Length; i++)
                 {
@@ -222,25 +223,26 @@ namespace MifareTool
             bIsLoading = true;
             try
             {
-                if (!AuthenticateSectorOfBlock(7))
+                // A sector that can't be authenticated is shown as on a blank card.
+                bool bSector1 = AuthenticateSectorOfBlock(7);
+                if (!bSector1)
                 {
                     MessageBox.Show("Sektor 1 der Karte kann nicht authentifiziert werden.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    return;
                 }
 
                 // block 4: Kartennummer Bytes 3-6, Kostenstelle Byte 12
-                string strBlock04 = ReadBlockAsString(4);
+                string strBlock04 = ReadBlockAsString(4, bSector1);
                 SetTextBoxValue(txtKartennummer, Convert.ToUInt32(strBlock04.Substring(6, 8), 16).ToString());
                 SetTextBoxValue(txtKostenstelle, Convert.ToInt32(strBlock04.Substring(24, 2), 16).ToString());
 
                 // block 5: Gültig von/bis Bytes 0-3, Kartenlimit in Cent Bytes 4-5
-                string strBlock05 = ReadBlockAsString(5);
+                string strBlock05 = ReadBlockAsString(5, bSector1);
                 SetDateTimePickerValue(dtpValidFrom, strBlock05.Substring(0, 4));
                 SetDateTimePickerValue(dtpValidTo, strBlock05.Substring(4, 4));
                 SetTextBoxValue(txtKartenlimit, (Convert.ToInt32(strBlock05.Substring(8, 4), 16) / 100.0).ToString("0.00"));
 
                 // block 6: Refresh Wert Produktgruppe 1-5, je 2 Bytes
-                string strBlock06 = ReadBlockAsString(6);
+                string strBlock06 = ReadBlockAsString(6, bSector1);
                 MaskedTextBox[] txtRefreshWert = { txtPG1_RefreshWert, txtPG2_RefreshWert, txtPG3_RefreshWert, txtPG4_RefreshWert, txtPG5_RefreshWert };
                 for (int i = 0; i < txtRefreshWert.Length; i++)
                 {
@@ -248,21 +250,21 @@ namespace MifareTool
                 }
 
                 // Sektor 2 (Trailer Block 11)
-                if (!AuthenticateSectorOfBlock(11))
+                bool bSector2 = AuthenticateSectorOfBlock(11);
+                if (!bSector2)
                 {
                     MessageBox.Show("Sektor 2 der Karte kann nicht authentifiziert werden.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    return;
                 }
 
                 // block 8: Kredit in Cent als Value Block, der Wert steht little-endian in den Bytes 0-3
-                string strBlock08 = ReadBlockAsString(8);
+                string strBlock08 = ReadBlockAsString(8, bSector2);
                 byte[] bytCredit = HexStringToByteArray(strBlock08.Substring(0, 8));
                 System.Array.Reverse(bytCredit);
                 int iCredit = Convert.ToInt32(ByteArrayToHexString(bytCredit), 16);
                 SetTextBoxValue(txtCredit1, (iCredit / 100.0).ToString("0.00"));
 
                 // block 9: Freiwert/-Anzahl Produktgruppe 1-5 je 2 Bytes, Pfandzahl 1-5 je 1 Byte ab Byte 10
-                string strBlock09 = ReadBlockAsString(9);
+                string strBlock09 = ReadBlockAsString(9, bSector2);
                 MaskedTextBox[] txtFreiwertAnzahl = { txtPG1_FreiwertAnzahl, txtPG2_FreiwertAnzahl, txtPG3_FreiwertAnzahl, txtPG4_FreiwertAnzahl, txtPG5_FreiwertAnzahl };
                 MaskedTextBox[] txtPfandzahl = { txtPG1_Pfandzahl, txtPG2_Pfandzahl, txtPG3_Pfandzahl, txtPG4_Pfandzahl, txtPG5_Pfandzahl };
                 for (int i = 0; i < txtFreiwertAnzahl.Length; i++)
@@ -272,7 +274,7 @@ namespace MifareTool
                 }
 
                 // block 10: Datum letzter Refresh/Reset Produktgruppe 1-5, je 2 Bytes
-                string strBlock10 = ReadBlockAsString(10);
+                string strBlock10 = ReadBlockAsString(10, bSector2);
                 DateTimePicker[] dtpRefresh_Reset = { dtpPG1_Refresh_Reset, dtpPG2_Refresh_Reset, dtpPG3_Refresh_Reset, dtpPG4_Refresh_Reset, dtpPG5_Refresh_Reset };
                 for (int i = 0; i < dtpRefresh_Reset.Length; i++)
                 {
@@ -293,8 +295,10 @@ namespace MifareTool
         /// <summary>
         /// Liest einen Block als Hex-Text mit 32 Zeichen (wie in SaveValues).
         /// </summary>
-        private string ReadBlockAsString(byte block)
+        private string ReadBlockAsString(byte block, bool bAuthenticated)
         {
+            // Not authenticated: the block reads as on a blank card (all bytes 0).
+            if (!bAuthenticated) return new string('0', 32);
             byte[] binData = mifareClassic_.readBinary(block, 16);
             string strValue = Acs.Helper.byteAsString(binData, false);
             return strValue.Substring(0, 32);
