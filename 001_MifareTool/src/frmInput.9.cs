@@ -15,9 +15,9 @@ namespace MifareTool
     public partial class frmInput : Form
     {
         /// <summary>
-        /// Kartendatum: zwei Bytes auf der Karte = Anzahl Tage seit diesem Tag. Der Tag selbst ist
-        /// zugleich das "leere" Datum der DateTimePicker (btnValidFrom_Click usw.) und steht auf der
-        /// Karte als 0000, also auch auf einer leeren Karte.
+        /// Card date: two bytes on the card = number of days since this day. The day itself is also
+        /// the "empty" date of the DateTimePickers (btnValidFrom_Click etc.) and is 0000 on the card,
+        /// as on a blank card.
         /// </summary>
         private static readonly DateTime dtCardDateBase = new DateTime(2000, 1, 1);
 
@@ -48,20 +48,20 @@ namespace MifareTool
         }
 
         /// <summary>
-        /// Der Teil von frmInput_Load nach der Lizenzprüfung: Berechtigungen, ComboBoxen und
-        /// Datenbank, Kartenleser und Karte.
+        /// The part of frmInput_Load after the licence check: permissions, combo boxes and
+        /// database, card reader and card.
         /// </summary>
         private void LoadForm(object sender)
         {
             // Handle menu items and force labels for permission and operator
             Globals.HandlePermissions(this, toolTip1, true);
 
-            // Während des Ladens keine Beschriftungen und Farben ändern
+            // Change no labels and colours while loading
             bIsLoading = true;
 
-            // ComboBoxen: gibt es die Datenbank schon, kommen die Einträge aus ihr (auch die in
-            // frmEditComboBoxItems ergänzten), sonst die eingebauten Vorgaben, die dabei in die
-            // Datenbank geschrieben werden.
+            // Combo boxes: when the database exists, the items come from it (including those added
+            // in frmEditComboBoxItems), otherwise the built-in defaults, which are then written to
+            // the database.
             FillComboBoxes(File.Exists(Globals.MifareDatabasePath));
             FillDataBase();
             LoadTableFormatVersion();
@@ -87,7 +87,7 @@ namespace MifareTool
             }
             else
             {
-                // Gearbeitet wird mit dem ersten Leser (siehe SaveValues)
+                // The first reader is used (see SaveValues)
                 cmbReaderNames.SelectedIndex = 0;
                 strReaderName = ListReaderNames[0].Name;
 
@@ -95,12 +95,12 @@ namespace MifareTool
                 mifareClassic_ = new MifareClassic(_pcscReader);
                 readerFunctions_.connect(strReaderName);
 
-                // 6 = Karte liegt auf und ist bereit
+                // 6 = card present and ready
                 intStatus = _pcscReader.getStatus();
 
                 if (intStatus == 6)
                 {
-                    // Seriennummer (UID) = Bytes 0-3 des Herstellerblocks 0 in Sektor 0
+                    // Serial number (UID) = bytes 0-3 of manufacturer block 0 in sector 0
                     if (AuthenticateSectorOfBlock(3))
                     {
                         byte[] binData_Block00 = mifareClassic_.readBinary(byte.Parse("0"), 16);
@@ -113,8 +113,8 @@ namespace MifareTool
 
             bIsLoading = false;
 
-            // Beim Öffnen der Form wird die Karte gleich gelesen. Die Aufrufe aus dem Code
-            // (sender null) lesen sie danach selbst mit LoadData.
+            // Opening the form reads the card at once. Calls from the code (sender null) read it
+            // themselves afterwards with LoadData.
             if (sender != null && intStatus == 6)
             {
                 LoadData();
@@ -126,7 +126,7 @@ namespace MifareTool
         #region Karte lesen
 
         /// <summary>
-        /// Liest die Karte in die Controls und merkt sich die gelesenen Werte in iniVal.
+        /// Reads the card into the controls and keeps the values read in iniVal.
         /// </summary>
         private void LoadData()
         {
@@ -143,8 +143,8 @@ namespace MifareTool
                 SetComboBoxValues();
                 SetTextBoxValues();
 
-                // Alle Werte entsprechen jetzt der Karte: Beschriftungen schwarz, relationale
-                // Beschriftungen zu den gelesenen ComboBox-Werten setzen
+                // All values now match the card: labels black, relational labels set for the
+                // combo box values read
                 bIsLoading = false;
                 RefreshLabels();
             }
@@ -160,7 +160,7 @@ namespace MifareTool
         }
 
         /// <summary>
-        /// ComboBoxen aus den Blöcken 4 und 5 (Umkehrung von SaveValues).
+        /// Combo boxes from blocks 4 and 5 (the inverse of SaveValues).
         /// </summary>
         private void SetComboBoxValues()
         {
@@ -187,14 +187,14 @@ namespace MifareTool
 
                 SelectComboBoxItem<FormatVersion>(cmbFormatVersion, x => x.Value == iFormatVersion);
                 SelectComboBoxItem<Kartentyp>(cmbKartenTyp, x => x.Value == iKartentyp);
-                // SaveValues schreibt den Namen ab dem dritten Zeichen ("0x42" -> 42)
+                // SaveValues writes the name from the third character on ("0x42" -> 42)
                 SelectComboBoxItem<Kennungsbyte>(cmbKennungsbyte, x => x.Name != null && x.Name.Length > 2 && x.Name.Substring(2).ToUpper() == strKennungsbyte);
                 SelectComboBoxItem<SideCode>(cmbSideCode, x => x.Code == iSideCode);
                 SelectComboBoxItem<Projekt_Firma>(cmbProjekt_Firma, x => x.Code == iProjekt_Firma);
                 SelectComboBoxItem<Beutzergruppe_Abteilung>(cmbBenutzergruppe_Abteilung, x => x.Code == iBenutzergruppe);
                 SelectComboBoxItem<Preisliste>(cmbPreisliste, x => x.Code == iPreisliste);
 
-                // block 5: Subventionstyp Produktgruppe 1-5 in den Bytes 6-10
+                // block 5: Subventionstyp of product group 1-5 in bytes 6-10
                 string strBlock05 = ReadBlockAsString(5, bSector1);
                 ComboBox[] cmbSubventionstyp = { cmbPG1_Subventionstyp, cmbPG2_Subventionstyp, cmbPG3_Subventionstyp, cmbPG4_Subventionstyp, cmbPG5_Subventionstyp };
                 for (int i = 0; i < cmbSubventionstyp.Length; i++)
@@ -215,7 +215,7 @@ namespace MifareTool
         }
 
         /// <summary>
-        /// Textfelder und Datumsfelder aus den Blöcken 4-6 und 8-10 (Umkehrung von SaveValues).
+        /// Text and date fields from blocks 4-6 and 8-10 (the inverse of SaveValues).
         /// </summary>
         private void SetTextBoxValues()
         {
@@ -230,18 +230,18 @@ namespace MifareTool
                     MessageBox.Show("Sektor 1 der Karte kann nicht authentifiziert werden.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
-                // block 4: Kartennummer Bytes 3-6, Kostenstelle Byte 12
+                // block 4: card number bytes 3-6, cost centre byte 12
                 string strBlock04 = ReadBlockAsString(4, bSector1);
                 SetTextBoxValue(txtKartennummer, Convert.ToUInt32(strBlock04.Substring(6, 8), 16).ToString());
                 SetTextBoxValue(txtKostenstelle, Convert.ToInt32(strBlock04.Substring(24, 2), 16).ToString());
 
-                // block 5: Gültig von/bis Bytes 0-3, Kartenlimit in Cent Bytes 4-5
+                // block 5: valid from/to bytes 0-3, card limit in cents bytes 4-5
                 string strBlock05 = ReadBlockAsString(5, bSector1);
                 SetDateTimePickerValue(dtpValidFrom, strBlock05.Substring(0, 4));
                 SetDateTimePickerValue(dtpValidTo, strBlock05.Substring(4, 4));
                 SetTextBoxValue(txtKartenlimit, (Convert.ToInt32(strBlock05.Substring(8, 4), 16) / 100.0).ToString("0.00"));
 
-                // block 6: Refresh Wert Produktgruppe 1-5, je 2 Bytes
+                // block 6: refresh value of product group 1-5, 2 bytes each
                 string strBlock06 = ReadBlockAsString(6, bSector1);
                 MaskedTextBox[] txtRefreshWert = { txtPG1_RefreshWert, txtPG2_RefreshWert, txtPG3_RefreshWert, txtPG4_RefreshWert, txtPG5_RefreshWert };
                 for (int i = 0; i < txtRefreshWert.Length; i++)
@@ -249,21 +249,21 @@ namespace MifareTool
                     SetTextBoxValue(txtRefreshWert[i], Convert.ToInt32(strBlock06.Substring(i * 4, 4), 16).ToString());
                 }
 
-                // Sektor 2 (Trailer Block 11)
+                // Sector 2 (trailer block 11)
                 bool bSector2 = AuthenticateSectorOfBlock(11);
                 if (!bSector2)
                 {
                     MessageBox.Show("Sektor 2 der Karte kann nicht authentifiziert werden.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
-                // block 8: Kredit in Cent als Value Block, der Wert steht little-endian in den Bytes 0-3
+                // block 8: credit in cents as a value block, the value is little-endian in bytes 0-3
                 string strBlock08 = ReadBlockAsString(8, bSector2);
                 byte[] bytCredit = HexStringToByteArray(strBlock08.Substring(0, 8));
                 System.Array.Reverse(bytCredit);
                 int iCredit = Convert.ToInt32(ByteArrayToHexString(bytCredit), 16);
                 SetTextBoxValue(txtCredit1, (iCredit / 100.0).ToString("0.00"));
 
-                // block 9: Freiwert/-Anzahl Produktgruppe 1-5 je 2 Bytes, Pfandzahl 1-5 je 1 Byte ab Byte 10
+                // block 9: free value/count of product group 1-5, 2 bytes each, deposit count 1-5, 1 byte each from byte 10
                 string strBlock09 = ReadBlockAsString(9, bSector2);
                 MaskedTextBox[] txtFreiwertAnzahl = { txtPG1_FreiwertAnzahl, txtPG2_FreiwertAnzahl, txtPG3_FreiwertAnzahl, txtPG4_FreiwertAnzahl, txtPG5_FreiwertAnzahl };
                 MaskedTextBox[] txtPfandzahl = { txtPG1_Pfandzahl, txtPG2_Pfandzahl, txtPG3_Pfandzahl, txtPG4_Pfandzahl, txtPG5_Pfandzahl };
@@ -273,7 +273,7 @@ namespace MifareTool
                     SetTextBoxValue(txtPfandzahl[i], Convert.ToInt32(strBlock09.Substring(20 + i * 2, 2), 16).ToString());
                 }
 
-                // block 10: Datum letzter Refresh/Reset Produktgruppe 1-5, je 2 Bytes
+                // block 10: date of last refresh/reset of product group 1-5, 2 bytes each
                 string strBlock10 = ReadBlockAsString(10, bSector2);
                 DateTimePicker[] dtpRefresh_Reset = { dtpPG1_Refresh_Reset, dtpPG2_Refresh_Reset, dtpPG3_Refresh_Reset, dtpPG4_Refresh_Reset, dtpPG5_Refresh_Reset };
                 for (int i = 0; i < dtpRefresh_Reset.Length; i++)
@@ -293,7 +293,7 @@ namespace MifareTool
         }
 
         /// <summary>
-        /// Liest einen Block als Hex-Text mit 32 Zeichen (wie in SaveValues).
+        /// Reads a block as hex text of 32 characters (as in SaveValues).
         /// </summary>
         private string ReadBlockAsString(byte block, bool bAuthenticated)
         {
@@ -305,8 +305,8 @@ namespace MifareTool
         }
 
         /// <summary>
-        /// Wählt den Eintrag, auf den match passt (keiner: Index -1), und merkt sich den Wert so,
-        /// wie SaveNeededForComboBox ihn vergleicht.
+        /// Selects the item that match fits (none: index -1) and keeps the value the way
+        /// SaveNeededForComboBox compares it.
         /// </summary>
         private void SelectComboBoxItem<T>(ComboBox cmb, Func<T, bool> match)
         {
@@ -334,7 +334,7 @@ namespace MifareTool
         }
 
         /// <summary>
-        /// Setzt das Datum aus den zwei Kartenbytes und merkt es sich in iniVal.
+        /// Sets the date from the two card bytes and keeps it in iniVal.
         /// </summary>
         private void SetDateTimePickerValue(DateTimePicker dtp, string strHex)
         {
@@ -344,7 +344,7 @@ namespace MifareTool
         }
 
         /// <summary>
-        /// Setzt das Datum; das leere Datum 2000-01-01 wird wie bei btnValidFrom_Click leer angezeigt.
+        /// Sets the date; the empty date 2000-01-01 is shown blank, as in btnValidFrom_Click.
         /// </summary>
         private void ShowDate(DateTimePicker dtp, DateTime dtValue)
         {
@@ -361,8 +361,8 @@ namespace MifareTool
         }
 
         /// <summary>
-        /// Färbt die Beschriftungen nach dem Vergleich mit iniVal (Control_TextChanged) und setzt die
-        /// relationalen Beschriftungen der ComboBoxen (ComboBox_SelectedIndexChanged).
+        /// Colours the labels after comparing with iniVal (Control_TextChanged) and sets the
+        /// relational labels of the combo boxes (ComboBox_SelectedIndexChanged).
         /// </summary>
         private void RefreshLabels()
         {
@@ -386,7 +386,7 @@ namespace MifareTool
         #region Authentifizierung
 
         /// <summary>
-        /// Authentifiziert den Sektor des Blocks mit Schlüssel A: keyType 1 = Key_1, 0 = Transportschlüssel Key_F.
+        /// Authenticates the sector of the block with key A: keyType 1 = Key_1, 0 = transport key Key_F.
         /// </summary>
         private bool AuthenticateMifare(byte block, int keyType)
         {
@@ -406,8 +406,8 @@ namespace MifareTool
         }
 
         /// <summary>
-        /// Nach einer fehlgeschlagenen Authentifizierung: die Verbindung zur Karte neu aufbauen und
-        /// den Sektor mit dem anderen Schlüssel (keyType) authentifizieren.
+        /// After a failed authentication: connect to the card again and authenticate the sector
+        /// with the other key (keyType).
         /// </summary>
         private bool HandleAuthenticateResult_New(byte block, int keyType)
         {
@@ -426,7 +426,7 @@ namespace MifareTool
         }
 
         /// <summary>
-        /// Erst Key_1, dann der Transportschlüssel (wie in SaveValues).
+        /// Key_1 first, then the transport key (as in SaveValues).
         /// </summary>
         private bool AuthenticateSectorOfBlock(byte block)
         {
@@ -439,7 +439,7 @@ namespace MifareTool
         }
 
         /// <summary>
-        /// Die 16 Sektoren einer MIFARE Classic 1K; Slot ist der Sektor-Trailer (3, 7, ..., 63).
+        /// The 16 sectors of a MIFARE Classic 1K; Slot is the sector trailer (3, 7, ..., 63).
         /// </summary>
         private List<Sector> GetSectors()
         {
@@ -456,8 +456,8 @@ namespace MifareTool
         #region Umwandlungen
 
         /// <summary>
-        /// Datum für die Karte: Anzahl Tage seit 2000-01-01 als Hex (der Aufrufer füllt auf 4 Stellen
-        /// = 2 Bytes auf). Das leere Datum 2000-01-01 ergibt 0.
+        /// Date for the card: number of days since 2000-01-01 as hex (the caller pads it to 4 digits
+        /// = 2 bytes). The empty date 2000-01-01 gives 0.
         /// </summary>
         private string GetCalenderDateForCard(DateTime dtDate)
         {
@@ -466,7 +466,7 @@ namespace MifareTool
         }
 
         /// <summary>
-        /// Umkehrung von GetCalenderDateForCard.
+        /// The inverse of GetCalenderDateForCard.
         /// </summary>
         private DateTime GetDateTimeFromCardDate(string strHex)
         {
@@ -474,7 +474,7 @@ namespace MifareTool
         }
 
         /// <summary>
-        /// "000004D2" -> 00 00 04 D2 (zwei Hex-Ziffern je Byte).
+        /// "000004D2" -> 00 00 04 D2 (two hex digits per byte).
         /// </summary>
         private byte[] HexStringToByteArray(string strHex)
         {
@@ -500,7 +500,7 @@ namespace MifareTool
         }
 
         /// <summary>
-        /// 08 -> "00001000" (acht Binärziffern je Byte).
+        /// 08 -> "00001000" (eight binary digits per byte).
         /// </summary>
         private string ByteArrayToBinaryString(byte[] bytes)
         {
@@ -522,14 +522,14 @@ namespace MifareTool
         #region Werteliste (Copy Mode, Konfigurationsdatei)
 
         /// <summary>
-        /// Die Werte der Eingabe-Controls als Liste (ComboBox: Value des Eintrags, Datum: yyyy-MM-dd).
+        /// The values of the input controls as a list (combo box: Value of the item, date: yyyy-MM-dd).
         /// </summary>
         private List<ControlsForFile> GetControlValues()
         {
             List<ControlsForFile> lstValues = new List<ControlsForFile>();
             foreach (Control c in Controls)
             {
-                // Die Kartennummer gehört zur einzelnen Karte, nicht zur Vorlage
+                // The card number belongs to the single card, not to the template
                 if (c == cmbReaderNames || c == txtKartennummer || c == txtKartennummerInitial) continue;
 
                 if (c.GetType() == typeof(ComboBox))
@@ -551,7 +551,7 @@ namespace MifareTool
         }
 
         /// <summary>
-        /// Füllt die Controls aus list_MyControlValues; im Copy Mode kommt die Kartennummer aus
+        /// Fills the controls from list_MyControlValues; in Copy Mode the card number comes from
         /// Globals.intGlobal_Kartennummer.
         /// </summary>
         private void FillControlsByValueList()
@@ -621,12 +621,12 @@ namespace MifareTool
                 {
                     if (optCopy.Checked)
                     {
-                        // SaveValues zeigt die nächste Kartennummer an; sie gilt für die nächste Karte
+                        // SaveValues shows the next card number; it applies to the next card
                         Globals.intGlobal_Kartennummer = Convert.ToUInt32(txtKartennummer.Text);
                     }
                     else
                     {
-                        // Karte zurücklesen, damit Anzeige und iniVal der Karte entsprechen
+                        // Read the card back so that display and iniVal match the card
                         LoadData();
                     }
                 }
@@ -694,10 +694,10 @@ namespace MifareTool
             {
                 if (optEdit.Checked)
                 {
-                    // Edit Mode: nur geänderte Felder werden geschrieben
+                    // Edit Mode: only changed fields are written
                     Globals.bSaveAll = false;
 
-                    // Wieder die aufliegende Karte anzeigen
+                    // Show the card on the reader again
                     if (intStatus == 6)
                     {
                         LoadData();
@@ -717,8 +717,8 @@ namespace MifareTool
             {
                 if (optCopy.Checked)
                 {
-                    // Copy Mode: die angezeigten Werte sind die Vorlage für jede weitere Karte, alle
-                    // Felder werden geschrieben, die Kartennummer kommt aus dem Startwert
+                    // Copy Mode: the values shown are the template for every further card, all
+                    // fields are written, the card number comes from the start value
                     Globals.bSaveAll = true;
 
                     list_MyControlValues = GetControlValues();

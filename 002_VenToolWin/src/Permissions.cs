@@ -873,12 +873,12 @@ namespace VenToolWin
     }
     #region "Software Version"
     /// <summary>
-    /// Setzt die Berechtigungen je nach Software Version des angeschlossenen VenCubes (Globals.SoftWareVersion, z.B. "81.05").
-    /// Die Version wird über Globals.Apps (Name_Firmware "81.xx") einer Anwendung zugeordnet, deren Spalte in der
-    /// Permission-Datei steht (Vending Standard, Vensells CL, Venshop, Vensells Aufwerter).
-    /// Steht dort False, wird das Steuerelement gesperrt. Bei True bleibt es wie ExecutePermissions (Level) es gesetzt hat,
-    /// d.h. ein durch den Level gesperrtes Steuerelement bleibt gesperrt.
-    /// Ist noch keine Version bekannt oder passt sie zu keiner Anwendung, bleibt alles wie es ist.
+    /// Sets the permissions by the software version of the connected VenCube (Globals.SoftWareVersion, e.g. "81.05").
+    /// Globals.Apps (Name_Firmware "81.xx") maps the version to an application whose column is in the
+    /// permission file (Vending Standard, Vensells CL, Venshop, Vensells Aufwerter).
+    /// False there disables the control. True leaves it as ExecutePermissions (level) set it, so a control
+    /// disabled by the level stays disabled.
+    /// When no version is known yet or it fits no application, everything stays as it is.
     /// </summary>
     /// <param name="frm"></param>
     public static void ExecutePermissionsForSoftwareVersion(Form frm)
@@ -895,13 +895,13 @@ namespace VenToolWin
 
         foreach (DataRow dataRow in dataRows)
         {
-          // Wie in ExecutePermissions: 0/False ist gesperrt, 1/True freigegeben.
+          // As in ExecutePermissions: 0/False is disabled, 1/True enabled.
           string valuePermission = dataRow[app.Name_Application].ToString();
           if (valuePermission != "0" && valuePermission != "False") continue;
 
           foreach (object obj in listControlObjects)
           {
-            // ToolStripItems sind keine Controls, deshalb werden sie extra geprüft.
+            // ToolStripItems are not Controls, so they are checked separately.
             if (obj is Control ctrl && dataRow["Name"].ToString() == ctrl.Name.ToString())
             {
               ctrl.Enabled = false;
@@ -920,8 +920,8 @@ namespace VenToolWin
       }
     }
     /// <summary>
-    /// Sucht die Anwendung zur Software Version des VenCubes: "81.05" passt zu Name_Firmware "81.xx".
-    /// Gibt null zurück, wenn noch keine Version gelesen wurde oder keine Anwendung passt.
+    /// Finds the application for the VenCube's software version: "81.05" fits Name_Firmware "81.xx".
+    /// Returns null when no version has been read yet or no application fits.
     /// </summary>
     /// <returns></returns>
     private static Globals.App GetAppForSoftwareVersion()
@@ -933,7 +933,7 @@ namespace VenToolWin
       }
       catch (NullReferenceException)
       {
-        // Vor dem ersten Lesen des CB1-Satzes ist die Version noch nicht gesetzt.
+        // Before the CB1 record is first read, the version is not set.
         return null;
       }
       if (strSoftWareVersion == "") return null;

@@ -170,8 +170,8 @@ namespace VenToolWin
 
         #region Jugendschutz
         /// <summary>
-        /// Öffnet die Jugendschutz-Anwahl mit der EVA 50 Tabelle des Hauptfensters,
-        /// online mit VenCube und WebReq, sonst mit FCP, RS232 und Port (wie die Preislisten).
+        /// Opens the youth protection selection with the EVA 50 table of the main window,
+        /// online with VenCube and WebReq, otherwise with FCP, RS232 and port (like the price lists).
         /// </summary>
         private void tsmiJugendschutz_Click(object sender, EventArgs e) {
             if (!SecurityCheck(this, "tsmiJugendschutz")) return;

@@ -1299,7 +1299,7 @@ namespace VenToolWin.Forms
         /* */
         private void WriteEVA_XX_Online(string strContent, string p_evanum, ClassVenCube p_vc = null)
         {
-            // Bei der Massenaktualisierung wird an den übergebenen VenCube gesendet, sonst an den aktuellen.
+            // In a mass update the file goes to the VenCube passed in, otherwise to the current one.
             ClassVenCube vc = p_vc ?? objVenCube;
             Globals.SetWaitCursor(true);
             bool val = true;
