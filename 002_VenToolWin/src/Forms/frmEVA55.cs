@@ -1780,9 +1780,7 @@ namespace VenToolWin.Forms
                 // Reload runs only when the query succeeded and found no queued job.
                 if (!ExistsPendingJob())
                 {
-                    ReadEva55_DirectOnline();
-                    ReadEva50_DirectOnline();
-                    InitializeControls();
+                    ReadBackOnline();
                 }
             }
             catch (Exception ex)
