@@ -49,8 +49,8 @@ namespace Acs.Readers
                 throw new InvalidOperationException("No key loaded in key number " + keyNumber);
 
             byte[] card = MifareCard.Load();
-            int trailerOffset = MifareCard.TrailerOf(blockNumber) * MifareCard.BlockSize;
-            int keyOffset = trailerOffset + (keyType == KeyType.KeyA ? 0 : 10);
+            // Key A: trailer bytes 0-5.
+            int keyOffset = MifareCard.TrailerOf(blockNumber) * MifareCard.BlockSize;
 
             byte[] key = reader.keys[keyNumber];
             bool match = true;

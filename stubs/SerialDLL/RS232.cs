@@ -50,7 +50,7 @@ namespace SerialDLL
         public bool IsOpen { get; internal set; }
         internal VenCube Device { get; }
 
-        internal VenCubePort(string portName, VenCube device)
+        internal VenCubePort(VenCube device)
         {
             Device = device;
         }
@@ -115,7 +115,7 @@ namespace SerialDLL
             try
             {
                 if (port != null && port.IsOpen) port.IsOpen = false;
-                port = new VenCubePort(portName, VenCube.Open());
+                port = new VenCubePort(VenCube.Open());
                 port.IsOpen = true;
             }
             catch (Exception ex)
