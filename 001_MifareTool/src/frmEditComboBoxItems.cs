@@ -289,8 +289,7 @@ namespace MifareTool
 							NewRecord.Value = Convert.ToInt32(txtValue.Text);
 							NewRecord.Code = Convert.ToInt32(txtCode.Text);
 							// The key is built from the drop-down name and the value, e.g. "cmbX
-							// Item 3". The update branch never rebuilds it, so an edited Value
-							// keeps its old key number.
+							// Item 3". The update branch rebuilds it the same way.
 							NewRecord.Unique = cmbComboBoxes.Text + " Item " + Convert.ToInt32(txtValue.Text).ToString();
 
 							var comboBoxItem = db.GetCollection<ComboBoxItem>("ComboBoxItems");

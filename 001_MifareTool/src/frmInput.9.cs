@@ -313,13 +313,15 @@ namespace MifareTool
             int index = -1;
             for (int i = 0; i < cmb.Items.Count; i++)
             {
-                if (cmb.Items[i] is T item && match(item))
+                if (cmb.Items[i] is T && match((T)cmb.Items[i]))
                 {
                     index = i;
                     break;
                 }
             }
             cmb.SelectedIndex = index;
+            // Under Mono the first -1 on a bound combo box selects item 0; the second empties it.
+            if (index == -1) cmb.SelectedIndex = -1;
 
             string strValue = cmb.SelectedValue != null ? cmb.SelectedValue.ToString() : cmb.SelectedIndex.ToString();
             iniVal.RemoveAll(x => x.Control_Name == cmb.Name);

@@ -276,7 +276,7 @@ namespace VenToolWin
 
         /// <summary>
         /// m_dt_EVA99 must already be set before this call; a null value throws and lands in the
-        /// catch. When rowContent is null, an empty 17-column table is returned.
+        /// catch. When rowContent is null or empty, an empty 17-column table is returned.
         /// </summary>
         public void DefineDataTableEVA99(string[] rowContent, ref DataTable dt)
         {

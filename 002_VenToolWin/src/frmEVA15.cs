@@ -353,7 +353,7 @@ namespace VenToolWin
                         if (bValidUntilExceeded)
                         {
                             string dt_EVA15_strData2 = "";
-                            dt_EVA15_strData2 = GetDataTableContentString();
+                            dt_EVA15_strData2 = GetDataTableContentString(dt_EVA15);
                             // Trim drops the newline appended after the last line, along with any
                             // surrounding whitespace.
                             dt_EVA15_strData2 = dt_EVA15_strData2.Trim();
@@ -448,23 +448,21 @@ namespace VenToolWin
         /// Example: Column1..3 = 7, 0, 2 and Column4..8 = True, False, False, True, False give
         /// "7*0*2*1*0*0*1*0". A null or empty table yields "".
         /// </summary>
-        private string GetDataTableContentString(DataTable p_dt = null)
+        private string GetDataTableContentString(DataTable p_dt)
         {
-            // Without a table given, the form's dt_EVA15 is written.
-            DataTable dt_EVA15 = p_dt ?? this.dt_EVA15;
             string strData2 = "";
 
-            if (dt_EVA15 != null && dt_EVA15.Rows.Count > 0)
+            if (p_dt != null && p_dt.Rows.Count > 0)
             {
-                if (dt_EVA15.Rows.Count > 0)
+                if (p_dt.Rows.Count > 0)
                 {
-                    string[] strLines = new string[dt_EVA15.Rows.Count];
+                    string[] strLines = new string[p_dt.Rows.Count];
 
 
                     int rCount = 0;
-                    foreach (DataRow row in dt_EVA15.Rows)
+                    foreach (DataRow row in p_dt.Rows)
                     {
-                        foreach (DataColumn column in dt_EVA15.Columns)
+                        foreach (DataColumn column in p_dt.Columns)
                         {
                             if (column.ColumnName.ToUpper() != "ROW_ID")
                             {
@@ -528,7 +526,7 @@ namespace VenToolWin
                         {
                             try
                             {
-                                strData = GetDataTableContentString();
+                                strData = GetDataTableContentString(dt_EVA15);
 
                                 // hier ist der Aufruf des gewünschten WriteToDevice bzw WriteToVenCube
                                 List<byte> c = rS232.GetWriteToVC_Command(SerialDLL.JobType.Write_EVA, strData);

@@ -59,7 +59,7 @@ namespace VenToolWin
                     dg.DataSource = null;  
                     dg.DataSource = dt_EVA;
                     // dt_CHG is reset so that the rows from the previous load do not count as
-                    // pending changes. WriteChanges recomputes dt_CHG when it is null.
+                    // pending changes. WriteChanges recomputes dt_CHG before sending.
                     dt_CHG = null;
                     dt_CHG = dt_EVA.GetChanges();
                         dg_c.DataSource = dt_CHG;

@@ -508,12 +508,9 @@ namespace VenToolWin
                     }
                 }
 
-                // dt_CHG is null when the last read produced no changes, so it is recomputed from
-                // the current edits.
-                if (dt_CHG == null)
-                {
-                    dt_CHG = dt_EVA.GetChanges();
-                }
+                // dt_CHG is recomputed here to pick up every edit, including those of the detail
+                // forms, as in WriteChanges.
+                dt_CHG = dt_EVA.GetChanges();
 
                 if (dt_CHG != null && dt_CHG.Rows.Count > 0)
                 {

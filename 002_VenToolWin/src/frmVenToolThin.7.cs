@@ -402,7 +402,7 @@ namespace VenToolWin
             try {
                 if (e.Error == null) {
                     // A cancelled run or a false result (the VenCube refused the file) is a failure.
-                    if (e.Cancelled == true || !(e.Result is true)) {
+                    if (e.Cancelled == true || Convert.ToBoolean(e.Result) == false) {
                         MessageBox.Show("Keine Übertragung möglich oder die Übertragung wurde abgebrochen.");
                         ReadEvaDirect();
                     }

@@ -170,7 +170,8 @@ namespace Platform
         /// <summary>
         /// Der VenCube übernimmt die empfangenen Texte in die Liste p_Liste wie der serielle VenCube: Jede Zeile
         /// ersetzt die Zeile mit demselben Schlüssel (siehe Schluesselbreite); gibt es keine, kommt sie ans Ende.
-        /// PC1-Zeilen setzen einen Preis eines PA55-Datensatzes. So wirken ganze Listen wie Änderungszeilen.
+        /// PC1-Zeilen setzen einen Preis eines PA55-Datensatzes, "MA5*XDEL" löscht die Preisliste. So wirken ganze
+        /// Listen wie Änderungszeilen.
         /// </summary>
         public void UebernehmeEmpfangenes(string p_VenCubeId, string p_Liste)
         {
@@ -188,6 +189,19 @@ namespace Platform
                     if (neu[0] == "PC1")
                     {
                         SetzePreis(lstZeilen, neu);
+                        continue;
+                    }
+                    if (neu[0] == "MA5" && neu.Length > 1 && neu[1] == "XDEL")
+                    {
+                        // Wie beim seriellen VenCube gilt XDEL der Preisliste (55), auch wenn eine andere Liste gelesen wird.
+                        if (p_Liste == "55")
+                        {
+                            lstZeilen.RemoveAll(z => z.Split('*')[0] == "PA55");
+                        }
+                        else if (EvaListen[p_VenCubeId].TryGetValue("55", out string strPreise))
+                        {
+                            EvaListen[p_VenCubeId]["55"] = string.Concat(Zeilen(strPreise).Where(z => z.Split('*')[0] != "PA55").Select(z => z + "\r\n"));
+                        }
                         continue;
                     }
                     int intBreite = Schluesselbreite(neu, lstZeilen);

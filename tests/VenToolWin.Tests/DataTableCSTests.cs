@@ -39,7 +39,7 @@ namespace VenToolWin.Tests
         [Fact]
         public void NurMA5PLCD_BehaeltNurDieMA5PLCDZeilen_AuchInDerFormMitZweiArgumenten()
         {
-            // Wie frmEVA55 (ReadEva50): DefineDataTable(lines, ref dt_EVA50), gelesen für die MA5*PLCD-Zeile.
+            // Wie frmEVA55 (ReadEva50_DirectOnline, ReadEvaDirect): DefineDataTable(lines, ref dt_EVA50), gelesen für die MA5*PLCD-Zeile.
             DataTable dt = null;
             new DataTableCS().DefineDataTable(new[] { "CB1*0042*FW12*Ver81.05", "MA5*PLCD*1*Text", "MA5*GW1*0" }, ref dt);
 

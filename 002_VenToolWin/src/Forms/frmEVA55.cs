@@ -399,7 +399,7 @@ namespace VenToolWin.Forms
             {
                 if (dt_EVA55 != null && dt_EVA55.Rows.Count > 0)
                 {
-                    dg_EVA55.Columns["ROW_ID"].Visible = false;
+                    dg_EVA55.Columns["Row_ID"].Visible = false;
                     dg_EVA55.Columns["Column1"].Visible = false;
                     dg_EVA55.Columns["Column3"].Visible = false;
                     dg_EVA55.Columns["Column7"].Visible = false;
@@ -418,7 +418,7 @@ namespace VenToolWin.Forms
                 // dgCHG_EVA55 being bound before the call.
                 if (dt_CHG_EVA55 != null && dgCHG_EVA55.Rows.Count > 0)
                 {
-                    dgCHG_EVA55.Columns["ROW_ID"].Visible = false;
+                    dgCHG_EVA55.Columns["Row_ID"].Visible = false;
                     dgCHG_EVA55.Columns["Column1"].Visible = false;
                     dgCHG_EVA55.Columns["Column3"].Visible = false;
                     dgCHG_EVA55.Columns["Column7"].Visible = false;
@@ -492,9 +492,6 @@ namespace VenToolWin.Forms
                         {
                             foreach (DataRow dr in dt_EVA55.Rows)
                             {
-                                // "Row_ID" here and "ROW_ID" in ConfigureDatagrids reach the same
-                                // column, because DataTable column lookup falls back to a
-                                // case-insensitive match when the name is unique.
                                 if (dr["Row_ID"].ToString() == drCHG["Row_ID"].ToString())
                                 {
                                     // Altes Dataset holen von DataTable vor Änderungen

@@ -352,7 +352,7 @@ namespace VenToolWin.Forms
                 {
                     // Only the number (Column2) and the youth-protection value (Column4) can be
                     // seen and edited. All other columns stay hidden.
-                    if (dg_EVA50.Columns["ROW_ID"] != null) dg_EVA50.Columns["ROW_ID"].Visible = false;
+                    if (dg_EVA50.Columns["Row_ID"] != null) dg_EVA50.Columns["Row_ID"].Visible = false;
                     if (dg_EVA50.Columns["Column1"] != null) dg_EVA50.Columns["Column1"].Visible = false;
                     if (dg_EVA50.Columns["Column2"] != null) dg_EVA50.Columns["Column2"].Visible = true;
                     if (dg_EVA50.Columns["Column3"] != null) dg_EVA50.Columns["Column3"].Visible = false;
@@ -374,7 +374,7 @@ namespace VenToolWin.Forms
                 }
                 if (dt_CHG_EVA50 != null && dgCHG_EVA50.Rows.Count > 0)
                 {
-                    if (dgCHG_EVA50.Columns["ROW_ID"] != null) dgCHG_EVA50.Columns["ROW_ID"].Visible = false;
+                    if (dgCHG_EVA50.Columns["Row_ID"] != null) dgCHG_EVA50.Columns["Row_ID"].Visible = false;
                     if (dgCHG_EVA50.Columns["Column1"] != null) dgCHG_EVA50.Columns["Column1"].Visible = false;
                     if (dgCHG_EVA50.Columns["Column2"] != null) dgCHG_EVA50.Columns["Column2"].Visible = true;
                     if (dgCHG_EVA50.Columns["Column3"] != null) dgCHG_EVA50.Columns["Column3"].Visible = false;

@@ -252,7 +252,7 @@ namespace VenToolWin.Forms
 
         /// <summary>
         /// Filters again on every key release, always against the full dtVenCubes and not the
-        /// current view, using the selected header text as the column name.
+        /// current view, in the column behind the selected header.
         /// </summary>
         private void txtSearch_KeyUp(object sender, KeyEventArgs e)
         {
@@ -272,7 +272,9 @@ namespace VenToolWin.Forms
                 {
                     // Leading zeros are dropped, so "00123" becomes like '%123%'. An empty box
                     // gives like '%%', which matches every non-null value.
-                    dr = dtVenCubes.Select(cmbColumn.Text + " like '%" + txtSearch.Text.TrimStart(new Char[] { '0' }).Replace("'", "''") + "%'");
+                    // The table's columns keep their generated names, so the column is found by
+                    // the index the chosen entry holds.
+                    dr = dtVenCubes.Select(dtVenCubes.Columns[Convert.ToInt32(cmbColumn.SelectedValue)].ColumnName + " like '%" + txtSearch.Text.TrimStart(new Char[] { '0' }).Replace("'", "''") + "%'");
                 }
 
                 // CopyToDataTable throws on an empty sequence, so no match binds null instead.
