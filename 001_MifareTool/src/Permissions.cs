@@ -685,9 +685,8 @@ namespace MifareTool
         {
             try
             {
-                // The loop variable is typed ToolStripMenuItem, so a separator or other item type
-                // among the items throws and stops the walk.
-                foreach (ToolStripMenuItem item in pmenuStrip.Items)
+                // Entries that are not menu items, such as separators, are skipped.
+                foreach (ToolStripMenuItem item in pmenuStrip.Items.OfType<ToolStripMenuItem>())
                 {
                     Cont.Add(item);
                     System.Diagnostics.Debug.Print(item.Name);
@@ -709,9 +708,9 @@ namespace MifareTool
         {
             try
             {
-                // Recurses through every submenu level; the same cast rule applies as for
-                // top-level items.
-                foreach (ToolStripMenuItem item in mItem.DropDownItems)
+                // Recurses through every submenu level; entries that are not menu items, such as
+                // separators, are skipped.
+                foreach (ToolStripMenuItem item in mItem.DropDownItems.OfType<ToolStripMenuItem>())
                 {
                     Cont.Add(item);
                     System.Diagnostics.Debug.Print(item.Name);
@@ -783,7 +782,7 @@ namespace MifareTool
         {
             try
             {
-                foreach (ToolStripMenuItem item in pmenuStrip.Items)
+                foreach (ToolStripMenuItem item in pmenuStrip.Items.OfType<ToolStripMenuItem>())
                 {
 
                     // Menu rows use 0/1 instead of booleans; the boolean columns convert them to
@@ -810,7 +809,7 @@ namespace MifareTool
         {
             try
             {
-                foreach (ToolStripMenuItem item in mItem.DropDownItems)
+                foreach (ToolStripMenuItem item in mItem.DropDownItems.OfType<ToolStripMenuItem>())
                 {
 
                     dt.Rows.Add(new object[7] { frmName.ToString(), item.Name.ToString(), 0, 0, 0, 0, 1 });
