@@ -96,13 +96,16 @@ namespace MifareTool
 
             if (ival != null)
             {
-                // With no SelectedValue the result stays false whatever the index is, so clearing
-                // the selection is never reported as a change.
+                // With no SelectedValue the selected index is compared with the starting value.
                 if (p_ctrl.SelectedValue == null)
                 {
                     if (ival.Value == p_ctrl.SelectedIndex.ToString())
                     {
                         blReturnValue = false;
+                    }
+                    else
+                    {
+                        blReturnValue = true;
                     }
                 }
                 else
