@@ -316,7 +316,10 @@ namespace MifareTool
                         if (col.Count() > 0)
                         {
                             ComboBox comboBox = (ComboBox)sender;
-                            // SelectedValue must be a boxed int. A null or non-int value throws
+                            // A combo box without a selected value has no relation to apply.
+                            if (comboBox.SelectedValue == null)
+                                return;
+                            // SelectedValue must be a boxed int. A non-int value throws
                             // here, and the catch reports it with code 191.
                             int selectedValue = (int)comboBox.SelectedValue;
 
