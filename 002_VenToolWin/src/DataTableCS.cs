@@ -1065,9 +1065,10 @@ namespace VenToolWin
                     }
                     else
                     {
-                        // Any other selector still adds the line with only the prefix, so its slot
-                        // fields are missing when it is split below.
+                        // Any other selector still adds the line, with all three slot fields left
+                        // empty.
                         System.Windows.Forms.MessageBox.Show("Hier stimmt was nicht.Convert_To_PA55_Format");
+                        tmpLine += @"***";
                     }
                     PA55_List.Add(tmpLine);
                 }
