@@ -281,7 +281,7 @@ namespace VenToolWin.Forms
         /// Entries are grouped by this key string, so two groups with the same key cannot be told
         /// apart by it.
         /// </summary>
-        public string EVA_14_Key { get; } = "Wochentage";
+        public string EVA_14_Key { get; } = "Monate";
     }
 
     public class Wochentag
