@@ -606,26 +606,27 @@ namespace VenToolWin.Forms
                     {
                         //Set datum
                         //date must be +1h set
-                        dtpStartTime.MinDate = DateTime.Now.AddMinutes(60);
-                        // MinDate is raised on every tick, once a second, so neither picker
-                        // accepts a value earlier than now plus one hour. Raising MinDate past the
-                        // current value also moves the value up to it.
+                        dtpStartTime.MinDate = (dtpStartDate.Value.Date > DateTime.Now.AddMinutes(60).Date) ? DateTimePicker.MinimumDateTime : DateTime.Now.AddMinutes(60);
+                        // MinDate is raised on every tick, once a second, so the date picker does
+                        // not accept a value earlier than now plus one hour, and the time picker
+                        // does not either while the chosen date is that day. Raising MinDate past
+                        // the current value also moves the value up to it.
                         dtpStartDate.MinDate = DateTime.Now.AddMinutes(60);
                         ////Wenn die Uhrzeit kleiner wie jetzt+1h dann keine Fehlermeldung die Uhrzeit immer auf Jetzt+1h
-                        if (dtpStartTime.Value < DateTime.Now.Date.AddMinutes(60))
+                        if (dtpStartDate.Value < DateTime.Now.AddMinutes(60))
                         {
-                            dtpStartDate.Value = DateTime.Now.Date.AddMinutes(60);
+                            dtpStartDate.Value = DateTime.Now.AddMinutes(60);
                         }
                     }
 
                     if (dtpStartTime.Checked)
                     {
                         //Wenn die Uhrzeit kleiner wie jetzt+1h dann keine Fehlermeldung die Uhrzeit immer auf Jetzt+1h
-                        if (dtpStartTime.Value < DateTime.Now.AddMinutes(60))
+                        if (dtpStartDate.Value.Date + dtpStartTime.Value.TimeOfDay < DateTime.Now.AddMinutes(60))
                         {
                             // At 14:20 the floor is 15:20, so a chosen 15:00 is moved to 15:20,
-                            // while 16:00 is kept. The value also carries its date part, which is
-                            // part of the comparison.
+                            // while 16:00 is kept. The date of the date picker is part of the
+                            // comparison.
                             dtpStartTime.Value = DateTime.Now.AddMinutes(60);
                         }
                     }
@@ -1054,7 +1055,7 @@ namespace VenToolWin.Forms
             // 
             // txtComment_JobGroup
             // 
-            this.txtComment_JobGroup.Enabled = false;
+            this.txtComment_JobGroup.Enabled = true;
             this.txtComment_JobGroup.Location = new System.Drawing.Point(7, 82);
             this.txtComment_JobGroup.Name = "txtComment_JobGroup";
             this.txtComment_JobGroup.Size = new System.Drawing.Size(167, 20);
