@@ -644,6 +644,7 @@ namespace VenToolWin
           for (int i = rowStart; i <= lines.Length - 1; i++)
           {
             string[] data = lines[i].Split(delimiter);
+            if (data.Length < dt.Columns.Count) Array.Resize(ref data, dt.Columns.Count);
             for (int j = 2; j <= data.Length - 1; j++)
             {
               // Only "0" or "False" read as false. Any other text, including an empty field,
@@ -968,9 +969,9 @@ namespace VenToolWin
           {
             Cont.Add(c);
 
-            // Only a GroupBox has its children collected here. Any other listed control, such as a
-            // Panel, is added without its contents.
-            if (c.GetType() == typeof(GroupBox))
+            // A GroupBox or Panel has its children collected here. Any other listed control is
+            // added without its contents.
+            if (c.GetType() == typeof(GroupBox) || c.GetType() == typeof(Panel))
             {
               getComponentObjects(c, Cont);
             }
@@ -1044,9 +1045,8 @@ namespace VenToolWin
     {
       try
       {
-        // Each top-level item is cast to ToolStripMenuItem. Any other item type throws, and the
-        // catch ends the walk of that menu.
-        foreach (ToolStripMenuItem tsmItem in pmenuStrip.Items)
+        // Entries that are not menu items, such as separators, are skipped.
+        foreach (ToolStripMenuItem tsmItem in pmenuStrip.Items.OfType<ToolStripMenuItem>())
         {
           Cont.Add(tsmItem);
           System.Diagnostics.Debug.Print(tsmItem.Name);
@@ -1069,7 +1069,7 @@ namespace VenToolWin
 
       try
       {
-        foreach (ToolStripMenuItem tsmItem in mItem.DropDownItems)
+        foreach (ToolStripMenuItem tsmItem in mItem.DropDownItems.OfType<ToolStripMenuItem>())
         {
           // The item named tsmiOnline is never collected, so no permission is applied to it, but
           // its sub-items are still walked.
@@ -1225,7 +1225,7 @@ namespace VenToolWin
     {
       try
       {
-        foreach (ToolStripMenuItem tsmItem in pmenuStrip.Items)
+        foreach (ToolStripMenuItem tsmItem in pmenuStrip.Items.OfType<ToolStripMenuItem>())
         {
           int iColumnCount = dt.Columns.Count;
           // The same walker fills both tables. With 11 columns it writes permission defaults, and
@@ -1287,7 +1287,7 @@ namespace VenToolWin
 
       try
       {
-        foreach (ToolStripMenuItem tsmItem in mItem.DropDownItems)
+        foreach (ToolStripMenuItem tsmItem in mItem.DropDownItems.OfType<ToolStripMenuItem>())
         {
           int iColumnCount = dt.Columns.Count;
           if (iColumnCount == 11)
