@@ -13,6 +13,7 @@ namespace VenToolWin
         [STAThread]
         static void Main()
         {
+            AppDomain.CurrentDomain.AssemblyResolve += CurrentDomain_AssemblyResolve;
             // Any failure during startup or from the main window ends in the same short notice,
             // with no details kept.
             try
