@@ -1379,11 +1379,12 @@ namespace VenToolWin
                 // The text is converted to cents before it is written to column 3.
                 setCurrencyTextBoxValue(txtMA5_FCV_01.Text, "MA5_FCV_01", 3, "MA5", "FCV");
                 int iValue = 0;
-                if (txtMA5_FCV_01.Text != "")
+                decimal decValue;
+                if (txtMA5_FCV_01.Text != "" && decimal.TryParse(txtMA5_FCV_01.Text, out decValue))
                 {
                     // The cents used for highlighting; the cast truncates, e.g. 1,999 gives 199.
-                    // Empty text counts as 0.
-                    iValue = (int)(Convert.ToDecimal(txtMA5_FCV_01.Text) * 100);
+                    // Empty or unreadable text counts as 0.
+                    iValue = (int)(decValue * 100);
                 }
                 Globals.SetForeColor(iniVal.MA5_FCV_01, iValue.ToString(), lbl_MA5_FCV_01, lblChanges, ref intChangesAtStart);
             }
@@ -1395,7 +1396,13 @@ namespace VenToolWin
             {
                 // E.g. 2,50 gives 250. The allowed range is 1–65535 cents, that is 0,01 to 655,35.
                 // Empty text skips the check.
-                string sValue = Convert.ToInt32(Convert.ToDecimal(txtMA5_FCV_01.Text) * 100).ToString();
+                decimal decValue;
+                if (!decimal.TryParse(txtMA5_FCV_01.Text, out decValue))
+                {
+                    e.Cancel = true;
+                    return;
+                }
+                string sValue = Convert.ToInt32(decValue * 100).ToString();
                 e.Cancel = Globals.ValidateTextBoxRange(sValue, 1, 65535, false);
             }
         }
