@@ -367,9 +367,11 @@ namespace VenToolWin
                         iniVal.MA5_GW112_0_02 = getIniVal_Org(5, strMA5_GW112_0_SQL);
                         Globals.SetForeColor(iniVal.MA5_GW112_0_02, strValue, lbl_MA5_GW112_0_02, lblChanges, ref intChangesAtStart);
 
-                        if (Permissions.GetPermissionForSpecificControl(this, "txtMA5_GW112_0_02")) { txtMA5_GW112_0_02.Enabled = true; }
-                        txtMA5_GW112_0_02.Enabled = true;
-                        lbl_MA5_GW112_0_02.Enabled = true;
+                        if (Permissions.GetPermissionForSpecificControl(this, "txtMA5_GW112_0_02"))
+                        {
+                            txtMA5_GW112_0_02.Enabled = true;
+                            lbl_MA5_GW112_0_02.Enabled = true;
+                        }
                     }
                     else if (row_MA5_GW112_0_5[4].ToString() == "0")
                     {
@@ -1100,10 +1102,11 @@ namespace VenToolWin
             {
                 setCurrencyTextBoxValue(txtKartenlimit.Text, "Kartenlimit", 3, "MA5", "GW122");
                 int iVal = 0;
-                if (txtKartenlimit.Text != "")
+                decimal decKartenlimit;
+                if (txtKartenlimit.Text != "" && decimal.TryParse(txtKartenlimit.Text, out decKartenlimit))
                 {
                     // The cast drops fractions of a hundredth, so 6.555 gives 655.
-                    iVal = (int)(Convert.ToDecimal(txtKartenlimit.Text) * 100);
+                    iVal = (int)(decKartenlimit * 100);
                 }
                 Globals.SetForeColor(iniVal.Kartenlimit, iVal.ToString(), lbl_Kartenlimit, lblChanges, ref intChangesAtStart);
             }
@@ -1302,9 +1305,10 @@ namespace VenToolWin
             {
                 setMA5_GW112_0_02(txtMA5_GW112_0_02.Text);
                 int iVal = 0;
-                if (txtMA5_GW112_0_02.Text != "")
+                decimal decGW112;
+                if (txtMA5_GW112_0_02.Text != "" && decimal.TryParse(txtMA5_GW112_0_02.Text, out decGW112))
                 {
-                    iVal = (int)(Convert.ToDecimal(txtMA5_GW112_0_02.Text) * 100);
+                    iVal = (int)(decGW112 * 100);
                 }
                 Globals.SetForeColor(iniVal.MA5_GW112_0_02, iVal.ToString(), lbl_MA5_GW112_0_02, lblChanges, ref intChangesAtStart);
             }
@@ -1472,9 +1476,10 @@ namespace VenToolWin
                 // card limit.
                 setCurrencyTextBoxValue(txtMA5_KSK_02.Text, "MA5_KSK_02", 4, "MA5", "KSK");
                 int iVal = 0;
-                if (txtMA5_KSK_02.Text != "")
+                decimal decKSK;
+                if (txtMA5_KSK_02.Text != "" && decimal.TryParse(txtMA5_KSK_02.Text, out decKSK))
                 {
-                    iVal = (int)(Convert.ToDecimal(txtMA5_KSK_02.Text) * 100);
+                    iVal = (int)(decKSK * 100);
                 }
                 Globals.SetForeColor(iniVal.MA5_KSK_02, iVal.ToString(), lbl_MA5_KSK_02, lblChanges, ref intChangesAtStart);
             }
