@@ -750,11 +750,12 @@ namespace VenToolWin
                 // as 600.
                 setCurrencyTextBoxValue(txtMaxKredit.Text, "MaxKredit", 3, "MA5", "GW2");
                 int iCent = 0;
-                if (txtMaxKredit.Text != "")
+                decimal dEuro;
+                if (txtMaxKredit.Text != "" && decimal.TryParse(txtMaxKredit.Text, out dEuro))
                 {
                     // The same cents form as stored, e.g. "6,2" gives 620, because
                     // iniVal.MaxKredit holds the raw cents text it is compared with.
-                    iCent = (int)(Convert.ToDecimal(txtMaxKredit.Text) * 100);
+                    iCent = (int)(dEuro * 100);
                 }
                 Globals.SetForeColor(iniVal.MaxKredit, iCent.ToString(), lbl_MaxKredit, lblChanges, ref this.intChangesAtStart);
             }
