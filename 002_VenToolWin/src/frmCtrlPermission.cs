@@ -43,6 +43,7 @@ namespace VenToolWin
 				chkVencashAufwerter.Checked = (bool)r[10];
 			}
 			catch(Exception ex) {
+				r = null;
 				Logger.WriteToErrorLog(ex.Message.ToString(), 33, ".ctor", "C:\\PRO\\zalmero\\src\\repos\\ventoolwin\\VenToolWin\\Forms\\frmCtrlPermission.cs");
 				Globals.GetErrorMessageBox(ex, "frmCtrlPermission", "frmCtrlPermission", "");
 				return;
@@ -71,6 +72,7 @@ namespace VenToolWin
 				chkVencashAufwerter.Checked = (bool)r[10];
 			}
 			catch(Exception ex) {
+				r = null;
 				Logger.WriteToErrorLog(ex.Message.ToString(), 60, ".ctor", "C:\\PRO\\zalmero\\src\\repos\\ventoolwin\\VenToolWin\\Forms\\frmCtrlPermission.cs");
 				Globals.GetErrorMessageBox(ex, "frmCtrlPermission", "frmCtrlPermission", "");
 				return;
@@ -82,11 +84,12 @@ namespace VenToolWin
 		}
     
 		/// <summary>
-		/// Every close writes all nine boxes back and saves the whole table. There is no cancel
-		/// path.
+		/// Every close after a complete load writes all nine boxes back and saves the whole table.
+		/// There is no cancel path.
 		/// </summary>
 		private void frmCtrlPermission_FormClosing(System.Object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
+			if (r == null) return;
 			try {
 				// chkLevel5 is disabled, so its loaded value is written back unchanged.
 				r[2] = chkLevel1.Checked;
