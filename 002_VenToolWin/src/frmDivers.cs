@@ -931,7 +931,7 @@ namespace VenToolWin
                     if (cmbMA5_FTLB_04.SelectedItem != null)
                     {
                         setComboTextAndCheckBoxValue(((frmVenToolThin.MA5_FTLB_04)cmbMA5_FTLB_04.SelectedItem).Value.ToString(), this.iniVal.MA5_FTLB_04.ToString(), 6, "MA5", "FTLB");
-                        Globals.SetForeColor(this.iniVal.MA5_FTLB_04, cmbMA5_FTLB_04.SelectedIndex.ToString(), lbl_MA5_FTLB_04, lblChanges, ref intChangesAtStart);
+                        Globals.SetForeColor(this.iniVal.MA5_FTLB_04, ((frmVenToolThin.MA5_FTLB_04)cmbMA5_FTLB_04.SelectedItem).Value.ToString(), lbl_MA5_FTLB_04, lblChanges, ref intChangesAtStart);
                     }
                 }
             }
