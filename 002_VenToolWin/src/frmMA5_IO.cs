@@ -496,18 +496,22 @@ namespace VenToolWin
                             if (IOS.I4 < 3)
                             {
                                 dr[3] = "I4";
+                                IOS.I4++;
                             }
                             else if (IOS.I3 < 3)
                             {
                                 dr[3] = "I3";
+                                IOS.I3++;
                             }
                             else if (IOS.I2 < 3)
                             {
                                 dr[3] = "I2";
+                                IOS.I2++;
                             }
                             else if (IOS.I1 < 3)
                             {
                                 dr[3] = "I1";
+                                IOS.I1++;
                             }
                             // "MA5" and "IO" in columns 1 and 2 make the new row pass the filter
                             // in fillMA5_IO_Values_DataTables. Every other field defaults to code
