@@ -30,7 +30,7 @@ namespace VenToolWin
                 // eighth are never shown.
                 DataRow[] results = p_dt.Select(rowFilter);
                 // The copied table is not used below. The blocks read from results directly.
-                DataTable g = results.CopyToDataTable();
+                DataTable g = results.Length > 0 ? results.CopyToDataTable() : p_dt.Clone();
 
                 /* Housing 1 Galley 1 */
                 if (results.Length > 0 && results[0] != null)
