@@ -116,7 +116,8 @@ namespace VenToolWin
                     dt_EVA.Select("Column1 = 'MA5' and Column2 = 'IO'", "Row_ID ASC");
                 // The loop runs over the rows, not the file lines. If the file has fewer lines
                 // than there are rows, the index throws. If a line has more fields than there are
-                // columns after column 0, SetField throws. Extra file lines are ignored.
+                // columns after column 0, SetField throws. Extra file lines are added as new rows
+                // when append is true, and ignored otherwise.
                 for (int i = 0; i < EVA_MA5_IO_Row.Length; i++)
                 {
                     // Split('*') does not trim, and it does not drop empty fields. So "a**b"
@@ -125,6 +126,19 @@ namespace VenToolWin
                     for (int c = 0; c < x.Length; c++)
                     {
                         EVA_MA5_IO_Row[i].SetField(c+1, x[c]);
+                    }
+                }
+                if (append)
+                {
+                    for (int i = EVA_MA5_IO_Row.Length; i < RowContentString.Length; i++)
+                    {
+                        var x = RowContentString[i].Split('*');
+                        DataRow newRow = dt_EVA.NewRow();
+                        for (int c = 0; c < x.Length; c++)
+                        {
+                            newRow.SetField(c+1, x[c]);
+                        }
+                        dt_EVA.Rows.Add(newRow);
                     }
                 }
                 dt_CHG = dt_EVA.GetChanges();
