@@ -161,6 +161,7 @@ namespace VenToolWin
                     }
 
             
+    Globals.SetWaitCursor(false);
     return fileContent;
             }
 
