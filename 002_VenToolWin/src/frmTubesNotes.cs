@@ -700,9 +700,10 @@ namespace VenToolWin
             {
                 setCurrencyTextBoxValue(txtWechselgeld.Text, "Wechselgeld", 3, "MA5", "GW4");
                 int testVal = 0;
-                if (txtWechselgeld.Text != "")
+                decimal decTest;
+                if (txtWechselgeld.Text != "" && decimal.TryParse(txtWechselgeld.Text, out decTest))
                 {
-                    testVal = (int)(Convert.ToDecimal(txtWechselgeld.Text) * 100);
+                    testVal = (int)(decTest * 100);
                 }
                 Globals.SetForeColor(iniVal.Wechselgeld, testVal.ToString(), lbl_Wechselgeld, lblChanges, ref intChangesAtStart);
             }
@@ -736,9 +737,10 @@ namespace VenToolWin
 			{
 				setCurrencyTextBoxValue(txtMaxRueck.Text, "MaxRueck", 3, "MA5", "GW3");
 				int testVal = 0;
-				if (txtMaxRueck.Text != "")
+				decimal decTest;
+				if (txtMaxRueck.Text != "" && decimal.TryParse(txtMaxRueck.Text, out decTest))
 				{
-					testVal = (int)(Convert.ToDecimal(txtMaxRueck.Text) * 100);
+					testVal = (int)(decTest * 100);
 				}
 				Globals.SetForeColor(iniVal.MaxRueck, testVal.ToString(), lbl_MaxRueck, lblChanges, ref intChangesAtStart);
 			}
