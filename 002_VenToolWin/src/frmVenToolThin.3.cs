@@ -901,9 +901,10 @@ namespace VenToolWin
                             txtMA5_GW112_0_02.Text = valeur;
                             iniVal.MA5_GW112_0_02 = valeur;
                             if (Permissions.GetPermissionForSpecificControl(this, "txtMA5_GW112_0_02"))
+                            {
                                 txtMA5_GW112_0_02.Enabled = true;
-                            txtMA5_GW112_0_02.Enabled = true;
-                            lbl_MA5_GW112_0_02.Enabled = true;
+                                lbl_MA5_GW112_0_02.Enabled = true;
+                            }
                         }
                         else
                             if (dr[4].ToString() == "0")
