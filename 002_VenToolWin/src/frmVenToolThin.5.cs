@@ -659,11 +659,12 @@ namespace VenToolWin
                     {
                         MessageBox.Show("Reading out the version info was not successfull." + Environment.NewLine + "Now try to read EVA50.");
                         this.ReadEva50();
-                        // Stops with the "no response" message when ListByteDataReceived is not
+                        // Stops with the "no response" message when ListByteDataReceived is
                         // empty after the second EVA50 attempt.
-                        if (ListByteDataReceived.Count != 0)
+                        if (ListByteDataReceived.Count == 0)
                         {
                             MessageBox.Show("Reading out EVA50 was not successfull." + Environment.NewLine + "The VC does not respond.");
+                            Globals.SetWaitCursor(false);
                             return;
                         }
                     }
