@@ -439,7 +439,7 @@ namespace VenToolWin
                     }
                 }
 
-                if (rS232 != null && rS232.port != null) rS232.ClosePort();
+                if (!e.Cancel && rS232 != null && rS232.port != null) rS232.ClosePort();
 
             }
             catch (Exception ex)
