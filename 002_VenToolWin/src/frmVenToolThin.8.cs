@@ -754,9 +754,14 @@ namespace VenToolWin
             if (!string.IsNullOrEmpty(txtMA5_FCV_01.Text))
             {
                 // The value is checked in hundredths, e.g. 2.50 becomes 250 and must lie in
-                // 1..65535. Text that is not a number throws here, because this handler has no
-                // catch.
-                string s = Convert.ToInt32(Convert.ToDecimal(txtMA5_FCV_01.Text) * 100).ToString();
+                // 1..65535. Text that is not a number keeps focus in the box.
+                decimal d;
+                if (!decimal.TryParse(txtMA5_FCV_01.Text, out d))
+                {
+                    e.Cancel = true;
+                    return;
+                }
+                string s = Convert.ToInt32(d * 100).ToString();
                 e.Cancel = Globals.ValidateTextBoxRange(s, 1, 65535, false);
             }
         }
