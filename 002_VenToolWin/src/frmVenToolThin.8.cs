@@ -229,6 +229,7 @@ namespace VenToolWin
 				catch (Exception e) { Globals.SetWaitCursor(false); MessageBox.Show(@"Error: Could not read file from disk. Original error: " + e.Message); }
 			}
 
+			Globals.SetWaitCursor(false);
 			return cnt;
 		}
 

@@ -424,6 +424,7 @@ namespace VenToolWin.Forms
                     MessageBox.Show("Error: Could not read file from disk. Original error: " + ex.Message);
                 }
             }
+            Globals.SetWaitCursor(false);
             return lineArray;
 
         }
