@@ -30,6 +30,7 @@ namespace MifareTool
             }
             catch (Exception ex)
             {
+                r = null;
                 Logger.WriteToErrorLog(ex.Message.ToString());
                 Globals.GetErrorMessageBox(ex, nameof(frmCtrlPermission), nameof(frmCtrlPermission), "");
             }
@@ -57,6 +58,7 @@ namespace MifareTool
             }
             catch (Exception ex)
             {
+                r = null;
                 Logger.WriteToErrorLog(ex.Message.ToString());
                 Globals.GetErrorMessageBox(ex, nameof(frmCtrlPermission), nameof(frmCtrlPermission), "");
             }
@@ -67,10 +69,12 @@ namespace MifareTool
         }
 
         /// <summary>
-        /// This runs on every close, so the ticks are saved however the dialog is dismissed.
+        /// This runs on every close after a complete load, so the ticks are saved however the
+        /// dialog is dismissed.
         /// </summary>
         private void frmCtrlPermission_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (r == null) return;
             try
             {
                 r[2] = chkLevel1.Checked;
