@@ -4,7 +4,7 @@ namespace VenToolWin.Tests
 {
     /// <summary>
     /// MifareTool.Globals.ValidateTextBoxRange: Grundlage von txtKartennummer_Validating
-    /// (frmInput.5.cs), die Kartennummer darf bis uint.MaxValue gehen (4 Bytes auf der Karte).
+    /// (frmInput.ValidationAndMenu.cs), die Kartennummer darf bis uint.MaxValue gehen (4 Bytes auf der Karte).
     /// </summary>
     public class MifareGlobalsTests
     {
