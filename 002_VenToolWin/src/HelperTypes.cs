@@ -5,16 +5,16 @@ namespace VenToolWin
     /// Wrapper for an element of a LINQ query (Permissions.WritePermFile: the new DataRows that
     /// are not yet in the permission or translation file).
     /// </summary>
-    public class c<T>
+    public class QueryItem<T>
     {
         /// <summary>
         /// The wrapped element
         /// </summary>
-        public T X { get; private set; }
+        public T Value { get; private set; }
 
-        public c(T x)
+        public QueryItem(T x)
         {
-            X = x;
+            Value = x;
         }
     }
     #endregion Permissions

@@ -118,16 +118,16 @@ namespace VenToolWin
         {
           DataTable dtPermissionFile = FileToDataTable(Globals.FileNamePermission, '|', true, true);
           //Nur die Steuerelemente in die Permission Datei schreiben wenn noch nicht vorhanden, sonst gibt es jedes mal doppelte Einträge in der Permission Datei
-          IEnumerable<c<DataRow>> differenceQuery1 = dtPermission.AsEnumerable()
+          IEnumerable<QueryItem<DataRow>> differenceQuery1 = dtPermission.AsEnumerable()
                                                   .Where(item1 => !dtPermissionFile.AsEnumerable()
                                                   .Any(item2 => item2.Field<string>("Form") == item1.Field<string>("Form")
                                                   && item2.Field<string>("Name") == item1.Field<string>("Name")))
-                                                 .Select(item1 => new c<DataRow>(item1));
+                                                 .Select(item1 => new QueryItem<DataRow>(item1));
 
           DataTable dtDifferences = dtPermission.Clone();
-          foreach (c<DataRow> item in differenceQuery1)
+          foreach (QueryItem<DataRow> item in differenceQuery1)
           {
-            DataRow rd = item.X;
+            DataRow rd = item.Value;
             dtDifferences.ImportRow(rd);
           }
 
@@ -207,16 +207,16 @@ namespace VenToolWin
               }
             }
             //Nur die Steuerelemente in die Translation Datei schreiben wenn noch nicht vorhanden, sonst gibt es jedes mal doppelte Einträge in der Translation Datei
-            IEnumerable<c<DataRow>> differenceQuery = dtTranslation.AsEnumerable()
+            IEnumerable<QueryItem<DataRow>> differenceQuery = dtTranslation.AsEnumerable()
                                                     .Where(item1 => !dtTranslationFileXLS.AsEnumerable()
                                                     .Any(item2 => item2.Field<string>("Form") == item1.Field<string>("Form")
                                                     && item2.Field<string>("Name") == item1.Field<string>("Name")))
-                                                   .Select(item1 => new c<DataRow>(item1));
+                                                   .Select(item1 => new QueryItem<DataRow>(item1));
 
             DataTable dtDifferencesTranslation = dtTranslation.Clone();
-            foreach (c<DataRow> item in differenceQuery)
+            foreach (QueryItem<DataRow> item in differenceQuery)
             {
-              DataRow rd = item.X;
+              DataRow rd = item.Value;
               dtDifferencesTranslation.ImportRow(rd);
             }
 
