@@ -29,8 +29,6 @@ namespace VenToolWin
                 // drives the C(i+1) list set, so row 0 fills C1 and row 7 fills C8. Rows past the
                 // eighth are never shown.
                 DataRow[] results = p_dt.Select(rowFilter);
-                // The copied table is not used below. The blocks read from results directly.
-                DataTable g = results.Length > 0 ? results.CopyToDataTable() : p_dt.Clone();
 
                 /* Housing 1 Galley 1 */
                 if (results.Length > 0 && results[0] != null)
