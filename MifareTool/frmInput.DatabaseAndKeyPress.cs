@@ -14,7 +14,7 @@ namespace MifareTool
 {
 	public partial class frmInput : Form
 	{
-		private void FillDataBase()
+		private void FillDataBase(bool p_bRetry = true)
 		{
 			try
 			{
@@ -234,13 +234,14 @@ namespace MifareTool
 			}
 			catch (Exception ex)
 			{
-				// When this exact message comes up, the whole pass is simply run again. Existing
-				// records are skipped on the rerun, so this adds only the ones not yet stored.
-				if (ex.Message.ToUpper().Trim() == "THE HANDLE IS INVALID"
+				// When this exact message comes up, the whole pass is run once more. Existing
+				// records are skipped on the rerun, so this adds only the ones not yet stored. A
+				// second failure is reported below.
+				if (p_bRetry && ex.Message.ToUpper().Trim() == "THE HANDLE IS INVALID"
 					)
 				{
 					// The retry starts over with a fresh collection and list.
-					FillDataBase();
+					FillDataBase(false);
 				}
 				else
 				{

@@ -9,7 +9,7 @@ namespace MifareTool
     public partial class frmInput : Form
     {
 
-        bool SaveValues()
+        bool SaveValues(bool p_bRetry = true)
         {
             bool success = false;
 
@@ -1022,11 +1022,11 @@ namespace MifareTool
             }
             catch (Exception ex)
             {
-                // When the handle is invalid, the whole save runs again from reconnecting. The
-                // result of that run is not used, so this call still returns false.
-                if (ex.Message.ToUpper().Trim() == "THE HANDLE IS INVALID".ToUpper().Trim())
+                // When the handle is invalid, the whole save runs once more from reconnecting and
+                // its result is returned. A handle that is still invalid then is reported below.
+                if (p_bRetry && ex.Message.ToUpper().Trim() == "THE HANDLE IS INVALID".ToUpper().Trim())
                 {
-                    SaveValues();
+                    success = SaveValues(false);
                 }
                 else
                 {

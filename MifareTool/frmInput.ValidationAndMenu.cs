@@ -439,11 +439,12 @@ namespace MifareTool
                 }
                 catch (Exception ex)
                 {
-                    // On "the handle is invalid" the whole handler is called again from the start,
-                    // with no limit, so a handle that stays invalid repeats the wipe without end.
-                    if (ex.Message.ToUpper().Trim() == "THE HANDLE IS INVALID")
+                    // On "the handle is invalid" the whole handler runs once more from the start.
+                    // The retry passes the form as sender, so a handle that stays invalid is
+                    // reported below instead of repeating the wipe.
+                    if (sender != this && ex.Message.ToUpper().Trim() == "THE HANDLE IS INVALID")
                     {
-                        btnClearAllDataOnCard_Click(sender, e);
+                        btnClearAllDataOnCard_Click(this, e);
                     }
                     else
                     {
@@ -455,7 +456,7 @@ namespace MifareTool
                 Globals.SetWaitCursor(this, false);
             }
         }
-        private void UpdateAllDataBlocksForKeyA_Short_To_0()
+        private void UpdateAllDataBlocksForKeyA_Short_To_0(bool p_bRetry = true)
         {
             try
             {
@@ -487,11 +488,12 @@ namespace MifareTool
             }
             catch (Exception ex)
             {
-                // As in the click handler, an invalid handle restarts this method from the first
-                // block with no retry limit; blocks already zeroed are written again.
-                if (ex.Message.ToUpper().Trim() == "THE HANDLE IS INVALID")
+                // As in the click handler, an invalid handle restarts this method once from the
+                // first block; blocks already zeroed are written again. A second failure is
+                // reported below.
+                if (p_bRetry && ex.Message.ToUpper().Trim() == "THE HANDLE IS INVALID")
                 {
-                    UpdateAllDataBlocksForKeyA_Short_To_0();
+                    UpdateAllDataBlocksForKeyA_Short_To_0(false);
                 }
                 else
                 {
