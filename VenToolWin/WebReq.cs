@@ -202,8 +202,7 @@ namespace VenToolWin
             // of an empty string.
             if (string.IsNullOrEmpty(p_StartTimeStamp))
             { p_StartTimeStamp = null; }
-            // String concatenation turns a null comment into nothing, so the body still gets
-            // "comment": "" and never a JSON null.
+            // A null comment is sent as "comment": "" and never as a JSON null.
             if (string.IsNullOrEmpty(p_Comment))
             { p_Comment = null; }
             // Ids are inserted without quotes. p_vencubeid goes straight into the array, so
@@ -219,7 +218,7 @@ namespace VenToolWin
             }
             // bool.ToString() gives "True", and lowering it gives the JSON literal true or false.
             // Example end of the body: "createjobgroup": false,"comment": "","jobgroupid":null}
-            Post_FirmwareUpdate += @"""createjobgroup"": " + p_Creatjobgroup.ToString().ToLower() + @",""comment"": """ + p_Comment + @""",""jobgroupid"":"+ p_Jobgroupid + @"}";
+            Post_FirmwareUpdate += @"""createjobgroup"": " + p_Creatjobgroup.ToString().ToLower() + @",""comment"": " + JsonConvert.ToString(p_Comment ?? "") + @",""jobgroupid"":"+ p_Jobgroupid + @"}";
             try
             {
                 // The parse result is not used. Parsing only checks that the joined text is valid
@@ -325,9 +324,9 @@ namespace VenToolWin
         /// </summary>
         public string PostString_LogIn(string p_username, string p_password, string p_devicetoken)
         {
-            // The credentials are inserted as they are. A double quote in the email or password
-            // breaks the JSON, and the method then returns "".
-            Post_LogIn = @"{ ""email"": """ + p_username + @""", ""password"": """ + p_password + @""", ""devicetoken"": """ + p_devicetoken + @"""}";
+            // The credentials go in as JSON strings, so quotes and backslashes in them arrive
+            // unchanged.
+            Post_LogIn = @"{ ""email"": " + JsonConvert.ToString(p_username) + @", ""password"": " + JsonConvert.ToString(p_password) + @", ""devicetoken"": """ + p_devicetoken + @"""}";
             try
             {
                 JObject o = JObject.Parse(Post_LogIn);
@@ -433,13 +432,11 @@ namespace VenToolWin
             {
                 Evacontent = p_evacontent.Substring(0, 1).Replace("\"", "\\\"") + p_evacontent.Substring(1);
             }
-            // Every double quote in the file content becomes \" so the content can sit inside a
-            // JSON string. For example a"b is sent as a\"b. Other characters go in unchanged.
-            Post_Send_EVA_XX_File = @"{ ""sessiontoken"": """ + objLogIn.SessionToken + @""", ""devicetoken"": """ + objLogIn.DeviceToken + @""",""vencubeid"": """ + p_vencubeid + @""",""evacontent"": """ + p_evacontent.Replace("\"", "\\\"") + @"""}";
+            // The file content goes in as a JSON string: quotes, backslashes and line ends are
+            // escaped, so the platform reads the content unchanged.
+            Post_Send_EVA_XX_File = @"{ ""sessiontoken"": """ + objLogIn.SessionToken + @""", ""devicetoken"": """ + objLogIn.DeviceToken + @""",""vencubeid"": """ + p_vencubeid + @""",""evacontent"": " + JsonConvert.ToString(p_evacontent) + @"}";
             try
             {
-                // If the content still breaks the JSON, for example through a trailing backslash,
-                // the parse fails and "" is returned.
                 JObject o = JObject.Parse(Post_Send_EVA_XX_File);
             }
             catch (Exception ex)

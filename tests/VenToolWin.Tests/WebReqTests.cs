@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using Platform;
 using VenToolWin;
 using Xunit;
@@ -112,6 +113,18 @@ namespace VenToolWin.Tests
             Assert.Equal(WR.List_JobID_SoftwareUpdate.Select(j => j.JobID), WR.List_JobGroup_VenCube_Assignment.Select(a => a.job_id));
             Assert.All(WR.List_JobGroup_VenCube_Assignment, a => Assert.Equal("81.14", a.config));
             Assert.True(WR.Get_PendingJobs("101"));
+        }
+
+        [Fact]
+        public void Koerper_BackslashInPasswortUndEvaText_KommtUnveraendertAn()
+        {
+            // Die Plattform liest die Bodies als JSON: ein Passwort und ein WLAN-Zugang der Liste 99 mit Backslash.
+            PostStrings PS = new PostStrings(new LogIn());
+            string strPasswort = @"Kasse\tor1";
+            string strEva = "MA5*NET*WLAN*0*\"Lager\"*\"Kaffee\\nacht\"\r\n";
+
+            Assert.Equal(strPasswort, (string)JObject.Parse(PS.PostString_LogIn(platform.Konto.user_EMail, strPasswort, DeviceToken))["password"]);
+            Assert.Equal(strEva, (string)JObject.Parse(PS.PostString_Send_EVA_XX_File("101", strEva))["evacontent"]);
         }
 
         [Fact]
