@@ -204,12 +204,11 @@ namespace VenToolWin
                 l += "\n";
                 l += "GUID: ";
 
-                // Each GUID byte is written as hex without padding to two digits. For example,
-                // 0x0A becomes "A" and 0xFF becomes "FF", so the GUID string can be shorter than
-                // 32 characters.
+                // Each GUID byte is written as two hex digits. For example, 0x0A becomes "0A" and
+                // 0xFF becomes "FF", so the GUID string always has 32 characters.
                 for (int i = 0; i < 16; i++)
                 {
-                    t += data[4 + i].ToString("X");
+                    t += data[4 + i].ToString("X2");
                 }
                 l += t.PadLeft(2, '0');
                 l += "\n";
