@@ -49,6 +49,8 @@ namespace VenToolWin
             // command.
             SerialDLL.RS232.OnClientByteListReady += On_RS232_ByteListReady;
             SerialDLL.RS232.OnClientError += On_RS232_Error;
+            // Closing the form removes its handlers again, so a closed form receives no more replies.
+            this.FormClosed += (s, a) => { SerialDLL.RS232.OnClientByteListReady -= On_RS232_ByteListReady; SerialDLL.RS232.OnClientError -= On_RS232_Error; };
 
             if (Globals.GetLicense() == "")
                 Close();

@@ -74,6 +74,8 @@ namespace VenToolWin
             // Static events of RS232: after each command the answer is in ListByteDataReceived.
             RS232.OnClientByteListReady += On_RS232_ByteListReady;
             RS232.OnClientError += On_RS232_Error;
+            // Closing the form removes its handlers again, so a closed form receives no more replies.
+            this.FormClosed += (s, a) => { RS232.OnClientByteListReady -= On_RS232_ByteListReady; RS232.OnClientError -= On_RS232_Error; };
 
             // Without a licence the form cannot be opened.
             if (Globals.GetLicense() == "")

@@ -84,6 +84,8 @@ namespace VenToolWin.Forms
             // raises them.
             SerialDLL.RS232.OnClientByteListReady += new SerialDLL.RS232.OnByteListReady(On_RS232_ByteListReady);
             SerialDLL.RS232.OnClientError += new SerialDLL.RS232.OnError(On_RS232_Error);
+            // Closing the form removes its handlers again, so a closed form receives no more replies.
+            this.FormClosed += (s, a) => { SerialDLL.RS232.OnClientByteListReady -= On_RS232_ByteListReady; SerialDLL.RS232.OnClientError -= On_RS232_Error; };
             if (Globals.GetLicense() == "") this.Close();
 
             try

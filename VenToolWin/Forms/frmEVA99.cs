@@ -217,6 +217,8 @@ namespace VenToolWin.Forms
             // therefore subscribed for every RS232 instance, not only the one passed in.
             RS232.OnClientByteListReady += new RS232.OnByteListReady(On_RS232_ByteListReady);
             RS232.OnClientError += new RS232.OnError(On_RS232_Error);
+            // Closing the form removes its handlers again, so a closed form receives no more replies.
+            this.FormClosed += (s, a) => { RS232.OnClientByteListReady -= On_RS232_ByteListReady; RS232.OnClientError -= On_RS232_Error; };
             try
             {
                 if (Globals.GetLicense() == "") this.Close();

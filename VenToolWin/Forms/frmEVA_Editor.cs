@@ -62,6 +62,8 @@ namespace VenToolWin.Forms
                 // every reply and error.
                 SerialDLL.RS232.OnClientByteListReady += new RS232.OnByteListReady(this.On_RS232_ByteListReady);
                 SerialDLL.RS232.OnClientError += new RS232.OnError(this.On_RS232_Error);
+                // Closing the form removes its handlers again, so a closed form receives no more replies.
+                this.FormClosed += (s, a) => { SerialDLL.RS232.OnClientByteListReady -= this.On_RS232_ByteListReady; SerialDLL.RS232.OnClientError -= this.On_RS232_Error; };
 
                 if (Globals.GetLicense() == "") Close();
 

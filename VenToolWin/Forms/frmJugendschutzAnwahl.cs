@@ -102,6 +102,8 @@ namespace VenToolWin.Forms
             // These events are static on RS232, so each form instance adds its own handlers.
             RS232.OnClientByteListReady += new RS232.OnByteListReady(On_RS232_ByteListReady);
             RS232.OnClientError += new RS232.OnError(On_RS232_Error);
+            // Closing the form removes its handlers again, so a closed form receives no more replies.
+            this.FormClosed += (s, a) => { RS232.OnClientByteListReady -= On_RS232_ByteListReady; RS232.OnClientError -= On_RS232_Error; };
 
             if (Globals.GetLicense() == "") this.Close();            // Wenn keine Permission gesetzt sind umgehend schließen. Siehe auch load und form 1.
 
