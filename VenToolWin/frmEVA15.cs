@@ -678,9 +678,9 @@ namespace VenToolWin
                                 System.IO.File.WriteAllText(sfd.FileName, strData2);
 
 
-                                // Reloads from the machine. In editor mode ReadEVA_15 does
-                                // nothing.
-                                ReadEVA_15();
+                                // Reloads from the machine over the serial port. In editor mode
+                                // ReadEVA_15 does nothing; online there is no port to read.
+                                if (!Globals.isOnlineMode) ReadEVA_15();
                             }
 
 

@@ -949,10 +949,9 @@ namespace VenToolWin.Forms
                     {
                         DataView dv = new DataView(dt_EVA55);
                         dv.Sort = " Row_ID ASC";
-                        // ToTable builds a new table. From here on, dt_EVA55 no longer refers to
-                        // the table the grid was bound to or to the one passed into the
-                        // constructor; the grid is rebound below.
-                        dt_EVA55 = dv.ToTable();
+                        // ToTable builds a new, sorted table that is written to the file;
+                        // dt_EVA55 and the grid's binding stay as they are until the reload below.
+                        DataTable dt_Sorted = dv.ToTable();
 
                         SaveFileDialog saveFileDialog = new SaveFileDialog();
                         saveFileDialog.Title = this.ComPort;
@@ -965,21 +964,20 @@ namespace VenToolWin.Forms
 
                         if (saveFileDialog.ShowDialog() == DialogResult.OK)
                         {
-                            string[] strArrRows = new string[dt_EVA55.Rows.Count];
+                            string[] strArrRows = new string[dt_Sorted.Rows.Count];
                             int rindex = 0;
-                            foreach (DataRow row in dt_EVA55.Rows)
+                            foreach (DataRow row in dt_Sorted.Rows)
                             {
-                                foreach (DataColumn col in dt_EVA55.Columns)
+                                foreach (DataColumn col in dt_Sorted.Columns)
                                 {
                                     if (col.Caption.ToUpper() != "ID".ToUpper() && col.Caption.ToUpper() != "Row_ID".ToUpper())
                                         strArrRows[rindex] += row[col].ToString() + "*";
                                 }
-                                // TrimEnd removes every trailing '*', not just the last one, so
-                                // empty fields at the end of a row vanish. "A*7*B*12*150**"
-                                // becomes "A*7*B*12*150", leaving five fields for
-                                // Convert_PA55_to_PC1_String to read. The other write paths strip
-                                // exactly one '*' with Substring.
-                                strArrRows[rindex] = strArrRows[rindex].TrimEnd('*');
+                                // Only the last '*' is removed, as in the other write paths, so
+                                // empty fields at the end of a row stay: "PA55*1*0*12*150**"
+                                // becomes "PA55*1*0*12*150*", and the empty second price is still
+                                // field 5 for Convert_PA55_to_PC1_String.
+                                strArrRows[rindex] = strArrRows[rindex].Substring(0, strArrRows[rindex].Length - 1);
 
                                 PC1 = Convert_PA55_to_PC1_String(strArrRows[rindex], PC1);
                                 rindex++;

@@ -1395,7 +1395,7 @@ namespace VenToolWin.Forms
             {
                 if (iniVal.MA5_SCANNER_01 != null)
                 {
-                    setComboTextAndCheckBoxValue(txtMA5_SCANNER_01.Text, iniVal.MA5_SCANNER_01, 3, "MA5", "SCANNER");
+                    setComboTextAndCheckBoxValue(txtMA5_SCANNER_01.Text, iniVal.MA5_SCANNER_01, 4, "MA5", "SCANNER");
                     Globals.SetForeColor(iniVal.MA5_SCANNER_01, txtMA5_SCANNER_01.Text, lblMA5_SCANNER_01, lblChanges, ref intChangesAtStart);
                 }
             }
@@ -1993,6 +1993,8 @@ namespace VenToolWin.Forms
                     {
                         fileContent = File.ReadAllLines(openFileDialog1.FileName);
                         this.dtc.DefineDataTableEVA99(fileContent, ref dt_EVA99);
+                        // The loaded list becomes the snapshot, as after a read from the VenCube.
+                        dt_EVA99_Org = dt_EVA99.Copy();
                         this.InitializeControls(dt_EVA99);
 
                         // Accepting after the load makes the file contents the unchanged state;
@@ -2032,6 +2034,7 @@ namespace VenToolWin.Forms
             string[] fileContent;
             fileContent = File.ReadAllLines(filename);
             this.dtc.DefineDataTableEVA99(fileContent, ref dt_EVA99);
+            dt_EVA99_Org = dt_EVA99.Copy();
             this.InitializeControls(dt_EVA99);
 
             this.dt_EVA99.AcceptChanges();

@@ -1124,9 +1124,10 @@ namespace VenToolWin.Forms
                         //gefiltert, aber mit der Originalen Sortierung
                         DataView dv = new DataView(dtEVA50_Selected);
                         // The file follows Row_ID order, whatever sort the operator applied in the
-                        // grid.
+                        // grid. The sorted copy is written; dtEVA50_Selected, the grid and dtc
+                        // keep the table they share.
                         dv.Sort = " Row_ID ASC";
-                        dtEVA50_Selected = dv.ToTable();
+                        DataTable dt_Sorted = dv.ToTable();
 
                         SaveFileDialog sfd = new SaveFileDialog();
                         sfd.Title = ComPort;
@@ -1139,13 +1140,13 @@ namespace VenToolWin.Forms
 
                         if (sfd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                         {
-                            string[] str1 = new string[dtEVA50_Selected.Rows.Count];
+                            string[] str1 = new string[dt_Sorted.Rows.Count];
 
                             int idx = 0;    // in Anzhal der Changes
 
-                            foreach (DataRow dr in dtEVA50_Selected.Rows)
+                            foreach (DataRow dr in dt_Sorted.Rows)
                             {
-                                foreach (DataColumn dc in dtEVA50_Selected.Columns)   // holen die geänderte Werte und append die
+                                foreach (DataColumn dc in dt_Sorted.Columns)   // holen die geänderte Werte und append die
                                 {
                                     // id und Row_ID dürfen nicht in die Datei mit rein
 
